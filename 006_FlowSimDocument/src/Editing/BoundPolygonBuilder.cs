@@ -33,6 +33,39 @@ namespace FlowSim.Document.Editing
 		}
 
 		/// <summary>
+		/// Ein Randpolygon wird als DataBoundPolygon/VisBoundPolygon aufgebaut
+		/// </summary>
+		protected override void newPolygon()
+		{
+			mDataPolygon = new DataBoundPolygon(0);
+			mVisPolygon = new VisBoundPolygon(mDataPolygon, Color.Gray);
+		}
+
+		/// <summary>
+		/// Beginnt das Rechteck, aus dem CreateFromRect das Randpolygon erzeugt
+		/// </summary>
+		public void BeginRect(Geo2D panelPoint, GeoTransformMatrix panelToWorld)
+		{
+			setStartPoint(panelPoint, panelToWorld);
+			mPolyRect = new Rectangle();
+			mWorldWindow = new GeoWindowCoords(mStartPointWorld.X, mStartPointWorld.Y, mStartPointWorld.X, mStartPointWorld.Y);
+			invalidate();
+		}
+
+		/// <summary>
+		/// Rechteck zwischen Startpunkt und übergebenem Panelpunkt, im Panel und in der Welt
+		/// </summary>
+		public void CalcDiagonal(Geo2D panelPoint, GeoTransformMatrix panelToWorld)
+		{
+			Geo2D point = panelPoint * panelToWorld;
+			mPolyRect = Rectangle.FromLTRB((int)System.Math.Min(panelPoint.X, mStartPointPanel.X), (int)System.Math.Min(panelPoint.Y, mStartPointPanel.Y),
+				(int)System.Math.Max(panelPoint.X, mStartPointPanel.X), (int)System.Math.Max(panelPoint.Y, mStartPointPanel.Y));
+			mWorldWindow = new GeoWindowCoords(System.Math.Min(point.X, mStartPointWorld.X), System.Math.Min(point.Y, mStartPointWorld.Y),
+				System.Math.Max(point.X, mStartPointWorld.X), System.Math.Max(point.Y, mStartPointWorld.Y));
+			invalidate();
+		}
+
+		/// <summary>
 		/// True while at least one boundary-condition edge is held in mEdges.
 		/// </summary>
 		public bool EdgeSelected

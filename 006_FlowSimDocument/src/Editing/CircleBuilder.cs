@@ -23,6 +23,27 @@ namespace FlowSim.Document.Editing
 		public CircleBuilder(FlowGeoEditor flowGeoEditor) : base(flowGeoEditor)
 		{
 		}
+
+		/// <summary>
+		/// Beginnt einen neuen Kreis im übergebenen Panelpunkt
+		/// </summary>
+		public void Begin(Geo2D panelPoint, GeoTransformMatrix panelToWorld)
+		{
+			setStartPoint(panelPoint, panelToWorld);
+			mDataCircle = new DataCircle(0, 0.0, mStartPointWorld);
+			mVisCircle = new VisCircle(mDataCircle, Color.Gray);
+			invalidate();
+		}
+
+		/// <summary>
+		/// Radius = Abstand zwischen Mittelpunkt und übergebenem Panelpunkt
+		/// </summary>
+		public void CalcRadius(Geo2D panelPoint, GeoTransformMatrix panelToWorld)
+		{
+			Geo2D delta = panelPoint * panelToWorld - mStartPointWorld;
+			mDataCircle.Radius = System.Math.Sqrt(delta.X * delta.X + delta.Y * delta.Y);
+			invalidate();
+		}
 		/// <summary>
 		/// Setzt die Member auf Initialwerte
 		/// </summary>

@@ -46,6 +46,26 @@ namespace FlowSim.Document.Editing
 		public event SelectedEventHandler ObjectSelected;
 		public event InvalidateEventHandler Invalidated;
 
+		/// <summary>
+		/// Erzeugt den Editor mit seinen Buildern für das übergebene Dokument
+		/// </summary>
+		public FlowGeoEditor(FlowDocument flowDoc)
+		{
+			this.flowDoc = flowDoc;
+			mCircleBuilder		= new CircleBuilder(this);
+			mPolyBuilder		= new PolygonBuilder(this);
+			mRectangleBuilder	= new RectangleBuilder(this);
+			mBoundPolyBuilder	= new BoundPolygonBuilder(this);
+			mOutputPointBuilder	= new OutputPointBuilder(this);
+			mSelectedVisGeoList	= new ArrayList();
+
+			mCircleBuilder.Invalidated		+= new InvalidateEventHandler(mGeoBuilder_Invalidated);
+			mPolyBuilder.Invalidated		+= new InvalidateEventHandler(mGeoBuilder_Invalidated);
+			mRectangleBuilder.Invalidated	+= new InvalidateEventHandler(mGeoBuilder_Invalidated);
+			mBoundPolyBuilder.Invalidated	+= new InvalidateEventHandler(mGeoBuilder_Invalidated);
+			mOutputPointBuilder.Invalidated	+= new InvalidateEventHandler(mGeoBuilder_Invalidated);
+		}
+
 		public CircleBuilder CircBuilder
 		{	// Circle builder class
 			get

@@ -24,6 +24,17 @@ namespace FlowSim.Document.Editing
 		}
 
 		/// <summary>
+		/// Setzt einen neuen Ausgabepunkt in den übergebenen Panelpunkt
+		/// </summary>
+		public void Begin(Geo2D panelPoint, GeoTransformMatrix panelToWorld)
+		{
+			setStartPoint(panelPoint, panelToWorld);
+			mDataOutputPoint = new DataOutputPoint(0, mStartPointWorld);
+			mVisOutputPoint = new VisOutputPoint(mDataOutputPoint, Color.Gray);
+			invalidate();
+		}
+
+		/// <summary>
 		/// Setzt die Member auf Initialwerte
 		/// </summary>
 		public void Reset()

@@ -35,6 +35,49 @@ namespace FlowSim.Document.Editing
 		{
 		}
 
+		/// <summary>
+		/// Beginnt ein neues Polygon im übergebenen Panelpunkt
+		/// </summary>
+		public void Begin(Geo2D panelPoint, GeoTransformMatrix panelToWorld)
+		{
+			setStartPoint(panelPoint, panelToWorld);
+			newPolygon();
+			mDataPolygon.AddNode(mStartPointWorld);
+			mFlagRemoveLastNode = false;
+			mFlagBuilding = true;
+			invalidate();
+		}
+
+		/// <summary>
+		/// Legt das Daten- und Visualisierungsobjekt des neuen Polygons an
+		/// </summary>
+		protected virtual void newPolygon()
+		{
+			mDataPolygon = new DataPolygon(0);
+			mVisPolygon = new VisPolygon(mDataPolygon, Color.Gray);
+		}
+
+		/// <summary>
+		/// Führt den vorläufigen letzten Knoten dem übergebenen Panelpunkt nach
+		/// </summary>
+		public void CalcNode(Geo2D panelPoint, GeoTransformMatrix panelToWorld)
+		{
+			if (!mFlagBuilding)
+				return;
+			Geo2D point = panelPoint * panelToWorld;
+			if (mFlagRemoveLastNode)
+			{
+				DataNode lastNode = mDataPolygon.Nodes[mDataPolygon.Nodes.Count - 1];
+				lastNode.Move(point - lastNode.Coords);
+			}
+			else
+			{
+				mDataPolygon.AddNode(point);
+				mFlagRemoveLastNode = true;
+			}
+			invalidate();
+		}
+
 		public bool Building
 		{
 			get

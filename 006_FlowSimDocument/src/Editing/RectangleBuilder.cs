@@ -27,6 +27,28 @@ namespace FlowSim.Document.Editing
 		}
 
 		/// <summary>
+		/// Beginnt ein neues Rechteck im übergebenen Panelpunkt
+		/// </summary>
+		public void Begin(Geo2D panelPoint, GeoTransformMatrix panelToWorld)
+		{
+			setStartPoint(panelPoint, panelToWorld);
+			mDataRectangle = new DataRectangle(0, mStartPointWorld, mStartPointWorld);
+			mVisRectangle = new VisRectangle(mDataRectangle, Color.Gray);
+			invalidate();
+		}
+
+		/// <summary>
+		/// Diagonale vom Startpunkt zum übergebenen Panelpunkt; DL erhält die kleineren Koordinaten
+		/// </summary>
+		public void CalcDiagonal(Geo2D panelPoint, GeoTransformMatrix panelToWorld)
+		{
+			Geo2D point = panelPoint * panelToWorld;
+			mDataRectangle.PointDL = new Geo2D(System.Math.Min(point.X, mStartPointWorld.X), System.Math.Min(point.Y, mStartPointWorld.Y));
+			mDataRectangle.PointUR = new Geo2D(System.Math.Max(point.X, mStartPointWorld.X), System.Math.Max(point.Y, mStartPointWorld.Y));
+			invalidate();
+		}
+
+		/// <summary>
 		/// Setzt die Member auf Initialwerte
 		/// </summary>
 		public void Reset()

@@ -59,11 +59,11 @@ namespace FlowSim.Geometries.GeoData
 						if ( PointInObject(new Geo2D(geoMatrix.Matrix[X,Y,0], geoMatrix.Matrix[X,Y,1]))) {
 							// The fill marks interior cells as InBound but leaves any edge cells
 							// already plotted as wall, inflow or outflow.
-							if( geoMatrix.Matrix[X,Y,2] != (int)GeoMatrix.elBCs.Wall &&
-								geoMatrix.Matrix[X,Y,2] != (int)GeoMatrix.elBCs.VelIn &&
-								geoMatrix.Matrix[X,Y,2] != (int)GeoMatrix.elBCs.PressOut)
+							if( geoMatrix.Matrix[X,Y,2] != (int)NodeType.SOLID &&
+								geoMatrix.Matrix[X,Y,2] != (int)NodeType.VEL &&
+								geoMatrix.Matrix[X,Y,2] != (int)NodeType.PRESS)
 							{
-								geoMatrix.Matrix[X,Y,2] = (int)GeoMatrix.elBCs.InBound;
+								geoMatrix.Matrix[X,Y,2] = (int)NodeType.FLUID;
 							}
 						}
 

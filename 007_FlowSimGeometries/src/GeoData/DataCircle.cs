@@ -55,40 +55,40 @@ namespace FlowSim.Geometries.GeoData
 						System.Math.Pow(mCenter.Y - matrix[X,Y,1], 2.0 ) )
 						< mRad)
 					{
-						geoMatrix.Matrix[X,Y,2] = (int)GeoMatrix.elBCs.Active;
+						geoMatrix.Matrix[X,Y,2] = (int)NodeType.VOID;
 						//wenn äußere Punkte nicht in Kreis => Rand !
 						if(System.Math.Sqrt( System.Math.Pow(mCenter.X - matrix[X-1,Y-1,0], 2.0 ) +
 							System.Math.Pow(mCenter.Y - matrix[X-1,Y-1,1], 2.0 ) )
 							> mRad)
-							geoMatrix.Matrix[X,Y,2] = (int)GeoMatrix.elBCs.Wall;
+							geoMatrix.Matrix[X,Y,2] = (int)NodeType.SOLID;
 						else if( System.Math.Sqrt( System.Math.Pow(mCenter.X - matrix[X,Y-1,0], 2.0 ) +
 							System.Math.Pow(mCenter.Y - matrix[X,Y-1,1], 2.0 ) )
 							> mRad)
-							geoMatrix.Matrix[X,Y,2] = (int)GeoMatrix.elBCs.Wall;
+							geoMatrix.Matrix[X,Y,2] = (int)NodeType.SOLID;
 						else if( System.Math.Sqrt( System.Math.Pow(mCenter.X - matrix[X+1,Y-1,0], 2.0 ) +
 							System.Math.Pow(mCenter.Y - matrix[X+1,Y-1,1], 2.0 ) )
 							> mRad)
-							geoMatrix.Matrix[X,Y,2] = (int)GeoMatrix.elBCs.Wall;
+							geoMatrix.Matrix[X,Y,2] = (int)NodeType.SOLID;
 						else if( System.Math.Sqrt( System.Math.Pow(mCenter.X - matrix[X+1,Y,0], 2.0 ) +
 							System.Math.Pow(mCenter.Y - matrix[X+1,Y,1], 2.0 ) )
 							> mRad)
-							geoMatrix.Matrix[X,Y,2] = (int)GeoMatrix.elBCs.Wall;
+							geoMatrix.Matrix[X,Y,2] = (int)NodeType.SOLID;
 						else if( System.Math.Sqrt( System.Math.Pow(mCenter.X - matrix[X+1,Y+1,0], 2.0 ) +
 							System.Math.Pow(mCenter.Y - matrix[X+1,Y+1,1], 2.0 ) )
 							> mRad)
-							geoMatrix.Matrix[X,Y,2] = (int)GeoMatrix.elBCs.Wall;
+							geoMatrix.Matrix[X,Y,2] = (int)NodeType.SOLID;
 						else if( System.Math.Sqrt( System.Math.Pow(mCenter.X - matrix[X,Y+1,0], 2.0 ) +
 							System.Math.Pow(mCenter.Y - matrix[X,Y+1,1], 2.0 ) )
 							> mRad)
-							geoMatrix.Matrix[X,Y,2] = (int)GeoMatrix.elBCs.Wall;
+							geoMatrix.Matrix[X,Y,2] = (int)NodeType.SOLID;
 						else if( X-1 >= minX && Y+1<= maxY && System.Math.Sqrt( System.Math.Pow(mCenter.X - matrix[X-1,Y+1,0], 2.0 ) +
 							System.Math.Pow(mCenter.Y - matrix[X-1,Y+1,1], 2.0 ) )
 							> mRad)
-							geoMatrix.Matrix[X,Y,2] = (int)GeoMatrix.elBCs.Wall;
+							geoMatrix.Matrix[X,Y,2] = (int)NodeType.SOLID;
 						else if( System.Math.Sqrt( System.Math.Pow(mCenter.X - matrix[X-1,Y,0], 2.0 ) +
 							System.Math.Pow(mCenter.Y - matrix[X-1,Y,1], 2.0 ) )
 							> mRad)
-							geoMatrix.Matrix[X,Y,2] = (int)GeoMatrix.elBCs.Wall;
+							geoMatrix.Matrix[X,Y,2] = (int)NodeType.SOLID;
 					}
 				}
 			}

@@ -198,8 +198,8 @@ namespace FlowSim.Geometries.GeoData
 						// Layers 0 and 1 hold each cell's world coordinates, so the inside test
 						// runs in world space.
 						if ( PointInObject(new Geo2D(geoMatrix.Matrix[X,Y,0], geoMatrix.Matrix[X,Y,1]))) {
-							if(geoMatrix.Matrix[X,Y,2] != (int)GeoMatrix.elBCs.Wall) {
-								geoMatrix.Matrix[X,Y,2] = (int)GeoMatrix.elBCs.Active;
+							if(geoMatrix.Matrix[X,Y,2] != (int)NodeType.SOLID) {
+								geoMatrix.Matrix[X,Y,2] = (int)NodeType.VOID;
 							}
 						}
 

@@ -52,9 +52,9 @@ namespace FlowSim.Geometries.GeoData
 					if(X == minX || X == maxX
 						|| Y == minY || Y == maxY )
 					{
-						geoMatrix.Matrix[X,Y,2] = (int)GeoMatrix.elBCs.Wall;
+						geoMatrix.Matrix[X,Y,2] = (int)NodeType.SOLID;
 					} else {
-						geoMatrix.Matrix[X,Y,2] = (int)GeoMatrix.elBCs.Active;
+						geoMatrix.Matrix[X,Y,2] = (int)NodeType.VOID;
 					}
 				}
 			}

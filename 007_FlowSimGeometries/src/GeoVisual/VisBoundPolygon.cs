@@ -46,13 +46,13 @@ namespace FlowSim.Geometries.GeoVisual
 					// maintains.
 					dataBC = (DataBC)mDataPolygon.BCs[edgeIndex];
 					switch((int)dataBC.Type) {
-						case (int)GeoMatrix.elBCs.Wall:
+						case (int)NodeType.SOLID:
 							pen.Color = mColor;
 							break;
-						case (int)GeoMatrix.elBCs.VelIn:
+						case (int)NodeType.VEL:
 							pen.Color = Color.Green;
 							break;
-						case (int)GeoMatrix.elBCs.PressOut:
+						case (int)NodeType.PRESS:
 							pen.Color = Color.Red;
 							break;
 					}
