@@ -221,7 +221,7 @@ namespace FlowSim.LB.MC
 
 
         /// <summary>
-        /// Counts every node whose type is not OUTFLOW. The count is kept as a double and cast to
+        /// Counts every node whose type is not VOID. The count is kept as a double and cast to
         /// int for the solver.
         /// </summary>
         private void calcNumbNodes(GeoMatrix geoMatrix)
@@ -229,7 +229,7 @@ namespace FlowSim.LB.MC
             mNumbNodes = 0;
             for (int i = 0; i < m_nx; i++)
                 for (int j = 0; j < m_ny; j++)
-                    if (geoMatrix.Matrix[i, j, (int)GeoInfo.z] != (int)NodeType.OUTFLOW)
+                    if (geoMatrix.Matrix[i, j, (int)GMI.TYPE] != (int)NodeType.VOID)
                         mNumbNodes++;
 
 
