@@ -259,7 +259,7 @@ namespace FlowSim.LB
                 double[][] field = null;
 
                 // Set values for matrix field to be vizualized
-                if((typeFlags & SimTypeFlags.Vort) == SimTypeFlags.Vort)
+                if((typeFlags & SimTypeFlags.Vortex) == SimTypeFlags.Vortex)
                 {
                     // Vorticity dv/dx - du/dy is computed only for inner cells. Rows 0 and SizeX-1
                     // are left unallocated.
@@ -326,7 +326,7 @@ namespace FlowSim.LB
                         }
                     }
                 }
-                else if((typeFlags & SimTypeFlags.Pressure) == SimTypeFlags.Pressure)
+                else if((typeFlags & SimTypeFlags.Press) == SimTypeFlags.Press)
                 {
                     // Pressure reads Rho directly, without a copy, and scales it by one third. The
                     // range below uses the scaled values, so they match the factor applied when
@@ -347,7 +347,7 @@ namespace FlowSim.LB
                         }
                     }
                 }
-                else if((typeFlags & SimTypeFlags.Absolute) == SimTypeFlags.Absolute)
+                else if((typeFlags & SimTypeFlags.VelAbs) == SimTypeFlags.VelAbs)
                 {
                     // Speed is computed for every cell, but only cells of type 0.0 widen the
                     // range.
@@ -368,7 +368,7 @@ namespace FlowSim.LB
                         }
                     }
                 }
-                else if((typeFlags & SimTypeFlags.X) == SimTypeFlags.X)
+                else if((typeFlags & SimTypeFlags.VelX) == SimTypeFlags.VelX)
                 {
                     // X and Y components read the velocity arrays directly; nothing is copied.
                     field = lbComputation.Ux;
@@ -385,7 +385,7 @@ namespace FlowSim.LB
                         }
                     }
                 }
-                else if((typeFlags & SimTypeFlags.Y) == SimTypeFlags.Y)
+                else if((typeFlags & SimTypeFlags.VelY) == SimTypeFlags.VelY)
                 {
                     field = lbComputation.Uy;
 
@@ -437,7 +437,7 @@ namespace FlowSim.LB
                 double factor = 1.0;
                 // Must match the one-third scaling used for the pressure range above. Otherwise
                 // the colours would be offset from the reported range.
-                if((typeFlags & SimTypeFlags.Pressure) == SimTypeFlags.Pressure)
+                if((typeFlags & SimTypeFlags.Press) == SimTypeFlags.Press)
                     factor = 1.0/3.0;
 
                 // Draw colored boxes
@@ -487,7 +487,7 @@ namespace FlowSim.LB
                 double[][] field = null;
                 
                 // Set values for matrix field to be vizualized
-                if((typeFlags & SimTypeFlags.Vort) == SimTypeFlags.Vort)
+                if((typeFlags & SimTypeFlags.Vortex) == SimTypeFlags.Vortex)
                 {
                     field = new double[geoMatrix.SizeX][];
                     for(int n = 1; n < geoMatrix.SizeX - 1; ++n)
@@ -546,7 +546,7 @@ namespace FlowSim.LB
                         }
                     }
                 }
-                else if((typeFlags & SimTypeFlags.Pressure) == SimTypeFlags.Pressure)
+                else if((typeFlags & SimTypeFlags.Press) == SimTypeFlags.Press)
                 {
                     field = lbComputation.Rho;
 
@@ -564,7 +564,7 @@ namespace FlowSim.LB
                         }
                     }
                 }
-                else if((typeFlags & SimTypeFlags.Absolute) == SimTypeFlags.Absolute)
+                else if((typeFlags & SimTypeFlags.VelAbs) == SimTypeFlags.VelAbs)
                 {
                     field = new double[geoMatrix.SizeX][];
 
@@ -583,7 +583,7 @@ namespace FlowSim.LB
                         }
                     }
                 }
-                else if((typeFlags & SimTypeFlags.X) == SimTypeFlags.X)
+                else if((typeFlags & SimTypeFlags.VelX) == SimTypeFlags.VelX)
                 {
                     field = lbComputation.Ux;
 
@@ -599,7 +599,7 @@ namespace FlowSim.LB
                         }
                     }
                 }
-                else if((typeFlags & SimTypeFlags.Y) == SimTypeFlags.Y)
+                else if((typeFlags & SimTypeFlags.VelY) == SimTypeFlags.VelY)
                 {
                     field = lbComputation.Uy;
 
@@ -702,7 +702,7 @@ namespace FlowSim.LB
                                 double val3;
                                 // Pressure values get the same one-third scaling as the levels
                                 // were built from.
-                                if((typeFlags & SimTypeFlags.Pressure) == SimTypeFlags.Pressure)
+                                if((typeFlags & SimTypeFlags.Press) == SimTypeFlags.Press)
                                 {
                                     val1 = 1.0/3.0*field[p1x][p1y];
                                     val2 = 1.0/3.0*field[p2x][p2y];

@@ -18,6 +18,22 @@ namespace FlowSim.LB {
 		public 	LBVisComputationSafeRect(LBComputationSafeRect lbComp) {
 			lbComputation = lbComp;
 		}
+
+		protected LBVisComputationSafeRect() {
+		}
+
+		/// <summary>
+		/// The fields drawn; the view of another solver on double[,] hands over its own.
+		/// </summary>
+		protected virtual double[,] Ux {
+			get { return lbComputation.Ux; }
+		}
+		protected virtual double[,] Uy {
+			get { return lbComputation.Uy; }
+		}
+		protected virtual double[,] Rho {
+			get { return lbComputation.Rho; }
+		}
                         
 		protected void OnValuesChanged(ValuesChangedEventArgs ve) {
 			if (ValuesChanged != null) {
@@ -30,18 +46,18 @@ namespace FlowSim.LB {
 
 			for (int i=minX;i<maxX;i++) {
 				for (int j=minY;j<maxY;j++) {
-					if (geoMatrix.Matrix[i,j,2]!=(double)LBRectNodeType.LUAECKE){
+					if (geoMatrix.Matrix[i,j,2]!=(double)NodeType.VOID){
 						Geo2D p2=new Geo2D(geoMatrix.Matrix[i, j, 0],geoMatrix.Matrix[i, j, 1]);
 						p2=p2 * worldToPanel;
                         
-						if (lbComputation.Ux[i,j]!=0 || lbComputation.Uy[i,j]!=0 ) {
-							double x1=p2.X-lbComputation.Ux[i,j]*(double)scaling;
+						if (Ux[i,j]!=0 || Uy[i,j]!=0 ) {
+							double x1=p2.X-Ux[i,j]*(double)scaling;
 							// Uy is negated because panel y grows downward, so a positive Uy
 							// points up on screen. The shaft is centred on the node and is
 							// 2*scaling*|u| pixels long.
-							double y1=p2.Y-(-lbComputation.Uy[i,j]*(double)scaling);
-							double x2=p2.X+lbComputation.Ux[i,j]*(double)scaling;
-							double y2=p2.Y+(-lbComputation.Uy[i,j]*(double)scaling);
+							double y1=p2.Y-(-Uy[i,j]*(double)scaling);
+							double x2=p2.X+Ux[i,j]*(double)scaling;
+							double y2=p2.Y+(-Uy[i,j]*(double)scaling);
 							g.DrawLine(pen,(int)(x1+0.5),(int)(y1+0.5),(int)(x2+0.5),(int)(y2+0.5));						
 							// The arrowhead tips step back a quarter of the shaft and sideways by
 							// a quarter, one to each side. For a shaft from (0,0) to (8,0) they
@@ -116,7 +132,7 @@ namespace FlowSim.LB {
 			double max=0;
 			for (int i=0;i<geoMatrix.SizeX;i++) {
 				for (int j=0;j<geoMatrix.SizeY;j++) {
-					double val=Math.Sqrt(lbComputation.Ux[i,j]*lbComputation.Ux[i,j]+lbComputation.Uy[i,j]*lbComputation.Uy[i,j]);
+					double val=Math.Sqrt(Ux[i,j]*Ux[i,j]+Uy[i,j]*Uy[i,j]);
 					max=(max<val) ? val : max;
 				}
 			}
@@ -127,18 +143,18 @@ namespace FlowSim.LB {
 
 			for (int i=minX;i<maxX;i++) {
 				for (int j=minY;j<maxY;j++) {
-					if (geoMatrix.Matrix[i,j,2]!=(double)LBRectNodeType.LUAECKE){
+					if (geoMatrix.Matrix[i,j,2]!=(double)NodeType.VOID){
 						Geo2D p2=new Geo2D(geoMatrix.Matrix[i, j, 0],geoMatrix.Matrix[i, j, 1]);
 						p2=p2 * worldToPanel;
                         
-						if (lbComputation.Ux[i,j]!=0 || lbComputation.Uy[i,j]!=0 ) {
+						if (Ux[i,j]!=0 || Uy[i,j]!=0 ) {
 
-							pen.Color=calcColor(0,max,Math.Sqrt(lbComputation.Ux[i,j]*lbComputation.Ux[i,j]+lbComputation.Uy[i,j]*lbComputation.Uy[i,j]));
+							pen.Color=calcColor(0,max,Math.Sqrt(Ux[i,j]*Ux[i,j]+Uy[i,j]*Uy[i,j]));
 							
-							double x1=p2.X-lbComputation.Ux[i,j]*(double)scaling;
-							double y1=p2.Y-(-lbComputation.Uy[i,j]*(double)scaling);
-							double x2=p2.X+lbComputation.Ux[i,j]*(double)scaling;
-							double y2=p2.Y+(-lbComputation.Uy[i,j]*(double)scaling);
+							double x1=p2.X-Ux[i,j]*(double)scaling;
+							double y1=p2.Y-(-Uy[i,j]*(double)scaling);
+							double x2=p2.X+Ux[i,j]*(double)scaling;
+							double y2=p2.Y+(-Uy[i,j]*(double)scaling);
 							g.DrawLine(pen,(int)(x1+0.5),(int)(y1+0.5),(int)(x2+0.5),(int)(y2+0.5));						
 							double x3=x2-0.25*(x2-x1)+0.25*(y2-y1);
 							double y3=y2-0.25*(y2-y1)-0.25*(x2-x1);
@@ -162,34 +178,34 @@ namespace FlowSim.LB {
 
 				// When several flags are set, the first match in this chain wins: vorticity, then
 				// Rho, VelAbs, VelX, VelY.
-				if ((typeFlags & (SimTypeFlags.Vorticity))==SimTypeFlags.Vorticity) {
+				if ((typeFlags & (SimTypeFlags.Vortex))==SimTypeFlags.Vortex) {
 					vals=new double[geoMatrix.SizeX,geoMatrix.SizeY];
 					// The outermost ring is skipped so i±1 and j±1 stay in range. Those cells keep
 					// 0 from the fresh array.
 					for (int i=1;i<geoMatrix.SizeX-1;i++) {
 						for (int j=1;j<geoMatrix.SizeY-1;j++) {
-							if (geoMatrix.Matrix[i,j,2]==(double)LBRectNodeType.NORMALKNOTEN) {
+							if (geoMatrix.Matrix[i,j,2]==(double)NodeType.FLUID) {
 								double uyDiff;
 								// This uses a central difference when both neighbours are
 								// NORMALKNOTEN and a one-sided difference when only one is. With
 								// neither, the derivative is 0. The result is dUy/dx - dUx/dy in
 								// grid units.
-								if (geoMatrix.Matrix[i+1,j,2]==(double)LBRectNodeType.NORMALKNOTEN && geoMatrix.Matrix[i-1,j,2]==(double)LBRectNodeType.NORMALKNOTEN) {
-									uyDiff=0.5*(lbComputation.Uy[i+1,j]-lbComputation.Uy[i-1,j]);
-								} else if (geoMatrix.Matrix[i+1,j,2]==(double)LBRectNodeType.NORMALKNOTEN && geoMatrix.Matrix[i-1,j,2]!=(double)LBRectNodeType.NORMALKNOTEN) {
-									uyDiff=lbComputation.Uy[i+1,j]-lbComputation.Uy[i,j];
-								} else if (geoMatrix.Matrix[i+1,j,2]!=(double)LBRectNodeType.NORMALKNOTEN  && geoMatrix.Matrix[i-1,j,2]==(double)LBRectNodeType.NORMALKNOTEN) {
-									uyDiff=lbComputation.Uy[i,j]-lbComputation.Uy[i-1,j];
+								if (geoMatrix.Matrix[i+1,j,2]==(double)NodeType.FLUID && geoMatrix.Matrix[i-1,j,2]==(double)NodeType.FLUID) {
+									uyDiff=0.5*(Uy[i+1,j]-Uy[i-1,j]);
+								} else if (geoMatrix.Matrix[i+1,j,2]==(double)NodeType.FLUID && geoMatrix.Matrix[i-1,j,2]!=(double)NodeType.FLUID) {
+									uyDiff=Uy[i+1,j]-Uy[i,j];
+								} else if (geoMatrix.Matrix[i+1,j,2]!=(double)NodeType.FLUID  && geoMatrix.Matrix[i-1,j,2]==(double)NodeType.FLUID) {
+									uyDiff=Uy[i,j]-Uy[i-1,j];
 								} else  {
 									uyDiff=0;
 								}
 								double uxDiff;
-								if (geoMatrix.Matrix[i,j+1,2]==(double)LBRectNodeType.NORMALKNOTEN && geoMatrix.Matrix[i,j-1,2]==(double)LBRectNodeType.NORMALKNOTEN) {
-									uxDiff=0.5*(lbComputation.Ux[i,j+1]-lbComputation.Ux[i,j-1]);
-								} else if (geoMatrix.Matrix[i,j+1,2]==(double)LBRectNodeType.NORMALKNOTEN && geoMatrix.Matrix[i,j-1,2]!=(double)LBRectNodeType.NORMALKNOTEN) {
-									uxDiff=lbComputation.Ux[i,j+1]-lbComputation.Ux[i,j];
-								} else if (geoMatrix.Matrix[i,j+1,2]!=(double)LBRectNodeType.NORMALKNOTEN  && geoMatrix.Matrix[i,j-1,2]==(double)LBRectNodeType.NORMALKNOTEN) {
-									uxDiff=lbComputation.Ux[i,j]-lbComputation.Ux[i,j-1];
+								if (geoMatrix.Matrix[i,j+1,2]==(double)NodeType.FLUID && geoMatrix.Matrix[i,j-1,2]==(double)NodeType.FLUID) {
+									uxDiff=0.5*(Ux[i,j+1]-Ux[i,j-1]);
+								} else if (geoMatrix.Matrix[i,j+1,2]==(double)NodeType.FLUID && geoMatrix.Matrix[i,j-1,2]!=(double)NodeType.FLUID) {
+									uxDiff=Ux[i,j+1]-Ux[i,j];
+								} else if (geoMatrix.Matrix[i,j+1,2]!=(double)NodeType.FLUID  && geoMatrix.Matrix[i,j-1,2]==(double)NodeType.FLUID) {
+									uxDiff=Ux[i,j]-Ux[i,j-1];
 								} else  {
 									uxDiff=0;
 								}
@@ -201,13 +217,13 @@ namespace FlowSim.LB {
 							}
 						}
 					}
-				} else if ((typeFlags & (SimTypeFlags.Rho))==SimTypeFlags.Rho){
+				} else if ((typeFlags & (SimTypeFlags.Press))==SimTypeFlags.Press){
 					// vals refers to Rho itself and is only read. The 1/3 factor is applied at
 					// use, and min and max are taken from the scaled values to match.
-					vals=lbComputation.Rho;
+					vals=Rho;
 					for (int i=0;i<geoMatrix.SizeX;i++) {
 						for (int j=0;j<geoMatrix.SizeY;j++) {
-							if (geoMatrix.Matrix[i,j,2]==(double)LBRectNodeType.NORMALKNOTEN) {
+							if (geoMatrix.Matrix[i,j,2]==(double)NodeType.FLUID) {
 								if (0.333333333333333*vals[i,j]>max) {
 									max=0.333333333333333*vals[i,j];
 								}
@@ -222,28 +238,28 @@ namespace FlowSim.LB {
 					vals=new double[geoMatrix.SizeX,geoMatrix.SizeY];
 					for (int i=0;i<geoMatrix.SizeX;i++) {
 						for (int j=0;j<geoMatrix.SizeY;j++) {
-							vals[i,j]=Math.Sqrt(lbComputation.Ux[i,j]*lbComputation.Ux[i,j]+lbComputation.Uy[i,j]*lbComputation.Uy[i,j]);
-							if ((geoMatrix.Matrix[i,j,2]==(double)LBRectNodeType.NORMALKNOTEN)) {
+							vals[i,j]=Math.Sqrt(Ux[i,j]*Ux[i,j]+Uy[i,j]*Uy[i,j]);
+							if ((geoMatrix.Matrix[i,j,2]==(double)NodeType.FLUID)) {
 								max=(vals[i,j]>max) ? vals[i,j] : max;
 								min=(vals[i,j]<min) ? vals[i,j] : min;
 							}
 						}
 					}				
 				} else if ((typeFlags & (SimTypeFlags.VelX))==SimTypeFlags.VelX){					
-					vals=lbComputation.Ux;
+					vals=Ux;
 					for (int i=0;i<geoMatrix.SizeX;i++) {
 						for (int j=0;j<geoMatrix.SizeY;j++) {
-							if ((geoMatrix.Matrix[i,j,2]==(double)LBRectNodeType.NORMALKNOTEN)) {
+							if ((geoMatrix.Matrix[i,j,2]==(double)NodeType.FLUID)) {
 								max=(vals[i,j]>max) ? vals[i,j] : max;
 								min=(vals[i,j]<min) ? vals[i,j] : min;
 							}
 						}
 					}
 				} else if ((typeFlags & (SimTypeFlags.VelY))==SimTypeFlags.VelY){						
-					vals=lbComputation.Uy;
+					vals=Uy;
 					for (int i=0;i<geoMatrix.SizeX;i++) {
 						for (int j=0;j<geoMatrix.SizeY;j++) {
-							if ((geoMatrix.Matrix[i,j,2]==(double)LBRectNodeType.NORMALKNOTEN)) {
+							if ((geoMatrix.Matrix[i,j,2]==(double)NodeType.FLUID)) {
 								max=(vals[i,j]>max) ? vals[i,j] : max;
 								min=(vals[i,j]<min) ? vals[i,j] : min;
 							}
@@ -280,7 +296,7 @@ namespace FlowSim.LB {
 				// Must match the factor used when finding min and max, or the Rho colours shift
 				// off the scale.
 				double stKzaehlerF=1;
-				if ((typeFlags & (SimTypeFlags.Rho))==SimTypeFlags.Rho){
+				if ((typeFlags & (SimTypeFlags.Press))==SimTypeFlags.Press){
 					stKzaehlerF=0.333333333333333;
 				}
 				
@@ -290,7 +306,7 @@ namespace FlowSim.LB {
 					for (int j=minY+1;j<maxY-1;j++) {
 						// Every node except LUAECKE and RAND is filled, including non-NORMALKNOTEN
 						// interior nodes whose values were left out of the range.
-						if (geoMatrix.Matrix[i,j,2]!=(double)LBRectNodeType.LUAECKE && geoMatrix.Matrix[i, j, 2]!=(double)LBRectNodeType.RAND) {
+						if (geoMatrix.Matrix[i,j,2]!=(double)NodeType.VOID && geoMatrix.Matrix[i, j, 2]!=(double)NodeType.SOLID) {
 							Geo2D p2=new Geo2D(geoMatrix.Matrix[i, j, 0],geoMatrix.Matrix[i, j, 1]);
 							p2=p2 * worldToPanel;
 							brush.Color=calcColor(min,max,stKzaehlerF*vals[i,j]);
@@ -311,28 +327,28 @@ namespace FlowSim.LB {
 
 				double[,] vals=null;
 
-				if ((typeFlags & (SimTypeFlags.Vorticity))==SimTypeFlags.Vorticity) {
+				if ((typeFlags & (SimTypeFlags.Vortex))==SimTypeFlags.Vortex) {
 					vals=new double[geoMatrix.SizeX,geoMatrix.SizeY];
 					for (int i=1;i<geoMatrix.SizeX-1;i++) {
 						for (int j=1;j<geoMatrix.SizeY-1;j++) {
-							if (geoMatrix.Matrix[i,j,2]==(double)LBRectNodeType.NORMALKNOTEN) {
+							if (geoMatrix.Matrix[i,j,2]==(double)NodeType.FLUID) {
 								double uyDiff;
-								if (geoMatrix.Matrix[i+1,j,2]==(double)LBRectNodeType.NORMALKNOTEN && geoMatrix.Matrix[i-1,j,2]==(double)LBRectNodeType.NORMALKNOTEN) {
-									uyDiff=0.5*(lbComputation.Uy[i+1,j]-lbComputation.Uy[i-1,j]);
-								} else if (geoMatrix.Matrix[i+1,j,2]==(double)LBRectNodeType.NORMALKNOTEN && geoMatrix.Matrix[i-1,j,2]!=(double)LBRectNodeType.NORMALKNOTEN) {
-									uyDiff=lbComputation.Uy[i+1,j]-lbComputation.Uy[i,j];
-								} else if (geoMatrix.Matrix[i+1,j,2]!=(double)LBRectNodeType.NORMALKNOTEN  && geoMatrix.Matrix[i-1,j,2]==(double)LBRectNodeType.NORMALKNOTEN) {
-									uyDiff=lbComputation.Uy[i,j]-lbComputation.Uy[i-1,j];
+								if (geoMatrix.Matrix[i+1,j,2]==(double)NodeType.FLUID && geoMatrix.Matrix[i-1,j,2]==(double)NodeType.FLUID) {
+									uyDiff=0.5*(Uy[i+1,j]-Uy[i-1,j]);
+								} else if (geoMatrix.Matrix[i+1,j,2]==(double)NodeType.FLUID && geoMatrix.Matrix[i-1,j,2]!=(double)NodeType.FLUID) {
+									uyDiff=Uy[i+1,j]-Uy[i,j];
+								} else if (geoMatrix.Matrix[i+1,j,2]!=(double)NodeType.FLUID  && geoMatrix.Matrix[i-1,j,2]==(double)NodeType.FLUID) {
+									uyDiff=Uy[i,j]-Uy[i-1,j];
 								} else  {
 									uyDiff=0;
 								}
 								double uxDiff;
-								if (geoMatrix.Matrix[i,j+1,2]==(double)LBRectNodeType.NORMALKNOTEN && geoMatrix.Matrix[i,j-1,2]==(double)LBRectNodeType.NORMALKNOTEN) {
-									uxDiff=0.5*(lbComputation.Ux[i,j+1]-lbComputation.Ux[i,j-1]);
-								} else if (geoMatrix.Matrix[i,j+1,2]==(double)LBRectNodeType.NORMALKNOTEN && geoMatrix.Matrix[i,j-1,2]!=(double)LBRectNodeType.NORMALKNOTEN) {
-									uxDiff=lbComputation.Ux[i,j+1]-lbComputation.Ux[i,j];
-								} else if (geoMatrix.Matrix[i,j+1,2]!=(double)LBRectNodeType.NORMALKNOTEN  && geoMatrix.Matrix[i,j-1,2]==(double)LBRectNodeType.NORMALKNOTEN) {
-									uxDiff=lbComputation.Ux[i,j]-lbComputation.Ux[i,j-1];
+								if (geoMatrix.Matrix[i,j+1,2]==(double)NodeType.FLUID && geoMatrix.Matrix[i,j-1,2]==(double)NodeType.FLUID) {
+									uxDiff=0.5*(Ux[i,j+1]-Ux[i,j-1]);
+								} else if (geoMatrix.Matrix[i,j+1,2]==(double)NodeType.FLUID && geoMatrix.Matrix[i,j-1,2]!=(double)NodeType.FLUID) {
+									uxDiff=Ux[i,j+1]-Ux[i,j];
+								} else if (geoMatrix.Matrix[i,j+1,2]!=(double)NodeType.FLUID  && geoMatrix.Matrix[i,j-1,2]==(double)NodeType.FLUID) {
+									uxDiff=Ux[i,j]-Ux[i,j-1];
 								} else  {
 									uxDiff=0;
 								}
@@ -344,11 +360,11 @@ namespace FlowSim.LB {
 							}
 						}
 					}
-				} else if ((typeFlags & (SimTypeFlags.Rho))==SimTypeFlags.Rho){
-					vals=lbComputation.Rho;
+				} else if ((typeFlags & (SimTypeFlags.Press))==SimTypeFlags.Press){
+					vals=Rho;
 					for (int i=0;i<geoMatrix.SizeX;i++) {
 						for (int j=0;j<geoMatrix.SizeY;j++) {
-							if (geoMatrix.Matrix[i,j,2]==(double)LBRectNodeType.NORMALKNOTEN) {
+							if (geoMatrix.Matrix[i,j,2]==(double)NodeType.FLUID) {
 								if (0.333333333333333*vals[i,j]>max) {
 									max=0.333333333333333*vals[i,j];
 								}
@@ -362,28 +378,28 @@ namespace FlowSim.LB {
 					vals=new double[geoMatrix.SizeX,geoMatrix.SizeY];
 					for (int i=0;i<geoMatrix.SizeX;i++) {
 						for (int j=0;j<geoMatrix.SizeY;j++) {
-							vals[i,j]=Math.Sqrt(lbComputation.Ux[i,j]*lbComputation.Ux[i,j]+lbComputation.Uy[i,j]*lbComputation.Uy[i,j]);
-							if ((geoMatrix.Matrix[i,j,2]==(double)LBRectNodeType.NORMALKNOTEN)) {
+							vals[i,j]=Math.Sqrt(Ux[i,j]*Ux[i,j]+Uy[i,j]*Uy[i,j]);
+							if ((geoMatrix.Matrix[i,j,2]==(double)NodeType.FLUID)) {
 								max=(vals[i,j]>max) ? vals[i,j] : max;
 								min=(vals[i,j]<min) ? vals[i,j] : min;
 							}
 						}
 					}				
 				} else if ((typeFlags & (SimTypeFlags.VelX))==SimTypeFlags.VelX){					
-					vals=lbComputation.Ux;
+					vals=Ux;
 					for (int i=0;i<geoMatrix.SizeX;i++) {
 						for (int j=0;j<geoMatrix.SizeY;j++) {
-							if ((geoMatrix.Matrix[i,j,2]==(double)LBRectNodeType.NORMALKNOTEN)) {
+							if ((geoMatrix.Matrix[i,j,2]==(double)NodeType.FLUID)) {
 								max=(vals[i,j]>max) ? vals[i,j] : max;
 								min=(vals[i,j]<min) ? vals[i,j] : min;
 							}
 						}
 					}
 				} else if ((typeFlags & (SimTypeFlags.VelY))==SimTypeFlags.VelY){						
-					vals=lbComputation.Uy;
+					vals=Uy;
 					for (int i=0;i<geoMatrix.SizeX;i++) {
 						for (int j=0;j<geoMatrix.SizeY;j++) {
-							if ((geoMatrix.Matrix[i,j,2]==(double)LBRectNodeType.NORMALKNOTEN)) {
+							if ((geoMatrix.Matrix[i,j,2]==(double)NodeType.FLUID)) {
 								max=(vals[i,j]>max) ? vals[i,j] : max;
 								min=(vals[i,j]<min) ? vals[i,j] : min;
 							}
@@ -440,9 +456,9 @@ namespace FlowSim.LB {
 							}
 							// Only triangles whose three corners are all NORMALKNOTEN get
 							// contours.
-							if      (geoMatrix.Matrix[i1, j1, 2]==(double)LBRectNodeType.NORMALKNOTEN && 
-									geoMatrix.Matrix[i2, j2, 2]==(double)LBRectNodeType.NORMALKNOTEN && 
-									geoMatrix.Matrix[i3, j3, 2]==(double)LBRectNodeType.NORMALKNOTEN){
+							if      (geoMatrix.Matrix[i1, j1, 2]==(double)NodeType.FLUID && 
+									geoMatrix.Matrix[i2, j2, 2]==(double)NodeType.FLUID && 
+									geoMatrix.Matrix[i3, j3, 2]==(double)NodeType.FLUID){
 								double x1=geoMatrix.Matrix[i1, j1, 0];
 								double y1=geoMatrix.Matrix[i1, j1, 1];
 								double x2=geoMatrix.Matrix[i2, j2, 0];
@@ -454,7 +470,7 @@ namespace FlowSim.LB {
 								double c3;
 								// Rho is scaled by 1/3 here to match the scaled min, max and
 								// levels.
-								if ((typeFlags & (SimTypeFlags.Rho))==SimTypeFlags.Rho){
+								if ((typeFlags & (SimTypeFlags.Press))==SimTypeFlags.Press){
                                     c1=0.333333333333333*vals[i1, j1];
                                     c2=0.333333333333333*vals[i2, j2];
                                     c3=0.333333333333333*vals[i3, j3];							

@@ -1,3 +1,5 @@
+using System;
+
 namespace FlowSim.LB.Core
 {
 	public class LBInterpolation
@@ -38,6 +40,35 @@ namespace FlowSim.LB.Core
 				               + (1+u) * (1+v) * w3
 				               + (1-u) * (1+v) * w4 );
 			return w;	
+		}
+
+		/// <summary>
+		/// Inverse-distance weighting of the n values fn at (xn,yn) with exponent nue; a point within
+		/// 1e-10 of (x,y) gives its own value.
+		/// </summary>
+		public static double ShepardInterpolation(double x, double y, int n, double[] xn, double[] yn, double[] fn, double nue)
+		{
+			double	sum	= 0;
+			double[]	w	= new double[n];
+
+			for(int j=0;j<n;j++)
+			{
+				double dx = xn[j] - x;
+				double dy = yn[j] - y;
+				if((Math.Abs(dx) < 1e-10) && (Math.Abs(dy) < 1e-10))
+				{
+					return fn[j];
+				}
+				w[j]	= Math.Pow(Math.Sqrt(dx*dx + dy*dy), -nue);
+				sum	+= w[j];
+			}
+
+			double wert = 0;
+			for(int j=0;j<n;j++)
+			{
+				wert += w[j] / sum * fn[j];
+			}
+			return wert;
 		}
 
 	}
