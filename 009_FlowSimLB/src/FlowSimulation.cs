@@ -15,10 +15,10 @@ namespace FlowSim.LB
 		private ILBVisComputation mLBVisComputation;
 		public event EventHandler UpdateView;
 		public event ValuesChangedEventHandler ValuesChanged;
-		private SimCodeFlags  mCodeFlags  = SimCodeFlags.Local_Unsafe;		
+		private SimCodeFlags  mCodeFlags  = SimCodeFlags.UnsafeRect;		
 		private SimModelFlags mModelFlags = SimModelFlags.LBGK;
-		private SimTypeFlags  mTypeFlags  = SimTypeFlags.Vel;
-		private SimVecTypeFlags mVecTypeFlags = SimVecTypeFlags.AverageCol;
+		private SimTypeFlags  mTypeFlags  = SimTypeFlags.VelAbs;
+		private SimVecTypeFlags mVecTypeFlags = SimVecTypeFlags.Colored;
 		private SimShowFlags mShowFlags = SimShowFlags.Vectors;
 		private int mArrowScaling = 100;
 		private int mNumbIsolines = 50;
@@ -62,44 +62,44 @@ namespace FlowSim.LB
 			if (mLBComputation == null) 
 			{
 				// The back-end flags are tested in this order and the first one set wins. With the
-				// default Local_Unsafe, only that branch runs.
-				if ((mCodeFlags & SimCodeFlags.Safe_2DArray) == SimCodeFlags.Safe_2DArray)
+				// default UnsafeRect, only that branch runs.
+				if ((mCodeFlags & SimCodeFlags.SafeRect) == SimCodeFlags.SafeRect)
 				{
 					LBComputationSafeRect lMComputationSR =
 						new LBComputationSafeRect(geoMatrix, nue, timeSteps, outX, outY );
 					mLBVisComputation = new LBVisComputationSafeRect(lMComputationSR);
 					mLBComputation = lMComputationSR;
 				}
-				else if ((mCodeFlags & SimCodeFlags.Safe_JagArray) == SimCodeFlags.Safe_JagArray)
+				else if ((mCodeFlags & SimCodeFlags.SafeJagged) == SimCodeFlags.SafeJagged)
 				{
 					LBComputationSafeJagged lMComputationSJag=
 						new LBComputationSafeJagged(geoMatrix, nue, timeSteps, outX, outY);
 					mLBVisComputation = new LBVisComputationSafeJagged(lMComputationSJag);
 					mLBComputation = lMComputationSJag;						
 				}
-				else if ((mCodeFlags & SimCodeFlags.MC_Unsafe) == SimCodeFlags.MC_Unsafe)
+				else if ((mCodeFlags & SimCodeFlags.MCUnsafe) == SimCodeFlags.MCUnsafe)
 				{
 					MC.LBComputationMCUnsafe lMComputationMCUnsafe=
 						new MC.LBComputationMCUnsafe(geoMatrix, nue, timeSteps, outX, outY);
 					mLBVisComputation = new MC.LBVisComputationMCUnsafe(lMComputationMCUnsafe);
 					mLBComputation = lMComputationMCUnsafe;						
 				}
-				else	if ((mCodeFlags & SimCodeFlags.Local_Unsafe) == SimCodeFlags.Local_Unsafe)
+				else	if ((mCodeFlags & SimCodeFlags.UnsafeRect) == SimCodeFlags.UnsafeRect)
 				{
 					LBComputationUnsafeRect lMComputationUnsafeRect=
 						new LBComputationUnsafeRect(geoMatrix, nue, timeSteps, outX, outY );
 					mLBVisComputation = new LBVisComputationUnsafeRect(lMComputationUnsafeRect);
 					mLBComputation = lMComputationUnsafeRect;						
 				}				
-				else if ((mCodeFlags & SimCodeFlags.MC_Native) == SimCodeFlags.MC_Native)
+				else if ((mCodeFlags & SimCodeFlags.MCNative) == SimCodeFlags.MCNative)
 				{
-					// The MC_Native and Socket back ends are built without the outX/outY arrays.
+					// The MCNative and Remote back ends are built without the outX/outY arrays.
 					MC.LBComputationMCNative lMComputationMCNative=
 						new MC.LBComputationMCNative(geoMatrix, nue, timeSteps);
 					mLBVisComputation = new MC.LBVisComputationMCNative(lMComputationMCNative);
 					mLBComputation = lMComputationMCNative;						
 				}
-				else if ((mCodeFlags & SimCodeFlags.Socket) == SimCodeFlags.Socket)
+				else if ((mCodeFlags & SimCodeFlags.Remote) == SimCodeFlags.Remote)
 				{
 					// If the remote facade cannot be built, the error is shown and the method
 					// returns before anything is subscribed. Both fields stay null, so Running
@@ -198,7 +198,7 @@ namespace FlowSim.LB
 					mLBVisComputation.PaintIsolines(startX, endX, startY, endY, mNumbIsolines, 
 													mTypeFlags, geoMatrix, g, worldToPanel);
 				}
-				if ((mShowFlags & SimShowFlags.Color) == SimShowFlags.Color)
+				if ((mShowFlags & SimShowFlags.Field) == SimShowFlags.Field)
 				{
 					mLBVisComputation.PaintField(startX, endX, startY, endY,
 												 mTypeFlags, geoMatrix, g, worldToPanel);
@@ -207,12 +207,12 @@ namespace FlowSim.LB
 				{
 					// Averaged coloured vectors take priority over local vectors when both bits
 					// are set.
-					if ((mVecTypeFlags & SimVecTypeFlags.AverageCol) == SimVecTypeFlags.AverageCol)
+					if ((mVecTypeFlags & SimVecTypeFlags.Colored) == SimVecTypeFlags.Colored)
 					{
 						mLBVisComputation.PaintColVectors(startX, endX, startY, endY, mArrowScaling,
 						geoMatrix, g, worldToPanel);					 
 					}	
-					else if ((mVecTypeFlags & SimVecTypeFlags.LocalVecs) == SimVecTypeFlags.LocalVecs)
+					else if ((mVecTypeFlags & SimVecTypeFlags.Black) == SimVecTypeFlags.Black)
 					{
 						mLBVisComputation.PaintVectors(startX, endX, startY, endY, mArrowScaling,
 													   geoMatrix, g, worldToPanel);					 
