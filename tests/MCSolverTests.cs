@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using FlowSim.Core;
@@ -44,12 +43,9 @@ public class MCSolverTests
 
 		public Run(string variant, FlowDocument doc, int timeSteps, int pauseAt)
 		{
-			// the logger writes into Log beside the program (here: the test host)
-			Directory.CreateDirectory(Path.Combine(Application.StartupPath, "Log"));
+			// no data output log: loggers opened in the same second (here, by parallel tests)
+			// share one file name
 			int[] outX = null, outY = null;
-			// two loggers opened in the same second would share one file name
-			if (variant != "UnsafeRect")
-				doc.GetDataOutputNodes(out outX, out outY);
 			if (variant == "MCUnsafe")
 				Comp = new LBComputationMCUnsafe(doc.GeoMatrix, doc.Nue, timeSteps, outX, outY);
 			else if (variant == "MCNative")
