@@ -235,6 +235,19 @@ namespace FlowSim.LB.MC.Qt
         public LBComputationQtBase m_base;
         private fixed double m_s[9];
 
+        // Zeilen der Momentenmatrix M; M^-1 = M^T / (Zeilennorm)
+        private static readonly double[] s_M = {
+            1, 1, 1, 1, 1, 1, 1, 1, 1,
+            -4, -1, -1, -1, -1, 2, 2, 2, 2,
+            4, -2, -2, -2, -2, 1, 1, 1, 1,
+            0, 1, 0, -1, 0, 1, -1, -1, 1,
+            0, -2, 0, 2, 0, 1, -1, -1, 1,
+            0, 0, 1, 0, -1, 1, 1, -1, -1,
+            0, 0, -2, 0, 2, 1, 1, -1, -1,
+            0, 1, -1, 1, -1, 0, 0, 0, 0,
+            0, 0, 0, 0, 0, 1, -1, 1, -1 };
+        private static readonly double[] s_norm = { 9, 36, 36, 6, 12, 6, 12, 4, 4 };
+
         public LBComputationQtMRT(double** geomat, double** ux, double** uy, double** rho, double*** f, double tau, int nx, int ny, int numbNodes, int timeSteps, MCQtEventWrapper wrapper)
         {
             this = new LBComputationQtMRT();
@@ -251,18 +264,9 @@ namespace FlowSim.LB.MC.Qt
 
         internal void collide()
         {
-            // Zeilen der Momentenmatrix M; M^-1 = M^T / (Zeilennorm)
-            double[,] M = {
-                { 1, 1, 1, 1, 1, 1, 1, 1, 1 },
-                { -4, -1, -1, -1, -1, 2, 2, 2, 2 },
-                { 4, -2, -2, -2, -2, 1, 1, 1, 1 },
-                { 0, 1, 0, -1, 0, 1, -1, -1, 1 },
-                { 0, -2, 0, 2, 0, 1, -1, -1, 1 },
-                { 0, 0, 1, 0, -1, 1, 1, -1, -1 },
-                { 0, 0, -2, 0, 2, 1, 1, -1, -1 },
-                { 0, 1, -1, 1, -1, 0, 0, 0, 0 },
-                { 0, 0, 0, 0, 0, 1, -1, 1, -1 } };
-            double[] norm = { 9, 36, 36, 6, 12, 6, 12, 4, 4 };
+            double* M = stackalloc double[81];
+            for (int i = 0; i < 81; i++)
+                M[i] = s_M[i];
             double* dm = stackalloc double[9];
             double* meq = stackalloc double[9];
             fixed (double* s = m_s)
@@ -284,12 +288,12 @@ namespace FlowSim.LB.MC.Qt
                         {
                             double mom = 0;
                             for (int k = 0; k < 9; k++)
-                                mom += M[m, k] * f[k];
-                            dm[m] = s[m] * (mom - meq[m]) / norm[m];
+                                mom += M[9 * m + k] * f[k];
+                            dm[m] = s[m] * (mom - meq[m]) / s_norm[m];
                         }
                         for (int k = 0; k < 9; k++)
                             for (int m = 0; m < 9; m++)
-                                f[k] -= M[m, k] * dm[m];
+                                f[k] -= M[9 * m + k] * dm[m];
                     }
         }
     }
