@@ -14,12 +14,12 @@ namespace FlowSim.Dialogs
 		private System.Windows.Forms.GroupBox groupBoxPress;
 		private System.Windows.Forms.GroupBox groupBoxBC;
 		private System.Windows.Forms.ComboBox comboBoxBC;
-		private FlowSim.FlowNumberBox numberBoxPress;
+		private FlowSim.Dialogs.FlowNumberBox numberBoxPress;
 		private System.Windows.Forms.GroupBox groupBoxVel;
 		private System.Windows.Forms.Label labelVelY;
-		private FlowSim.FlowNumberBox numberBoxVelY;
+		private FlowSim.Dialogs.FlowNumberBox numberBoxVelY;
 		private System.Windows.Forms.Label labelVelX;
-		private FlowSim.FlowNumberBox numberBoxVelX;
+		private FlowSim.Dialogs.FlowNumberBox numberBoxVelX;
 		/// <summary>
 		/// Required designer variable.
 		/// </summary>
@@ -90,14 +90,14 @@ namespace FlowSim.Dialogs
 		{
 			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(DlgChangeBC));
 			this.groupBoxPress = new System.Windows.Forms.GroupBox();
-			this.numberBoxPress = new FlowSim.FlowNumberBox();
+			this.numberBoxPress = new FlowSim.Dialogs.FlowNumberBox();
 			this.groupBoxBC = new System.Windows.Forms.GroupBox();
 			this.comboBoxBC = new System.Windows.Forms.ComboBox();
 			this.groupBoxVel = new System.Windows.Forms.GroupBox();
 			this.labelVelY = new System.Windows.Forms.Label();
-			this.numberBoxVelY = new FlowSim.FlowNumberBox();
+			this.numberBoxVelY = new FlowSim.Dialogs.FlowNumberBox();
 			this.labelVelX = new System.Windows.Forms.Label();
-			this.numberBoxVelX = new FlowSim.FlowNumberBox();
+			this.numberBoxVelX = new FlowSim.Dialogs.FlowNumberBox();
 			this.groupBoxPress.SuspendLayout();
 			this.groupBoxBC.SuspendLayout();
 			this.groupBoxVel.SuspendLayout();
@@ -383,13 +383,13 @@ namespace FlowSim.Dialogs
 				switch(this.comboBoxBC.SelectedIndex)
 				{
 					case 0: //="None";
-						bc.Type = Geometries.GeoData.DataBC.enBC.enBC_None;
+						bc.Type = Geometries.GeoData.BCType.SOLID;
 					break;
 					case 1: //="FlowIn";
-						bc.Type = Geometries.GeoData.DataBC.enBC.enBC_FlowIn;
+						bc.Type = Geometries.GeoData.BCType.VEL;
 						break;
 					case 2: //="Pressure";
-						bc.Type = Geometries.GeoData.DataBC.enBC.enBC_Press;
+						bc.Type = Geometries.GeoData.BCType.PRESS;
 						break;
 				}
 				return bc;

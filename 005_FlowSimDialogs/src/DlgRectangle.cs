@@ -364,6 +364,13 @@ namespace FlowSim.Dialogs
 		
 		}
 
+		private void buttonOK_Click(object sender, System.EventArgs e)
+		{
+			mPointDL = new Geo2D(Double.Parse(numberBoxP1X.Text), Double.Parse(numberBoxP1Y.Text));
+			mPointUR = new Geo2D(Double.Parse(numberBoxP2X.Text), Double.Parse(numberBoxP2Y.Text));
+			mDataRect = new DataRectangle(0, mPointDL, mPointUR);
+		}
+
 		// ------------------------------------------------------------------------------- Dialog
 		#region Components of the dialog
 		private System.Windows.Forms.GroupBox groupBoxP1;

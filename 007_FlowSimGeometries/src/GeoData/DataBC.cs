@@ -23,7 +23,7 @@ namespace FlowSim.Geometries.GeoData
 		/// </summary>
 		public DataBC() :this (1, 0.0, new Geo2D(0.0, 0.0)) {}
 
-		/// <param name="type">0: == None, 1: == Wall, 2: == pressureOut, 3: == velocityIn</param>
+		/// <param name="type">0: == None, 1: == Wall, 2: == velocityIn, 3: == pressureOut</param>
 		/// <param name="pressure">internal internPressure</param>
 		/// <param name="vel">internal Velocity</param>
 		public DataBC( double type, double pressure, Geo2D vel)
