@@ -21,7 +21,7 @@ public class ArraySolverTests
 	static readonly GeoTransformMatrix Identity = new GeoTransformMatrix();
 
 	/// <summary>Channel 200 x 50 (81 x 21 nodes): inflow 0.05 on the left, pressure 1.0 on the right, circle r 7.5 at (100, 25).</summary>
-	static FlowDocument Channel()
+	internal static FlowDocument Channel()
 	{
 		FlowDocument doc = DocumentTests.Channel(200, 50);
 		DataBoundPolygon bound = (DataBoundPolygon)doc.DataGeoList[0];

@@ -39,6 +39,9 @@ namespace FlowSim.LB.Remoting
 			// wirft, wenn unter der Adresse kein Server antwortet
 			mRemote = (LBComputationRemote)Activator.CreateInstance(typeof(LBComputationRemote),
 				new object[] {geoMatrix, nue, timeSteps}, new object[] {new UrlAttribute(url)});
+			m_rho = mRemote.Roh;
+			m_ux = mRemote.Ux;
+			m_uy = mRemote.Uy;
 		}
 
 		public double[,] Rho	{ get { return m_rho; } }
