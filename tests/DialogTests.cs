@@ -90,6 +90,7 @@ public class DialogTests
 			Click(dlg, "buttonNext1");
 			for (int i = 0; i < xy.Length; i += 2)
 			{
+				if (i == xy.Length - 2) Assert.Equal("Finish", Ctl<Button>(dlg, "buttonNext2").Text);
 				Type(dlg, "numberBoxX", xy[i]); Type(dlg, "numberBoxY", xy[i + 1]);
 				Click(dlg, "buttonNext2");
 			}
