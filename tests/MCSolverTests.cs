@@ -43,7 +43,7 @@ public class MCSolverTests
 
 		public Run(string variant, FlowDocument doc, int timeSteps, int pauseAt)
 		{
-			// no data output log: loggers opened in the same second (here, by parallel tests)
+			// no data output log: loggers opened in the same second (here, two runs at once)
 			// share one file name
 			int[] outX = null, outY = null;
 			if (variant == "MCUnsafe")
