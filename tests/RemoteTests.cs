@@ -2,10 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading;
-using System.Xml;
 using FlowSim.Core;
 using FlowSim.Document;
 using FlowSim.Geometries;
@@ -13,50 +10,11 @@ using FlowSim.LB;
 using FlowSim.LB.Core;
 using Xunit;
 
-/// <summary>FlowServer started as its README says, on a loopback port the test picks.</summary>
-public class FlowServerProcess : IDisposable
-{
-	public readonly int Port;
-	public readonly Process Server;
-
-	public FlowServerProcess()
-	{
-		Port = RemoteTests.FreePort();
-		Server = RemoteTests.StartServer(Port.ToString());
-		string line;
-		while ((line = Server.StandardOutput.ReadLine()) != null && !line.StartsWith("Start listening on Port " + Port))
-			;
-		Assert.NotNull(line);
-	}
-
-	public void Dispose()
-	{
-		Server.StandardInput.WriteLine();
-		if (!Server.WaitForExit(5000))
-			Server.Kill();
-	}
-}
-
 /// <summary>The Remote variant through FlowServer, and FlowSimulation walking all six variants.</summary>
-public class RemoteTests : IClassFixture<FlowServerProcess>
+public class RemoteTests
 {
-	readonly FlowServerProcess server;
-
-	public RemoteTests(FlowServerProcess server)
-	{
-		this.server = server;
-	}
-
-	internal static int FreePort()
-	{
-		TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-		l.Start();
-		int port = ((IPEndPoint)l.LocalEndpoint).Port;
-		l.Stop();
-		return port;
-	}
-
-	internal static Process StartServer(string input)
+	/// <summary>FlowServer started as its README says; it is given the port of this program's config (Remoting.Port).</summary>
+	static Process StartServer(string input)
 	{
 		ProcessStartInfo si = new ProcessStartInfo("mono", "FlowServer.exe");
 		si.WorkingDirectory = Path.GetDirectoryName(typeof(RemoteTests).Assembly.Location);
@@ -68,15 +26,22 @@ public class RemoteTests : IClassFixture<FlowServerProcess>
 		return p;
 	}
 
-	/// <summary>Points Remoting.Port of this program's config at the port, as Extras → Remoting writes it.</summary>
-	static void SetRemotingPort(int port)
+	static Process Listen()
 	{
-		string file = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
-		XmlDocument xml = new XmlDocument();
-		xml.Load(file);
-		xml.SelectSingleNode("//configuration/appSettings/add[attribute::key='Remoting.Port']").Attributes["value"].Value = port.ToString();
-		xml.Save(file);
-		System.Configuration.ConfigurationManager.RefreshSection("appSettings");
+		string port = (string)new System.Configuration.AppSettingsReader().GetValue("Remoting.Port", typeof(string));
+		Process server = StartServer(port);
+		string line;
+		while ((line = server.StandardOutput.ReadLine()) != null && !line.StartsWith("Start listening on Port " + port))
+			;
+		Assert.NotNull(line);
+		return server;
+	}
+
+	static void End(Process server)
+	{
+		server.StandardInput.WriteLine();
+		if (!server.WaitForExit(5000))
+			server.Kill();
 	}
 
 	static bool WaitFor(ref int count, int n)
@@ -90,6 +55,7 @@ public class RemoteTests : IClassFixture<FlowServerProcess>
 	public void ServerRefusesAPortThatIsNoNumber()
 	{
 		Process p = StartServer("abc");
+		p.StandardInput.Close();
 		string output = p.StandardOutput.ReadToEnd();
 		p.WaitForExit();
 		Assert.Contains("Port must be hole number!", output);
@@ -98,7 +64,9 @@ public class RemoteTests : IClassFixture<FlowServerProcess>
 	[Fact]
 	public void RemoteRunComputesOnTheServer()
 	{
-		SetRemotingPort(server.Port);
+		Process server = Listen();
+		try
+		{
 		FlowDocument doc = ArraySolverTests.Channel();
 		FlowSimulation sim = new FlowSimulation(new FlowMessenger());
 		sim.CodeFlags = SimCodeFlags.Remote;
@@ -129,12 +97,13 @@ public class RemoteTests : IClassFixture<FlowServerProcess>
 		Assert.True(WaitFor(ref updates, held + 5));
 		sim.Stop();
 		Assert.False(sim.Running);
+		}
+		finally { End(server); }
 	}
 
 	[Fact]
 	public void NoServerReportsTheErrorAndDoesNotRun()
 	{
-		SetRemotingPort(FreePort());
 		FlowDocument doc = ArraySolverTests.Channel();
 		FlowSimulation sim = new FlowSimulation(new FlowMessenger());
 		sim.CodeFlags = SimCodeFlags.Remote;
@@ -145,7 +114,9 @@ public class RemoteTests : IClassFixture<FlowServerProcess>
 	[Fact]
 	public void RunWalksAllVariantsAndModels()
 	{
-		SetRemotingPort(server.Port);
+		Process server = Listen();
+		try
+		{
 		FlowDocument doc = ArraySolverTests.Channel();
 		FlowSimulation sim = new FlowSimulation(new FlowMessenger());
 		foreach (SimCodeFlags code in Enum.GetValues(typeof(SimCodeFlags)))
@@ -169,5 +140,7 @@ public class RemoteTests : IClassFixture<FlowServerProcess>
 				sim.UpdateView -= h;
 				Assert.False(sim.Running);
 			}
+		}
+		finally { End(server); }
 	}
 }

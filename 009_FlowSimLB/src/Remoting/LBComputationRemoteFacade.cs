@@ -20,6 +20,7 @@ namespace FlowSim.LB.Remoting
 		private static TcpChannel		mChannel = null;
 		private LBComputationRemote		mRemote;
 		private Thread					mThread = null;
+		private bool					mStopped = false;
 		private double[,]				m_rho;
 		private double[,]				m_ux;
 		private double[,]				m_uy;
@@ -63,8 +64,10 @@ namespace FlowSim.LB.Remoting
 		}
 		public void Stop()
 		{
-			if (mThread != null && mThread.IsAlive)
-				mThread.Abort();
+			// kein Abort: ein abgebrochener Aufruf ließe die Verbindung mitten in einer Antwort zurück
+			mStopped = true;
+			if (mThread != null)
+				mThread.Join();
 			mRemote.Stop();
 		}
 		public void Pause()		{ mRemote.Pause(); }
@@ -90,7 +93,7 @@ namespace FlowSim.LB.Remoting
 			int calculated = 0;
 			try
 			{
-				while (true)
+				while (!mStopped)
 				{
 					Thread.Sleep(50);
 					int aktCalculated = mRemote.Calculated;
@@ -104,10 +107,6 @@ namespace FlowSim.LB.Remoting
 							TimeStepsCalculated(this, new EventArgs());
 					}
 				}
-			}
-			catch (ThreadAbortException)
-			{
-				// Stop
 			}
 			catch (Exception e1)
 			{
