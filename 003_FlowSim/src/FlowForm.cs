@@ -1705,10 +1705,10 @@ namespace FlowSim
 			this.flowPanel.Font = ((System.Drawing.Font)(resources.GetObject("flowPanel.Font")));
 			this.flowPanel.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("flowPanel.ImeMode")));
 			this.flowPanel.Location = ((System.Drawing.Point)(resources.GetObject("flowPanel.Location")));
-			this.flowPanel.MouseFlags = FlowSim.GUI.PanelMouseFlags.MouseRegular;
+			this.flowPanel.MouseFlags = FlowSim.GUI.PanelMouseFlags.Select;
 			this.flowPanel.Name = "flowPanel";
 			this.flowPanel.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("flowPanel.RightToLeft")));
-			this.flowPanel.ShowFlags = FlowSim.GUI.PanelShowFlags.ShowObjects;
+			this.flowPanel.ShowFlags = FlowSim.GUI.PanelShowFlags.Objects;
 			this.flowPanel.Size = ((System.Drawing.Size)(resources.GetObject("flowPanel.Size")));
 			this.flowPanel.TabIndex = ((int)(resources.GetObject("flowPanel.TabIndex")));
 			this.flowPanel.Text = resources.GetString("flowPanel.Text");
@@ -2002,12 +2002,12 @@ namespace FlowSim
 				// switched on. The toolbar toggle is set too so both controls agree.
 				if(!((MenuItem)sender).Checked) 
 				{
-					flowPanel.ShowFlags |= PanelShowFlags.ShowGrid;
+					flowPanel.ShowFlags |= PanelShowFlags.Grid;
 					toolBarButtonGrid.Pushed = true;
 				}
 				else 
 				{
-					flowPanel.ShowFlags &= ~PanelShowFlags.ShowGrid;
+					flowPanel.ShowFlags &= ~PanelShowFlags.Grid;
 					toolBarButtonGrid.Pushed = false;
 				}
 			}
@@ -2015,12 +2015,12 @@ namespace FlowSim
 			{
 				if(!((MenuItem)sender).Checked) 
 				{
-					flowPanel.ShowFlags |= PanelShowFlags.ShowMatrix;
+					flowPanel.ShowFlags |= PanelShowFlags.GeoMatrix;
 					toolBarButtonMatrix.Pushed = true;
 				}
 				else
 				{
-					flowPanel.ShowFlags &= ~PanelShowFlags.ShowMatrix;
+					flowPanel.ShowFlags &= ~PanelShowFlags.GeoMatrix;
 					toolBarButtonMatrix.Pushed = false;
 				}
 			}
@@ -2028,11 +2028,11 @@ namespace FlowSim
 			{
 				if(!((MenuItem)sender).Checked) 
 				{
-					flowPanel.ShowFlags |= PanelShowFlags.ShowObjects;
+					flowPanel.ShowFlags |= PanelShowFlags.Objects;
 				}
 				else 
 				{
-					flowPanel.ShowFlags &= ~PanelShowFlags.ShowObjects;
+					flowPanel.ShowFlags &= ~PanelShowFlags.Objects;
 				}
 			}
 
@@ -2126,42 +2126,42 @@ namespace FlowSim
 
 				case "arrow":
 					flowPanel.Reset();
-					flowPanel.MouseFlags = PanelMouseFlags.MouseRegular;
+					flowPanel.MouseFlags = PanelMouseFlags.Select;
 					this.Cursor = Cursors.Arrow;
 					FlowMessenger.Info = lResManager.GetString("Selection");
 					break;
 
 				case "circle":
 					flowPanel.Reset();
-					flowPanel.MouseFlags = PanelMouseFlags.DrawCircleMouse;
+					flowPanel.MouseFlags = PanelMouseFlags.Circle;
 					this.Cursor = Cursors.Cross;
 					FlowMessenger.Info = lResManager.GetString("DrawCircle");
 					break;
 				
 				case "rectangle":
 					flowPanel.Reset();
-					flowPanel.MouseFlags = PanelMouseFlags.DrawRectangleMouse;
+					flowPanel.MouseFlags = PanelMouseFlags.Rectangle;
 					this.Cursor = Cursors.Cross;
 					FlowMessenger.Info = lResManager.GetString("DrawRect");
 					break;
 
 				case "polygon":
 					flowPanel.Reset();
-					flowPanel.MouseFlags = PanelMouseFlags.DrawPolygonMouse;
+					flowPanel.MouseFlags = PanelMouseFlags.Polygon;
 					this.Cursor = Cursors.Cross;
 					FlowMessenger.Info = lResManager.GetString("DrawPoly");
 					break;
 
 				case "boundpoly":
 					flowPanel.Reset();
-					flowPanel.MouseFlags = PanelMouseFlags.DrawBoundPolyMouse;
+					flowPanel.MouseFlags = PanelMouseFlags.BoundPoly;
 					this.Cursor = Cursors.Cross;
 					FlowMessenger.Info = lResManager.GetString("DrawBound");
 					break;
 										
 				case "boundrect":
 					flowPanel.Reset();
-					flowPanel.MouseFlags = PanelMouseFlags.DrawBoundRectMouse;
+					flowPanel.MouseFlags = PanelMouseFlags.BoundRect;
 					this.Cursor = Cursors.Cross;
 					FlowMessenger.Info = lResManager.GetString("DrawBound");
 					break;
@@ -2169,14 +2169,14 @@ namespace FlowSim
 				case "move":
 					// Unlike the other tools, this does not reset the panel first, so the current
 					// selection is kept for moving.
-					flowPanel.MouseFlags = PanelMouseFlags.MoveGeoMouse;
+					flowPanel.MouseFlags = PanelMouseFlags.Move;
 					this.Cursor = Cursors.SizeAll;
 					break;
 
 				case "zoomWindow":
 					flowPanel.Reset();
 					this.Cursor = new Cursor(this.GetType(), "Icons.ZoomWindow.cur");
-					flowPanel.MouseFlags = PanelMouseFlags.ZoomWindowMouse;
+					flowPanel.MouseFlags = PanelMouseFlags.Window;
 					break;
 
 				case "zoomAll":
@@ -2197,7 +2197,7 @@ namespace FlowSim
 				case "pan":
 					flowPanel.Reset();
 					this.Cursor = Cursors.SizeAll;
-					flowPanel.MouseFlags = PanelMouseFlags.PanViewMouse;
+					flowPanel.MouseFlags = PanelMouseFlags.Pan;
 					FlowMessenger.Info = lResManager.GetString("PanView");
 					break;
 
@@ -2226,12 +2226,12 @@ namespace FlowSim
 				case "grid":
 					if(toolBarButtonGrid.Pushed) 
 					{
-						flowPanel.ShowFlags |= PanelShowFlags.ShowGrid;
+						flowPanel.ShowFlags |= PanelShowFlags.Grid;
 						menuItemAnzGrid.Checked = true;
 					}
 					else 
 					{
-						flowPanel.ShowFlags &= ~PanelShowFlags.ShowGrid;
+						flowPanel.ShowFlags &= ~PanelShowFlags.Grid;
 						menuItemAnzGrid.Checked = false;
 					}
 					break;
@@ -2239,12 +2239,12 @@ namespace FlowSim
 				case "matrix":
 					if(toolBarButtonMatrix.Pushed) 
 					{
-						flowPanel.ShowFlags |= PanelShowFlags.ShowMatrix;
+						flowPanel.ShowFlags |= PanelShowFlags.GeoMatrix;
 						menuItemAnzMatrix.Checked = true;
 					}
 					else 
 					{
-						flowPanel.ShowFlags &= ~PanelShowFlags.ShowMatrix;
+						flowPanel.ShowFlags &= ~PanelShowFlags.GeoMatrix;
 						menuItemAnzMatrix.Checked = false;
 					}
 					break;
@@ -2556,22 +2556,22 @@ namespace FlowSim
 			flowPanel.Reset();
 			if(sender == menuItemObjZeichKreis) 
 			{
-				flowPanel.MouseFlags = PanelMouseFlags.DrawCircleMouse;
+				flowPanel.MouseFlags = PanelMouseFlags.Circle;
 				this.Cursor = Cursors.Cross;
 			}
 			else if(sender == menuItemObjZeichRechteck) 
 			{
-				flowPanel.MouseFlags = PanelMouseFlags.DrawRectangleMouse;
+				flowPanel.MouseFlags = PanelMouseFlags.Rectangle;
 				this.Cursor = Cursors.Cross;
 			}
 			else if(sender == menuItemObjZeichPolygon) 
 			{
-				flowPanel.MouseFlags = PanelMouseFlags.DrawPolygonMouse;
+				flowPanel.MouseFlags = PanelMouseFlags.Polygon;
 				this.Cursor = Cursors.Cross;
 			}
 			else if(sender == menuItemObjZeichBoundPoly) 
 			{
-				flowPanel.MouseFlags = PanelMouseFlags.DrawBoundPolyMouse;
+				flowPanel.MouseFlags = PanelMouseFlags.BoundPoly;
 				this.Cursor = Cursors.Cross;
 			}
 		}
@@ -2703,25 +2703,25 @@ namespace FlowSim
 			if(sender == menuItemAnsSimVektoren || sender == menuItemToolBarSimVektoren) 
 			{
 				flowController.ShowVectorPanel();
-				mFlowSimulation.ShowFlags = SimShowFlags.ShowVectors;
+				mFlowSimulation.ShowFlags = SimShowFlags.Vectors;
 				menuItemAnsSimVektoren.Checked = menuItemToolBarSimVektoren.Checked = true;
 			}
 			else if(sender == menuItemAnsSimIsolinien || sender == menuItemToolBarSimIsolinien) 
 			{
 				flowController.ShowIsoPanel();
-				mFlowSimulation.ShowFlags = SimShowFlags.ShowIso;
+				mFlowSimulation.ShowFlags = SimShowFlags.Isolines;
 				menuItemAnsSimIsolinien.Checked = menuItemToolBarSimIsolinien.Checked = true;
 			}
 			else if(sender == menuItemAnsSimFeld || sender == menuItemToolBarSimFeld) 
 			{
 				flowController.ShowFieldPanel();
-				mFlowSimulation.ShowFlags = SimShowFlags.ShowField;
+				mFlowSimulation.ShowFlags = SimShowFlags.Field;
 				menuItemAnsSimFeld.Checked = menuItemToolBarSimFeld.Checked = true;
 			}
 			else if(sender == menuItemAnsSimKeine || sender == menuItemToolBarSimKeine) 
 			{
 				flowController.ShowNoPanel();
-				mFlowSimulation.ShowFlags = SimShowFlags.ShowNone;
+				mFlowSimulation.ShowFlags = SimShowFlags.None;
 				menuItemAnsSimKeine.Checked = menuItemToolBarSimKeine.Checked = true;
 			}
 			flowPanel.Invalidate();
@@ -2752,15 +2752,15 @@ namespace FlowSim
 			
 			// If several flags are set, the first match in this order wins: vectors, then
 			// isolines, then field, and otherwise none.
-			if((mFlowSimulation.ShowFlags & SimShowFlags.ShowVectors) == SimShowFlags.ShowVectors) 
+			if((mFlowSimulation.ShowFlags & SimShowFlags.Vectors) == SimShowFlags.Vectors) 
 			{
 				menuItemAnsSimVektoren.Checked = menuItemToolBarSimVektoren.Checked = true;
 			}
-			else if((mFlowSimulation.ShowFlags & SimShowFlags.ShowIso) == SimShowFlags.ShowIso) 
+			else if((mFlowSimulation.ShowFlags & SimShowFlags.Isolines) == SimShowFlags.Isolines) 
 			{
 				menuItemAnsSimIsolinien.Checked = menuItemToolBarSimIsolinien.Checked = true;
 			}
-			else if((mFlowSimulation.ShowFlags & SimShowFlags.ShowField) == SimShowFlags.ShowField) 
+			else if((mFlowSimulation.ShowFlags & SimShowFlags.Field) == SimShowFlags.Field) 
 			{
 				menuItemAnsSimFeld.Checked = menuItemToolBarSimFeld.Checked = true;
 			}
@@ -2786,32 +2786,32 @@ namespace FlowSim
 			if(sender == menuItemFlowSimMCUnsafe) 
 			{
 				menuItemFlowSimMCUnsafe.Checked = true;
-				mFlowSimulation.CodeFlags = SimCodeFlags.CodeUnsafeArray;
+				mFlowSimulation.CodeFlags = SimCodeFlags.MCUnsafe;
 			}
 			else if(sender == menuItemFlowSimMCNative) 
 			{
 				menuItemFlowSimMCNative.Checked = true;
-				mFlowSimulation.CodeFlags = SimCodeFlags.CodeCPP;
+				mFlowSimulation.CodeFlags = SimCodeFlags.MCNative;
 			}
 			else if(sender == menuItemFlowSimUnsafeRect) 
 			{
 				menuItemFlowSimUnsafeRect.Checked = true;
-				mFlowSimulation.CodeFlags = SimCodeFlags.CodeUnsafeRect;
+				mFlowSimulation.CodeFlags = SimCodeFlags.UnsafeRect;
 			}
 			else if(sender == menuItemFlowSimSafeJagged) 
 			{
 				menuItemFlowSimSafeJagged.Checked = true;
-				mFlowSimulation.CodeFlags = SimCodeFlags.CodeSafeArrayJagged;
+				mFlowSimulation.CodeFlags = SimCodeFlags.SafeJagged;
 			}
 			else if(sender == menuItemFlowSimSafeRect) 
 			{
 				menuItemFlowSimSafeRect.Checked = true;
-				mFlowSimulation.CodeFlags = SimCodeFlags.CodeSafeRect;
+				mFlowSimulation.CodeFlags = SimCodeFlags.SafeRect;
 			}
 			else if(sender == menuItemFlowSimRemote) 
 			{
 				menuItemFlowSimRemote.Checked = true;
-				mFlowSimulation.CodeFlags = SimCodeFlags.CodeRemote;
+				mFlowSimulation.CodeFlags = SimCodeFlags.Remote;
 			}
 			flowPanel.Invalidate();
 		}
@@ -2911,7 +2911,7 @@ namespace FlowSim
 		{
 			flowPanel.Reset();
 			this.Cursor = Cursors.UpArrow;
-			flowPanel.MouseFlags = PanelMouseFlags.ZoomWindowMouse;
+			flowPanel.MouseFlags = PanelMouseFlags.Window;
 		}
 
 		private void menuItemFlowSimModel_Click(object sender, System.EventArgs e)
@@ -2924,12 +2924,12 @@ namespace FlowSim
 			if(sender == menuItemFlowSimLBGK) 
 			{
 				menuItemFlowSimLBGK.Checked = true;
-				mFlowSimulation.ModelFlags = SimModelFlags.ModelLatticeBGK;
+				mFlowSimulation.ModelFlags = SimModelFlags.LBGK;
 			}			
 			else if(sender == menuItemFlowSimMRT) 
 			{
 				menuItemFlowSimMRT.Checked = true;
-				mFlowSimulation.ModelFlags = SimModelFlags.ModelMRT;
+				mFlowSimulation.ModelFlags = SimModelFlags.MRT;
 			}
 			flowPanel.Invalidate();
 		}
@@ -3082,7 +3082,7 @@ namespace FlowSim
 		private void menuItemFlowSimDataOutputSelect_Click(object sender, System.EventArgs e)
 		{
 			flowPanel.Reset();
-			flowPanel.MouseFlags = PanelMouseFlags.MouseEnterDataOutputPoint;
+			flowPanel.MouseFlags = PanelMouseFlags.OutputPoint;
 			this.Cursor = Cursors.Cross;
 
 			//Ausgabe Meldung ...
