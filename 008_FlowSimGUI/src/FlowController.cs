@@ -954,7 +954,7 @@ namespace FlowSim.GUI
 				{
 					case "vect":
                         ShowVectorPanel();
-						flowSimulation.ShowFlags = SimShowFlags.Vektor;
+						flowSimulation.ShowFlags = SimShowFlags.Vectors;
 						break;
 					case "iso":
                         ShowIsoPanel();
@@ -986,19 +986,19 @@ namespace FlowSim.GUI
 				switch (((RadioButton)sender).Tag.ToString())
 				{
 					case "uabs":
-						flowSimulation.TypeFlags = SimTypeFlags.Uabs;
+						flowSimulation.TypeFlags = SimTypeFlags.VelAbs;
 						break;
 					case "ux":
-						flowSimulation.TypeFlags = SimTypeFlags.Ux;
+						flowSimulation.TypeFlags = SimTypeFlags.VelX;
 						break;
 					case "uy":
-						flowSimulation.TypeFlags = SimTypeFlags.Uy;
+						flowSimulation.TypeFlags = SimTypeFlags.VelY;
 						break;
 					case "rho":
-						flowSimulation.TypeFlags = SimTypeFlags.Rho;
+						flowSimulation.TypeFlags = SimTypeFlags.Press;
 						break;
 					case "vort":
-						flowSimulation.TypeFlags = SimTypeFlags.Vorticity;
+						flowSimulation.TypeFlags = SimTypeFlags.Vortex;
 						break;
 				}
 				OnValueChanged(e);

@@ -718,6 +718,36 @@ namespace FlowSim.GUI
 		private Rectangle			mInvaliRect;					// zu invalidierender Bereich
 		private Rectangle			mRubberRect; 
 
+		public FlowPanelSelector(FlowPanel panel)
+		{
+			flowPanel = panel;
+		}
+
+		//---------------------------------------------------------------- Begin
+		public void Begin(Geo2D panelPoint)
+		{
+			mStartPointPanel = panelPoint;
+			mPanelWindow = new GeoWindowCoords(panelPoint.X, panelPoint.Y, panelPoint.X, panelPoint.Y);
+			Reset();
+		}
+
+		//---------------------------------------------------------- CalcDiagonal
+		// Min ist links unten, Max rechts oben, damit GetWorldWindow bei gespiegelter
+		// y-Achse ein Weltfenster mit Min < Max liefert
+		public void CalcDiagonal(Geo2D panelPoint)
+		{
+			int left   = (int)Math.Min(mStartPointPanel.X, panelPoint.X);
+			int right  = (int)Math.Max(mStartPointPanel.X, panelPoint.X);
+			int top    = (int)Math.Min(mStartPointPanel.Y, panelPoint.Y);
+			int bottom = (int)Math.Max(mStartPointPanel.Y, panelPoint.Y);
+
+			mPanelWindow = new GeoWindowCoords(left, bottom, right, top);
+			mInvaliRect  = Rectangle.Union(mRubberRect, Rectangle.FromLTRB(left, top, right, bottom));
+			mInvaliRect.Inflate(2, 2);
+			mRubberRect  = Rectangle.FromLTRB(left, top, right, bottom);
+			flowPanel.Invalidate(mInvaliRect);
+		}
+
 		//---------------------------------------------------------------- Reset
 		public void Reset()
 		{
@@ -760,6 +790,65 @@ namespace FlowSim.GUI
 		private double      mScale;
 		private FlowPanel flowPanel;
 		private Geo2D			 mPanStart;
+
+		public WorldToPanelTransformer(FlowPanel panel)
+		{
+			flowPanel = panel;
+			Initialize();
+		}
+
+		//------------------------------------------------------------ Initialize
+		// Maßstab 1, Weltursprung links unten im Panel, y-Achse nach oben
+		public void Initialize()
+		{
+			mScaling = new Geo2D(1.0d, -1.0d);
+			ToOrigin();
+		}
+
+		//-------------------------------------------------------------- ToOrigin
+		// Weltursprung links unten ins Panel, der Maßstab bleibt
+		public void ToOrigin()
+		{
+			setView(new Geo2D(0, 0), mScaling.X, new Geo2D(0, flowPanel.ClientSize.Height));
+		}
+
+		//--------------------------------------------------------------- ZoomAll
+		public void ZoomAll()
+		{
+			zoomToWindow(flowPanel.Document.DataGeoList.WorldWindowSize, 0.9d);
+		}
+
+		//------------------------------------------------------------ ZoomWindow
+		public void ZoomWindow(GeoWindowCoords worldWindow)
+		{
+			zoomToWindow(worldWindow, 1.0d);
+		}
+
+		// Fenster mittig ins Panel; ohne Ausdehnung bleibt der Maßstab
+		private void zoomToWindow(GeoWindowCoords window, double fill)
+		{
+			double scale = Math.Min(
+				flowPanel.ClientSize.Width / Math.Abs(window.MaxX - window.MinX),
+				flowPanel.ClientSize.Height / Math.Abs(window.MaxY - window.MinY)) * fill;
+			if(!(scale > 0.0d) || double.IsInfinity(scale))
+				scale = mScaling.X;
+			setView(
+				new Geo2D((window.MaxX + window.MinX) * 0.5d, (window.MaxY + window.MinY) * 0.5d),
+				scale,
+				new Geo2D(flowPanel.ClientSize.Width * 0.5d, flowPanel.ClientSize.Height * 0.5d));
+		}
+
+		// worldPoint kommt auf panelPoint zu liegen; panel y = -scale * world y
+		private void setView(Geo2D worldPoint, double scale, Geo2D panelPoint)
+		{
+			mScale = scale;
+			mPan = panelPoint;
+			mPreTranslation = worldPoint * -1.0d;
+			mScaling = new Geo2D(scale, -scale);
+			mPostTranslation = mPan;
+			update();
+			flowPanel.Invalidate();
+		}
 
 		//----------------------------------------------------------- Center
 		

@@ -24,6 +24,7 @@ namespace FlowSim.LB.Core
     [Flags]
 	public enum SimShowFlags
 	{
+		None		= 0x0,
 		Vectors		= 0x1,
 		Isolines	= 0x2,
 		Field		= 0x4
