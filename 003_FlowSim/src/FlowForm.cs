@@ -1117,6 +1117,7 @@ namespace FlowSim
 			this.menuItemObjVerschieben.ShowShortcut = ((bool)(resources.GetObject("menuItemObjVerschieben.ShowShortcut")));
 			this.menuItemObjVerschieben.Text = resources.GetString("menuItemObjVerschieben.Text");
 			this.menuItemObjVerschieben.Visible = ((bool)(resources.GetObject("menuItemObjVerschieben.Visible")));
+			this.menuItemObjVerschieben.Click += new System.EventHandler(this.menuItemObjekte_Click);
 			// 
 			// menuItemObjLoeschen
 			// 
@@ -1277,6 +1278,7 @@ namespace FlowSim
 																					   this.toolBarButtonGrid,
 																					   this.toolBarButtonMatrix});
 			this.toolBar.ButtonSize = ((System.Drawing.Size)(resources.GetObject("toolBar.ButtonSize")));
+			this.toolBar.ContextMenu = this.contextMenuToolBarSim;
 			this.toolBar.Cursor = System.Windows.Forms.Cursors.Arrow;
 			this.toolBar.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("toolBar.Dock")));
 			this.toolBar.DropDownArrows = ((bool)(resources.GetObject("toolBar.DropDownArrows")));
@@ -2546,6 +2548,13 @@ namespace FlowSim
 			else if(sender == menuItemObjLoeschen) 
 			{
 				mDocument.GeoEditor.DeleteSelected(mFlowSimulation.Running);
+			}
+			else if(sender == menuItemObjVerschieben) 
+			{
+				// Wie der Toolbar-Button "move": die Auswahl bleibt erhalten.
+				flowPanel.MouseFlags = PanelMouseFlags.Move;
+				this.Cursor = Cursors.SizeAll;
+				return;
 			}
 			flowPanel.Reset();
 		}
