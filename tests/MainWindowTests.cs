@@ -12,9 +12,14 @@ using FlowSim.LB;
 using FlowSim.LB.Core;
 using Xunit;
 
+[CollectionDefinition("MainWindow", DisableParallelization = true)]
+public class MainWindowCollection {}
+
 /// <summary>
-/// The main window, driven through its own menu and toolbar handlers.
+/// The main window, driven through its own menu and toolbar handlers. Apart from the other
+/// tests: a run opens the data output log, named by the second, in the shared Log folder.
 /// </summary>
+[Collection("MainWindow")]
 public class MainWindowTests
 {
 	static T F<T>(FlowForm form, string field)
@@ -79,6 +84,17 @@ public class MainWindowTests
 			((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(dialog)).Text = file;
 			((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(dialog)).PerformClick();
 		};
+	}
+
+	/// <summary>The solver thread answers Pause and Resume at its next step.</summary>
+	static bool Until(Func<bool> done)
+	{
+		for (int i = 0; i < 100 && !done(); i++)
+		{
+			Application.DoEvents();
+			System.Threading.Thread.Sleep(50);
+		}
+		return done();
 	}
 
 	static string SavedChannel(string name)
@@ -151,6 +167,28 @@ public class MainWindowTests
 	}
 
 	[Fact]
+	public void ExitAsksToSaveChanges()
+	{
+		using (FlowForm form = Start())
+		{
+			F<FlowDocument>(form, "mDocument").FlowProject.NeedToSave = true;
+			using (Answer answer = new Answer(DialogResult.Cancel))
+			{
+				Click(form, "menuItemDateiBeenden");
+				Assert.Equal(1, answer.Count);
+			}
+			Assert.True(form.Visible);
+
+			using (Answer answer = new Answer(DialogResult.No))
+			{
+				Click(form, "menuItemDateiBeenden");
+				Assert.Equal(1, answer.Count);
+			}
+			Assert.False(form.Visible);
+		}
+	}
+
+	[Fact]
 	public void SaveWritesTheOpenedFile()
 	{
 		string file = SavedChannel("save");
@@ -203,6 +241,35 @@ public class MainWindowTests
 		}
 		File.Delete(file);
 		File.Delete(other);
+	}
+
+	[Fact]
+	public void RunPauseResumeStopFromMenuAndToolbar()
+	{
+		string file = SavedChannel("run");
+		using (FlowForm form = Start(file))
+		using (Answer errors = new Answer(DialogResult.OK))
+		{
+			Click(form, "menuItemFlowSimRun");
+			Assert.True(form.FlowSimulation.Running);
+			Assert.False(F<MenuItem>(form, "menuItemFlowSimRun").Enabled);
+			Assert.True(F<ToolBarButton>(form, "toolBarButtonStop").Enabled);
+			Assert.True(F<FlowController>(form, "flowController").Visible);
+
+			Button(form, "toolBarButtonPause");
+			Assert.True(Until(delegate { return form.FlowSimulation.Paused; }));
+			Assert.True(F<MenuItem>(form, "menuItemFlowSimResume").Enabled);
+			Assert.False(F<ToolBarButton>(form, "toolBarButtonPause").Enabled);
+			Click(form, "menuItemFlowSimResume");
+			Assert.True(Until(delegate { return !form.FlowSimulation.Paused; }));
+
+			Button(form, "toolBarButtonStop");
+			Assert.False(form.FlowSimulation.Running);
+			Assert.True(F<MenuItem>(form, "menuItemFlowSimRun").Enabled);
+			Assert.False(F<FlowController>(form, "flowController").Visible);
+			Assert.Equal(0, errors.Count);
+		}
+		File.Delete(file);
 	}
 
 	[Fact]

@@ -2318,6 +2318,9 @@ namespace FlowSim
 			// loading, resetting or switching options.
 			if (mFlowSimulation.Running)
 			{
+				// Stopped first: a step that ends while the controls are reset would show the
+				// controller again (mFlowSimulation_UpdateView).
+				mFlowSimulation.Stop();
 				SuspendLayout();
 				menuItemFlowSimRun.Enabled = true;
 				toolBarButtonRun.Enabled = true;
@@ -2329,7 +2332,6 @@ namespace FlowSim
 				flowController.Hide();
 				ResumeLayout();
 
-				mFlowSimulation.Stop();
 				flowPanel.Invalidate();
 			}
 		}
