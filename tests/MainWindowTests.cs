@@ -12,14 +12,9 @@ using FlowSim.LB;
 using FlowSim.LB.Core;
 using Xunit;
 
-[CollectionDefinition("MainWindow", DisableParallelization = true)]
-public class MainWindowCollection {}
-
 /// <summary>
-/// The main window, driven through its own menu and toolbar handlers. Apart from the other
-/// tests: a run opens the data output log, named by the second, in the shared Log folder.
+/// The main window, driven through its own menu and toolbar handlers.
 /// </summary>
-[Collection("MainWindow")]
 public class MainWindowTests
 {
 	static T F<T>(FlowForm form, string field)
