@@ -268,6 +268,28 @@ public class MainWindowTests
 	}
 
 	[Fact]
+	public void SelectionEnablesMoveAndDeleteThatKeepOrDropIt()
+	{
+		using (FlowForm form = Start())
+		{
+			FlowDocument doc = F<FlowDocument>(form, "mDocument");
+			doc.AddGeoObj(new VisCircle(new DataCircle(doc.AktID, 10, new Geo2D(50, 25))));
+			doc.GeoEditor.Select(new Geo2D(60, 25), new GeoTransformMatrix());
+			Assert.True(F<MenuItem>(form, "menuItemObjVerschieben").Enabled);
+			Assert.True(F<ToolBarButton>(form, "toolBarButtonDelete").Enabled);
+
+			Click(form, "menuItemObjVerschieben");
+			Assert.Equal(PanelMouseFlags.Move, form.FlowPanel.MouseFlags);
+			Assert.True(doc.GeoEditor.ObjSelected);
+
+			Click(form, "menuItemObjLoeschen");
+			Assert.Equal(0, doc.VisGeoList.Count);
+			Assert.False(F<MenuItem>(form, "menuItemObjVerschieben").Enabled);
+			Assert.Equal(PanelMouseFlags.Select, form.FlowPanel.MouseFlags);
+		}
+	}
+
+	[Fact]
 	public void ZoomFromTheViewMenu()
 	{
 		string file = SavedChannel("zoom");
