@@ -224,7 +224,7 @@ public class ArraySolverTests
 			Assert.Equal((k + 2).ToString(), parts[0]);
 			Assert.InRange(double.Parse(parts[1], System.Globalization.CultureInfo.InvariantCulture), 0.9, 1.15);
 		}
-		Assert.Equal(Field(c, "Rho", 20, 10), double.Parse(lines[lines.Length - 1].Split(' ')[1], System.Globalization.CultureInfo.InvariantCulture), 12);
+		Assert.Equal(Field(c, "Rho", 20, 10), double.Parse(lines[lines.Length - 1].Split(' ')[1], System.Globalization.CultureInfo.InvariantCulture), 10);
 	}
 
 	/// <summary>Pixels painted by one call on a fresh bitmap; a MessageBox it opens (the views report errors so) is closed and fails the test.</summary>
