@@ -1,7 +1,4 @@
 using System;
-using System.Windows.Forms;
-using System.Threading;
-using System.Globalization;
 using FlowSim.LB.Core;
 using FlowSim.Geometries;
 
@@ -11,205 +8,31 @@ namespace FlowSim.LB
 	/// Lattice-Boltzmann D2Q9 solver on managed rectangular arrays (no unsafe code). Directions:
 	/// 0 rest, 1 +x, 2 +y, 3 -x, 4 -y, 5 +x+y, 6 -x+y, 7 -x-y, 8 +x-y.
 	/// </summary>
-	public class LBComputationSafeRect: ILBComputation
+	public class LBComputationSafeRect: LBComputationSafeBase
 	{
-		const double OneOverNine	=1.0/9.0;
-		const double OneOver36		=1.0/36.0;
-		const double OneOverFour	=0.25;
-		const double OneOverSix		=1.0/6.0;
-		const double OneOverThree	=1.0/3.0;
-		const double OneOverTwelve	=1.0/12.0;
-		const double FourOverNine	=4.0/9.0;
-		const double TwoOverThree	=2.0/3.0;
-
-		// MRT-Relaxationsraten fuer e, epsilon und q
-		const double SE		=1.64;
-		const double SEPS	=1.54;
-		const double SQ		=1.9;
-
-		private int m_nx;
-		private int m_ny;
-		private int mTimeSteps;
-		private bool	mPause		=false;
-		private double	m_tau;
-		private double	m_nue;
-
 		private double[,,]	m_f;
 		private double[,]	m_rho;
 		private double[,]	m_ux;
 		private double[,]	m_uy;
 		private double[,]	m_geomat;
 
-		private Thread	mThread;
-		private double	mNumbNodes	=0;
-		private double	mNups		=0.0;
-		private int[]	mOutX;
-		private int[]	mOutY;
-		private CultureInfo	m_ci;
-		private LBDataOutputLogger mDataOutputLogger =null;
-
-		public event EventHandler TimeStepsCalculated;
-
-		public LBComputationSafeRect(GeoMatrix geoMatrix, double nue, int timeSteps, int[] outX, int[] outY)
+		public LBComputationSafeRect(GeoMatrix geoMatrix, double nue, int timeSteps, int[] outX, int[] outY) : base(geoMatrix,nue,timeSteps,outX,outY)
 		{
-			m_nx		=geoMatrix.SizeX;
-			m_ny		=geoMatrix.SizeY;
-			m_nue		=nue;
-
-			calcTau(m_nue);
-			mTimeSteps	=timeSteps;
-			initMatrices(geoMatrix);
-			calcNumbNodes(geoMatrix);
-
-			m_ci		=CultureInfo.CreateSpecificCulture("en");
-			mOutX		=outX;
-			mOutY		=outY;
-
-			if(mOutX!=null && mOutY!=null)
-			{
-				mDataOutputLogger=new LBDataOutputLogger();
-			}
 		}
 
 		public double[,] Rho	{ get { return m_rho; } }
 		public double[,] Ux		{ get { return m_ux; } }
 		public double[,] Uy		{ get { return m_uy; } }
-		public double Nups		{ get { return mNups; } }
-		public bool Running		{ get { return mThread.IsAlive; } }
-		public bool Paused		{ get { return mThread.ThreadState==ThreadState.WaitSleepJoin; } }
 
-		public void RunLBGK()
+		protected override double rhoAt(int i,int j)
 		{
-			mThread	=new Thread(new ThreadStart(calculationLBGK));
-			mThread.Start();
-			mThread.Priority=ThreadPriority.BelowNormal;
-		}
-		public void RunMRT()
-		{
-			mThread	=new Thread(new ThreadStart(calculationMRT));
-			mThread.Start();
-			mThread.Priority=ThreadPriority.BelowNormal;
-		}
-		public void Stop()
-		{
-			if(mThread.IsAlive)
-			{
-				mThread.Abort();
-				if(mDataOutputLogger!=null)
-					mDataOutputLogger.Close();
-				mDataOutputLogger=null;
-			}
-		}
-		public void Pause()
-		{
-			lock(this)
-			{
-				mPause=true;
-			}
-		}
-		public void Resume()
-		{
-			lock(this)
-			{
-				mPause=false;
-				Monitor.PulseAll(this);
-			}
-		}
-
-		protected void OnTimeStepsCalculated(EventArgs e)
-		{
-			if(TimeStepsCalculated!=null)
-			{
-				TimeStepsCalculated(this,e);
-			}
-		}
-
-		/// <summary>
-		/// tau = (6*nue + 1)/2; values outside 0.3..1.5 throw.
-		/// </summary>
-		private void calcTau(double nue)
-		{
-			double tempTau =(nue*6.0+1.0)/2.0;
-			if(tempTau <0.3)
-			{
-				throw new SystemException("tau zu klein -> grösseres nue waehlen");
-			}
-			if(tempTau >1.5)
-			{
-				throw new SystemException("tau zu groß  -> kleineres nue waehlen");
-			}
-			m_tau=tempTau;
-		}
-
-		private void calculationLBGK()
-		{
-			calculation(false);
-		}
-		private void calculationMRT()
-		{
-			calculation(true);
-		}
-
-		/// <summary>
-		/// Runs until Stop aborts the thread; pausing takes effect between steps.
-		/// </summary>
-		private void calculation(bool mrt)
-		{
-			double	sumTime =0.0;
-			try
-			{
-				initDistributions();
-
-				LBHighResTimer timer=new LBHighResTimer();
-				timer.Start();
-
-				long stepInd=1;
-				while(true)
-				{
-					stepInd++;
-					lock(this)
-					{
-						if(mPause){Monitor.Wait(this);}
-
-						if(mrt)	collideMRT();
-						else	collideLBGK();
-						propagate();
-
-						if(mDataOutputLogger!=null)
-						{
-							for(int i=0;i<mOutX.Length;i++)
-							{
-								mDataOutputLogger.AddData(stepInd.ToString()+" "+m_rho[mOutX[i],mOutY[i]].ToString(m_ci));
-							}
-						}
-					}
-					if((stepInd % mTimeSteps)==0)
-					{
-						sumTime+=timer.Stop();
-						if(sumTime>3.0)
-						{
-							mNups=(mNumbNodes*stepInd/sumTime);
-							sumTime=0.0;
-						}
-						OnTimeStepsCalculated(new EventArgs());
-						timer.Start();
-					}
-				}
-			}
-			catch(ThreadAbortException)
-			{
-				//Computation Ende
-			}
-			catch(Exception e1)
-			{
-				MessageBox.Show("Fehler in LBComputationSafeRect.Run()\n\n"+e1.Message,"Fehler",MessageBoxButtons.OK,MessageBoxIcon.Error);
-			}
+			return m_rho[i,j];
 		}
 
 		/// <summary>
 		/// Carries the running flow over to the new geometry.
 		/// </summary>
-		public void UpdateMatrices(GeoMatrix geoMatrix, GeoMatrix geoMatrixOld)
+		public override void UpdateMatrices(GeoMatrix geoMatrix, GeoMatrix geoMatrixOld)
 		{
 			lock(this)
 			{
@@ -237,26 +60,6 @@ namespace FlowSim.LB
 			}
 			ux =m_f[i,j,1]-m_f[i,j,3]+m_f[i,j,5]-m_f[i,j,6]-m_f[i,j,7]+m_f[i,j,8];
 			uy =m_f[i,j,2]-m_f[i,j,4]+m_f[i,j,5]+m_f[i,j,6]-m_f[i,j,7]-m_f[i,j,8];
-		}
-
-		/// <summary>
-		/// Incompressible equilibrium: the velocity terms are not multiplied by density.
-		/// </summary>
-		private void equi(double density,double ux,double uy,double[] feq)
-		{
-			double uxsqr	=ux*ux;
-			double uysqr	=uy*uy;
-			double uxuy		=OneOverFour*ux*uy;
-
-			feq[0]	=density*FourOverNine-TwoOverThree*(uxsqr+uysqr);
-			feq[1]	=density*OneOverNine +OneOverThree*(ux+uxsqr)-OneOverSix*uysqr;
-			feq[3]	=feq[1]-TwoOverThree*ux;
-			feq[2]	=density*OneOverNine +OneOverThree*(uy+uysqr)-OneOverSix*uxsqr;
-			feq[4]	=feq[2]-TwoOverThree*uy;
-			feq[5]	=density*OneOver36 +OneOverTwelve*(ux+uy+uxsqr+uysqr)+uxuy;
-			feq[7]	=feq[5]-OneOverSix*(ux+uy);
-			feq[6]	=density*OneOver36 -OneOverTwelve*(ux-uy-uxsqr-uysqr)-uxuy;
-			feq[8]	=feq[6]+OneOverSix*(ux-uy);
 		}
 
 		private void swap(int i,int j,int k,int l)
@@ -310,7 +113,7 @@ namespace FlowSim.LB
 			return false;
 		}
 
-		private void collideLBGK()
+		protected override void collideLBGK()
 		{
 			double	density,ux,uy;
 			double[] feq	=new double[9];
@@ -338,7 +141,7 @@ namespace FlowSim.LB
 		/// <summary>
 		/// D2Q9 MRT with the orthogonal moments rho, e, epsilon, jx, qx, jy, qy, pxx, pxy.
 		/// </summary>
-		private void collideMRT()
+		protected override void collideMRT()
 		{
 			double	density,ux,uy,usqr,e,eps,qx,qy,pxx,pxy;
 			double[] feq	=new double[9];
@@ -393,7 +196,7 @@ namespace FlowSim.LB
 		/// Streams in place: each loop runs against its direction so a source is read before it is
 		/// overwritten. Sources flagged 4 send nothing.
 		/// </summary>
-		private void propagate()
+		protected override void propagate()
 		{
 			int i,j;
 			for(i=m_nx-1;i>=1;i--)
@@ -439,7 +242,7 @@ namespace FlowSim.LB
 			}
 		}
 
-		private void initMatrices(GeoMatrix geoMatrix)
+		protected override void initMatrices(GeoMatrix geoMatrix)
 		{
 			m_rho		=new double[m_nx,m_ny];
 			m_ux		=new double[m_nx,m_ny];
@@ -461,7 +264,7 @@ namespace FlowSim.LB
 		/// <summary>
 		/// Every node starts at rest with density 1; nodes flagged 4 hold zero populations.
 		/// </summary>
-		private void initDistributions()
+		protected override void initDistributions()
 		{
 			double[] feq	=new double[9];
 			equi(1.0,0.0,0.0,feq);
@@ -485,21 +288,6 @@ namespace FlowSim.LB
 		#endregion
 
 		#region calc methods
-
-		private void calcNumbNodes(GeoMatrix geoMatrix)
-		{
-			mNumbNodes=0;
-			for(int i=0;i<m_nx;i++)
-			{
-				for(int j=0;j<m_ny;j++)
-				{
-					if(geoMatrix.Matrix[i,j,GMI.TYPE]!=4)
-					{
-						mNumbNodes++;
-					}
-				}
-			}
-		}
 
 		/// <summary>
 		/// Fills m_f from the previous grid: bilinear where all four old neighbours were fluid,
