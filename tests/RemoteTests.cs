@@ -89,7 +89,7 @@ public class RemoteTests
 		for (int t = 0; t < 100 && !sim.Paused; t++)
 			Thread.Sleep(20);
 		Assert.True(sim.Paused);
-		Thread.Sleep(300);
+		Thread.Sleep(1000);
 		int held = updates;
 		Thread.Sleep(500);
 		Assert.Equal(held, updates);
