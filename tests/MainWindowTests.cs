@@ -216,6 +216,10 @@ public class MainWindowTests
 			FlowDocument doc = F<FlowDocument>(form, "mDocument");
 			doc.AddGeoObj(new VisCircle(new DataCircle(doc.AktID, 10, new Geo2D(50, 25))));
 			SaveFileDialog save = F<SaveFileDialog>(form, "saveFileDialog");
+			OpenFileDialog open = F<OpenFileDialog>(form, "openFileDialog");
+			// the test host's StartupPath has no Projekte folder; Mono's dialog would fall back on the
+			// last folder it remembers in ~/.mono, and hangs on Open/Save if that folder is gone
+			save.InitialDirectory = open.InitialDirectory = Path.GetTempPath();
 			using (Answer answer = new Answer(DialogResult.OK, Choose(save, file)))
 			{
 				// never saved: Save falls back to Save As
@@ -225,7 +229,6 @@ public class MainWindowTests
 			Assert.True(File.Exists(file));
 			Assert.Equal(file.Replace(".flow", "") + " - FlowSim 2004 .NET", form.Text);
 
-			OpenFileDialog open = F<OpenFileDialog>(form, "openFileDialog");
 			using (Answer answer = new Answer(DialogResult.OK, Choose(open, other)))
 			{
 				Click(form, "menuItemDateiOeffnen");
