@@ -91,12 +91,12 @@ namespace FlowSim.LB
 				mDataOutputLogger=null;
 			}
 		}
+		/// <summary>
+		/// Sets the flag without the lock, which the running steps hold nearly all the time.
+		/// </summary>
 		public void Pause()
 		{
-			lock(this)
-			{
-				mPause=true;
-			}
+			mPause=true;
 		}
 		public void Resume()
 		{
@@ -174,6 +174,8 @@ namespace FlowSim.LB
 							}
 						}
 					}
+					// gives UpdateMatrices a chance at the lock; Mono ignores the BelowNormal priority
+					Thread.Yield();
 					if((stepInd % mTimeSteps)==0)
 					{
 						sumTime+=timer.Stop();
