@@ -33,6 +33,13 @@ public class ArraySolverTests
 		return doc;
 	}
 
+	/// <summary>The Log folder the data output logger writes to: the build puts it beside FlowSim.exe,
+	/// the test host runs from elsewhere, so every test that starts a logging run makes it here.</summary>
+	internal static string LogFolder()
+	{
+		return Directory.CreateDirectory(Path.Combine(Application.StartupPath, "Log")).FullName;
+	}
+
 	static ILBComputation Create(string variant, FlowDocument doc, int[] outX, int[] outY)
 	{
 		switch (variant)
@@ -191,9 +198,7 @@ public class ArraySolverTests
 	[InlineData("SafeJagged")]
 	public void DataOutputLogGetsStepAndDensity(string variant)
 	{
-		// The build puts Log beside FlowSim.exe; the test host runs from elsewhere.
-		string dir = Path.Combine(Application.StartupPath, "Log");
-		Directory.CreateDirectory(dir);
+		string dir = LogFolder();
 		FlowDocument doc = Channel();
 		doc.AddGeoObj(new VisOutputPoint(new DataOutputPoint(0, new Geo2D(50, 25))));
 		int[] outX, outY;

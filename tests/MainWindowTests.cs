@@ -102,6 +102,7 @@ public class MainWindowTests
 
 	static FlowForm Start(params string[] args)
 	{
+		ArraySolverTests.LogFolder();
 		FlowForm form = new FlowForm(args);
 		form.Show();
 		Application.DoEvents();
