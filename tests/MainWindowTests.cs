@@ -249,8 +249,12 @@ public class MainWindowTests
 		using (FlowForm form = Start(file))
 		using (Answer errors = new Answer(DialogResult.OK))
 		{
+			// the solver reports from its own thread; the panel redraws on the window's
+			int window = System.Threading.Thread.CurrentThread.ManagedThreadId, redraws = 0, elsewhere = 0;
+			form.FlowPanel.Invalidated += delegate { if (System.Threading.Thread.CurrentThread.ManagedThreadId == window) redraws++; else elsewhere++; };
 			Click(form, "menuItemFlowSimRun");
 			Assert.True(form.FlowSimulation.Running);
+			Assert.True(Until(delegate { return redraws > 2; }));
 			Assert.False(F<MenuItem>(form, "menuItemFlowSimRun").Enabled);
 			Assert.True(F<ToolBarButton>(form, "toolBarButtonStop").Enabled);
 			Assert.True(F<FlowController>(form, "flowController").Visible);
@@ -267,6 +271,7 @@ public class MainWindowTests
 			Assert.True(F<MenuItem>(form, "menuItemFlowSimRun").Enabled);
 			Assert.False(F<FlowController>(form, "flowController").Visible);
 			Assert.Equal(0, errors.Count);
+			Assert.Equal(0, elsewhere);
 		}
 		File.Delete(file);
 	}

@@ -667,7 +667,11 @@ namespace FlowSim.GUI
 
 		private void FlowSimulation_UpdateView(object sender, System.EventArgs e)
 		{
-			this.Invalidate();
+			// The solvers report from their own thread; the panel is invalidated on its own.
+			if(this.InvokeRequired)
+				this.BeginInvoke(new System.EventHandler(this.FlowSimulation_UpdateView), new object[] {sender, e});
+			else
+				this.Invalidate();
 		}
 
 
