@@ -63,6 +63,14 @@ public class DialogTests
 		DlgCircle cancelled = new DlgCircle(8);
 		Assert.Equal(DialogResult.Cancel, Run(cancelled, delegate { Click(cancelled, "buttonCancel"); }));
 		Assert.Null(cancelled.VisGeoObj);
+
+		DlgCircle bad = new DlgCircle(9);
+		Assert.NotEqual(DialogResult.OK, Run(bad, delegate
+		{
+			Ctl<TextBox>(bad, "numberBoxRadius").Text = "x";
+			Click(bad, "buttonOK");
+		}));
+		Assert.Null(bad.VisGeoObj);
 	}
 
 	[Fact]
@@ -124,6 +132,14 @@ public class DialogTests
 	public void OutputPointOkGivesPoint()
 	{
 		DlgOutputPoint dlg = new DlgOutputPoint();
+		// OK with an empty box (Enter, which does not validate) builds nothing and does not end in OK
+		Assert.NotEqual(DialogResult.OK, Run(dlg, delegate
+		{
+			Ctl<TextBox>(dlg, "numberBoxX").Text = "";
+			Click(dlg, "buttonOK");
+		}));
+		Assert.Null(dlg.VisGeoObj);
+		dlg = new DlgOutputPoint();
 		Assert.Equal(DialogResult.OK, Run(dlg, delegate
 		{
 			Type(dlg, "numberBoxX", 2.5); Type(dlg, "numberBoxY", 1.25);
@@ -154,6 +170,7 @@ public class DialogTests
 	public void ChangeBCOpensOnCurrentTypeAndReturnsChosenOne()
 	{
 		Assert.Equal(0, Ctl<ComboBox>(new DlgChangeBC(new DataBC()), "comboBoxBC").SelectedIndex);
+		Assert.Equal(2, Ctl<ComboBox>(new DlgChangeBC(new DataBC(BCType.PRESS, 0, new Geo2D(0, 0))), "comboBoxBC").SelectedIndex);
 		DlgChangeBC dlg = new DlgChangeBC(new DataBC(BCType.PRESS, 1.5, new Geo2D(0, 0)));
 		Assert.Equal(DialogResult.OK, Run(dlg, delegate
 		{

@@ -168,7 +168,25 @@ public class DocumentTests
 		Assert.Equal(1, boundAdded);
 		Assert.Equal(new Geo2D(50, 25), ((DataCircle)opened.DataGeoList[1]).Center);
 		Assert.Equal(41, opened.GeoMatrix.SizeX);
+
+		// a file that holds other types than a project's is refused before they are made
+		using (FileStream s = File.Create(file))
+			new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(s, new NotAProject());
+		Assert.Equal(1, Modal.Run(delegate { opened.FlowProject.Open(file); }));
+		Assert.Equal(0, NotAProject.Made);
 		File.Delete(file);
+
+		// a save that fails leaves the project marked as changed
+		opened.FlowProject.NeedToSave = true;
+		Assert.Equal(1, Modal.Run(delegate { opened.FlowProject.Save(Path.Combine(file, "no-folder.flow")); }));
+		Assert.True(opened.FlowProject.NeedToSave);
+	}
+
+	[System.Serializable]
+	class NotAProject : System.Runtime.Serialization.IDeserializationCallback
+	{
+		public static int Made;
+		public void OnDeserialization(object sender) { Made++; }
 	}
 
 	[Fact]

@@ -175,6 +175,15 @@ public class MainWindowTests
 			}
 			Assert.True(form.Visible);
 
+			// Yes, then Save As closed without a file: nothing is saved, so the window stays
+			F<SaveFileDialog>(form, "saveFileDialog").InitialDirectory = Path.GetTempPath();
+			using (Answer answer = new Answer(DialogResult.Yes))
+			{
+				Click(form, "menuItemDateiBeenden");
+				Assert.Equal(2, answer.Count);
+			}
+			Assert.True(form.Visible);
+
 			using (Answer answer = new Answer(DialogResult.No))
 			{
 				Click(form, "menuItemDateiBeenden");

@@ -47,9 +47,10 @@ namespace FlowSim.LB.Remoting
       }
       
       // Register channel a TCP port using binary format
-      // for communication with .NET Framework clients
+      // for communication with .NET Framework clients;
+      // Low deserializes only the types the FlowSim client sends (no callbacks, no ObjRefs)
       BinaryServerFormatterSinkProvider provider = new BinaryServerFormatterSinkProvider();
-      provider.TypeFilterLevel = TypeFilterLevel.Full;
+      provider.TypeFilterLevel = TypeFilterLevel.Low;
 
       BinaryClientFormatterSinkProvider clientProvider = new BinaryClientFormatterSinkProvider();
       IDictionary prop = new Hashtable();

@@ -2364,6 +2364,9 @@ namespace FlowSim
 
 				case DialogResult.Yes:
 					quickSaveDocument();
+					// nicht gespeichert (abgebrochen oder Fehler): nichts verwerfen
+					if(mDocument.FlowProject.NeedToSave)
+						return;
 					break;
 				
 				case DialogResult.No:
@@ -2497,6 +2500,9 @@ namespace FlowSim
 
 				case DialogResult.Yes:
 					quickSaveDocument();
+					// nicht gespeichert (abgebrochen oder Fehler): nichts verwerfen
+					if(mDocument.FlowProject.NeedToSave)
+						return;
 					break;
 				
 				case DialogResult.No:
@@ -2628,12 +2634,14 @@ namespace FlowSim
 		// Eventhandler des Fensters. Abfrage: Löschen? (Neues Dok./ Programm beenden)
 		private void FlowForm_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 		{
-			// Yes saves and lets the window close. No falls through and closes without saving.
+			// Yes saves and lets the window close once the project is saved; a cancelled or
+			// failed save keeps it open. No falls through and closes without saving.
 			// Cancel keeps the window open.
 			switch(dlgSaveChanges())
 			{
 				case DialogResult.Yes:
 					quickSaveDocument();
+					e.Cancel = mDocument.FlowProject.NeedToSave;
 					return;
 
 				case DialogResult.Cancel:
@@ -3041,17 +3049,25 @@ namespace FlowSim
 						lParent.AppendChild(lRootNode);
 					}
 
-					//Werte der Remoting-Knoten setzen, falls vorhanden
+					//Werte der Remoting-Knoten setzen, fehlende Knoten neu anlegen
 					System.Xml.XmlNode lXMLNode = lDocument.SelectSingleNode("//configuration/appSettings/add[attribute::key='Remoting.IP']");
 					if(lXMLNode != null) 
 					{
 						lXMLNode.Attributes["value"].InnerText = lDlg.IPArdress;
+					}
+					else
+					{
+						lRootNode.AppendChild(newAppSetting(lDocument, "Remoting.IP", lDlg.IPArdress));
 					}
 
 					lXMLNode = lDocument.SelectSingleNode("//configuration/appSettings/add[attribute::key='Remoting.Port']");
 					if(lXMLNode != null) 
 					{
 						lXMLNode.Attributes["value"].InnerText = lDlg.Port;
+					}
+					else
+					{
+						lRootNode.AppendChild(newAppSetting(lDocument, "Remoting.Port", lDlg.Port));
 					}
 
 					//Dokument speichern
@@ -3080,6 +3096,15 @@ namespace FlowSim
 					Close();
 				}
 			}
+		}
+
+		// <add key="..." value="..."/> für appSettings
+		private System.Xml.XmlElement newAppSetting(System.Xml.XmlDocument document, string key, string value)
+		{
+			System.Xml.XmlElement lElement = document.CreateElement("add");
+			lElement.SetAttribute("key", key);
+			lElement.SetAttribute("value", value);
+			return lElement;
 		}
 
 		private void menuItemHilfeInfo_Click(object sender, System.EventArgs e)

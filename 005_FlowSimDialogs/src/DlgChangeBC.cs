@@ -50,14 +50,13 @@ namespace FlowSim.Dialogs
 			// index change, or the defaults would replace them.
 			this.comboBoxBC.SelectedIndex = 0;
 
-			// Pressure is checked first, so a nonzero pressure selects the pressure type even when
-			// a velocity is also set. If both are zero, the type stays "None".
-			if(dataBC.Pressure != 0.0d)
+			// The stored type selects the entry, whatever the values; any other type stays "None".
+			if(dataBC.Type == Geometries.GeoData.BCType.PRESS)
 			{
 				this.comboBoxBC.SelectedIndex = 2;
 				this.numberBoxPress.Text = dataBC.Pressure.ToString("f4");
 			}
-			else if(dataBC.Velocity.X !=0.0d || dataBC.Velocity.Y != 0.0d)
+			else if(dataBC.Type == Geometries.GeoData.BCType.VEL)
 			{
 				this.comboBoxBC.SelectedIndex = 1;
 				this.numberBoxVelX.Text = dataBC.Velocity.X.ToString("f4");

@@ -39,11 +39,10 @@ namespace FlowSim.Dialogs
 			this.mCenter = center;
 			// Outputs to the group with boxes
 			
-			numberBoxRadius.Text = mRadius.ToString("f2");
-			// Values are shown with two decimals, so a centre of 1.005 appears as "1.00" or "1.01"
-			// and is read back rounded on OK.
-			numberBoxX.Text = mCenter.X.ToString("f2");
-			numberBoxY.Text = mCenter.Y.ToString("f2");
+			numberBoxRadius.Text = mRadius.ToString("f4");
+			// Values are shown with the four decimals that the number boxes keep.
+			numberBoxX.Text = mCenter.X.ToString("f4");
+			numberBoxY.Text = mCenter.Y.ToString("f4");
 		}
 		/// <summary>
 		/// Clean up any resources being used.
@@ -322,11 +321,19 @@ namespace FlowSim.Dialogs
 		private void buttonOK_Click(object sender, System.EventArgs e)
 		{
 			// Double.Parse uses the current culture and throws FormatException on text it cannot
-			// read, so a bad entry aborts the handler before mVisCircle is built.
-			this.mRadius = Double.Parse(numberBoxRadius.Text);
-			this.mCenter = new Geometries.Geo2D();
-			this.mCenter.X = Double.Parse( numberBoxX.Text);
-			this.mCenter.Y = Double.Parse( numberBoxY.Text);
+			// read; then mVisCircle is not built and the dialog stays open.
+			try
+			{
+				this.mRadius = Double.Parse(numberBoxRadius.Text);
+				this.mCenter = new Geometries.Geo2D();
+				this.mCenter.X = Double.Parse( numberBoxX.Text);
+				this.mCenter.Y = Double.Parse( numberBoxY.Text);
+			}
+			catch(FormatException)
+			{
+				this.DialogResult = System.Windows.Forms.DialogResult.None;
+				return;
+			}
 
             // The circle is built only here, so VisGeoObj stays null until OK has been clicked
             // successfully.

@@ -342,11 +342,17 @@ namespace FlowSim.Dialogs
 
 		private void buttonOK_Click(object sender, System.EventArgs e)
 		{
-			// Double.Parse uses the current culture and throws on empty or non-numeric text, so a
-			// bad X or Y entry raises here and no output point is built. The first argument is
-			// always 0.
-			mVisOutputPoint = new FlowSim.Geometries.GeoVisual.VisOutputPoint
-				(0, new Geo2D(Double.Parse(numberBoxX.Text), Double.Parse(numberBoxY.Text)));
+			// Double.Parse uses the current culture and throws on empty or non-numeric text; then
+			// no output point is built and the dialog stays open. The first argument is always 0.
+			try
+			{
+				mVisOutputPoint = new FlowSim.Geometries.GeoVisual.VisOutputPoint
+					(0, new Geo2D(Double.Parse(numberBoxX.Text), Double.Parse(numberBoxY.Text)));
+			}
+			catch(FormatException)
+			{
+				this.DialogResult = DialogResult.None;
+			}
 		}
 		#endregion
 	}

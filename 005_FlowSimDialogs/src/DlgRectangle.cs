@@ -30,12 +30,13 @@ namespace FlowSim.Dialogs
 			mPointDL = pointDL;
 			mPointUR = pointUR;
 
-			// The "f2" format rounds to two decimals and uses the current culture's decimal
-			// separator. For example, 3.14159 is shown as "3.14", or "3,14" under a comma culture.
-			numberBoxP1X.Text = mPointDL.X.ToString("f2");
-			numberBoxP1Y.Text = mPointDL.Y.ToString("f2");
-			numberBoxP2X.Text = mPointUR.X.ToString("f2");
-			numberBoxP2Y.Text = mPointUR.Y.ToString("f2");
+			// The "f4" format keeps the four decimals of the number boxes and uses the current
+			// culture's decimal separator. For example, 3.14159 is shown as "3.1416", or "3,1416"
+			// under a comma culture.
+			numberBoxP1X.Text = mPointDL.X.ToString("f4");
+			numberBoxP1Y.Text = mPointDL.Y.ToString("f4");
+			numberBoxP2X.Text = mPointUR.X.ToString("f4");
+			numberBoxP2Y.Text = mPointUR.Y.ToString("f4");
 		}
 
 		/// <summary> 
@@ -366,8 +367,17 @@ namespace FlowSim.Dialogs
 
 		private void buttonOK_Click(object sender, System.EventArgs e)
 		{
-			mPointDL = new Geo2D(Double.Parse(numberBoxP1X.Text), Double.Parse(numberBoxP1Y.Text));
-			mPointUR = new Geo2D(Double.Parse(numberBoxP2X.Text), Double.Parse(numberBoxP2Y.Text));
+			// unlesbarer Text: kein Rechteck, der Dialog bleibt offen
+			try
+			{
+				mPointDL = new Geo2D(Double.Parse(numberBoxP1X.Text), Double.Parse(numberBoxP1Y.Text));
+				mPointUR = new Geo2D(Double.Parse(numberBoxP2X.Text), Double.Parse(numberBoxP2Y.Text));
+			}
+			catch(FormatException)
+			{
+				this.DialogResult = DialogResult.None;
+				return;
+			}
 			mDataRect = new DataRectangle(0, mPointDL, mPointUR);
 		}
 

@@ -72,6 +72,7 @@ namespace FlowSim.Dialogs
 		{	
 			//format the number to integer
 			this.Text = String.Format("{0:f0}",System.Int32.Parse ( this.Text ) );
+			base.OnValidated(e);
 		}
 
 		#endregion
@@ -83,7 +84,8 @@ namespace FlowSim.Dialogs
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.errorProvider = new System.Windows.Forms.ErrorProvider();
+			this.components = new System.ComponentModel.Container();
+			this.errorProvider = new System.Windows.Forms.ErrorProvider(this.components);
 			this.errorProvider.BlinkStyle = System.Windows.Forms.ErrorBlinkStyle.NeverBlink;
 			this.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 		}

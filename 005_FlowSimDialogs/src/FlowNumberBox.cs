@@ -71,6 +71,7 @@ namespace FlowSim.Dialogs
 		{	
 			//format the number to 4 decimal digits
 			this.Text = String.Format("{0:f4}",System.Double.Parse ( this.Text ) );
+			base.OnValidated(e);
 		}
 
 		#endregion
@@ -82,7 +83,8 @@ namespace FlowSim.Dialogs
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.errorProvider = new System.Windows.Forms.ErrorProvider();
+			this.components = new System.ComponentModel.Container();
+			this.errorProvider = new System.Windows.Forms.ErrorProvider(this.components);
 			this.errorProvider.BlinkStyle = System.Windows.Forms.ErrorBlinkStyle.NeverBlink;
 			this.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 		}

@@ -395,14 +395,17 @@ namespace FlowSim.Document
 				if(mFileName=="")
 					throw new SystemException("Kein Dateiname angegeben!");
 				
-                FileStream fileS = new FileStream(mFileName,FileMode.Create);
-                BinaryFormatter fFormatter = new BinaryFormatter();
-                fFormatter.Serialize(fileS, serDoc);
-                fileS.Close();
+                using(FileStream fileS = new FileStream(mFileName,FileMode.Create))
+                {
+                    BinaryFormatter fFormatter = new BinaryFormatter();
+                    fFormatter.Serialize(fileS, serDoc);
+                }
 			}
 			catch(Exception eins)
 			{
 				System.Windows.Forms.MessageBox.Show("Fehler in FlowDocument.Save()\n\n" + eins.Message, "Fehler", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+				// nicht gespeichert: das Projekt bleibt als geändert markiert
+				return;
 			}
 			mNeedToSave =false;
 			ResourceManager messageResources = new ResourceManager("FlowSim.Core.FlowMessengerStrings",flowDocument.FlowMessenger.GetType().Assembly);
@@ -423,11 +426,14 @@ namespace FlowSim.Document
 			// binary versuchen
             try
             {
-                FileStream fileS = new FileStream(fileName, FileMode.Open);
-                BinaryFormatter fFormatter = new BinaryFormatter();
+                using(FileStream fileS = new FileStream(fileName, FileMode.Open))
+                {
+                    BinaryFormatter fFormatter = new BinaryFormatter();
+                    // nur die Typen eines Projekts werden gelesen
+                    fFormatter.Binder = new DocBinder();
                 
-                serDoc = (FlowProject.DocSerialization)fFormatter.Deserialize(fileS);
-                fileS.Close();
+                    serDoc = (FlowProject.DocSerialization)fFormatter.Deserialize(fileS);
+                }
 
 				// weise den DocSerialization-Daten die entsprechenden nun gültigen Daten zu
 				flowDocument.DataGeoList	= serDoc.DataGeoList;
@@ -482,6 +488,24 @@ namespace FlowSim.Document
 				Nue			= flowDoc.Nue;
 				AktID		= flowDoc.AktID;
 				TimeSteps	= flowDoc.TimeSteps;
+			}
+		}
+
+		/// <summary>
+		/// Lässt beim Öffnen nur die Typen zu, aus denen ein Projekt besteht: die dieses Programms,
+		/// ArrayList und Color. Jeder andere Typ in der Datei bricht das Öffnen ab.
+		/// </summary>
+		private class DocBinder : System.Runtime.Serialization.SerializationBinder
+		{
+			public override Type BindToType(string assemblyName, string typeName)
+			{
+				if(new System.Reflection.AssemblyName(assemblyName).Name == typeof(DocBinder).Assembly.GetName().Name)
+					return typeof(DocBinder).Assembly.GetType(typeName, true);
+				if(typeName == typeof(System.Collections.ArrayList).FullName)
+					return typeof(System.Collections.ArrayList);
+				if(typeName == typeof(System.Drawing.Color).FullName)
+					return typeof(System.Drawing.Color);
+				throw new System.Runtime.Serialization.SerializationException(typeName + " gehört nicht zu einem FlowSim-Projekt");
 			}
 		}
 		#endregion

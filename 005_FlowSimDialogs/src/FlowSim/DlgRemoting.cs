@@ -27,10 +27,16 @@ namespace FlowSim
 			InitializeComponent ();
 
 			AppSettingsReader myReader = new AppSettingsReader ();
-			// Both settings are read as strings; GetValue throws if either key is absent from the
-			// configuration file.
-			textBoxIP.Text = myReader.GetValue ("Remoting.IP", typeof(string)).ToString ();
-			intBoxPort.Text = myReader.GetValue ("Remoting.Port",typeof(string)).ToString ();
+			// Both settings are read as strings; GetValue throws if a key is absent from the
+			// configuration file, and then the box keeps its default (127.0.0.1, 65100).
+			try
+			{
+				textBoxIP.Text = myReader.GetValue ("Remoting.IP", typeof(string)).ToString ();
+				intBoxPort.Text = myReader.GetValue ("Remoting.Port",typeof(string)).ToString ();
+			}
+			catch (InvalidOperationException)
+			{
+			}
 		}
 
 		#region public properties
@@ -185,6 +191,7 @@ namespace FlowSim
 			this.textBoxIP.Visible = ((bool)(resources.GetObject("textBoxIP.Visible")));
 			this.textBoxIP.WordWrap = ((bool)(resources.GetObject("textBoxIP.WordWrap")));
 			this.textBoxIP.Validating += new System.ComponentModel.CancelEventHandler(this.textBoxIP_Validating);
+			this.intBoxPort.Validating += new System.ComponentModel.CancelEventHandler(this.intBoxPort_Validating);
 			// 
 			// intBoxPort
 			// 
@@ -274,6 +281,22 @@ namespace FlowSim
 				e.Cancel = true ;
 			}
 
+		}
+
+		private void intBoxPort_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+		{
+			// FlowIntBox has already refused text that is no whole number; a port must also lie
+			// between IPEndPoint.MinPort and IPEndPoint.MaxPort.
+			if ( e.Cancel )
+				return ;
+			int port = Int32.Parse(intBoxPort.Text);
+			if ( port < IPEndPoint.MinPort || port > IPEndPoint.MaxPort )
+			{
+				errorProvider.SetError ((Control)sender,"Port not valid!");
+				e.Cancel = true ;
+			}
+			else
+				errorProvider.SetError ((Control)sender,"");
 		}
 
 		#endregion

@@ -500,8 +500,9 @@ namespace FlowSim.Document.Editing
 		/// </summary>
 		public void DeleteAllObjects()
 		{
-			// Clears the data list, the visuals, the geometry matrix and the grid together so no
-			// list keeps stale entries. The selected list and dataBC are not cleared here.
+			// Clears the selection, the selected edge, the data list, the visuals, the geometry
+			// matrix and the grid together so no list keeps stale entries.
+			Reset();
 			flowDoc.DataGeoList.Clear();
 			flowDoc.VisGeoList.Clear();
 			flowDoc.GeoMatrix.Clear();
