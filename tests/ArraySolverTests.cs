@@ -232,6 +232,65 @@ public class ArraySolverTests
 		Assert.Equal(Field(c, "Rho", 20, 10), double.Parse(lines[lines.Length - 1].Split(' ')[1], System.Globalization.CultureInfo.InvariantCulture), 10);
 	}
 
+	/// <summary>The log file a logger opened in this second gets.</summary>
+	static string LogFile(DateTime t)
+	{
+		return Path.Combine(LogFolder(), "date_" + t.Day + "_" + t.Month + "_" + t.Year + "_time_" + t.Hour + "_" + t.Minute + "_" + t.Second + ".log");
+	}
+
+	[Fact]
+	public void DataOutputLoggerWritesEveryQueuedLineBeforeItCloses()
+	{
+		DateTime now = DateTime.Now;
+		LBDataOutputLogger log = new LBDataOutputLogger();
+		for (int i = 0; i < 5000; i++)
+			log.AddData(i.ToString());
+		((IDisposable)log).Dispose();
+		string file = File.Exists(LogFile(now)) ? LogFile(now) : LogFile(now.AddSeconds(1));
+		string[] lines = File.ReadAllLines(file);
+		File.Delete(file);
+		Assert.Equal(5000, lines.Length - 6);
+		Assert.Equal("4999", lines[lines.Length - 1]);
+
+		// no file could be made (a folder stands in its place): both errors are told, Dispose still ends
+		DateTime[] seconds = { DateTime.Now, DateTime.Now.AddSeconds(1), DateTime.Now.AddSeconds(2) };
+		foreach (DateTime t in seconds)
+			Directory.CreateDirectory(LogFile(t));
+		try
+		{
+			Assert.Equal(2, Modal.Run(delegate { ((IDisposable)new LBDataOutputLogger()).Dispose(); }));
+		}
+		finally
+		{
+			foreach (DateTime t in seconds)
+				Directory.Delete(LogFile(t));
+		}
+	}
+
+	static double Refreshed(ILBComputation c, double old)
+	{
+		for (int t = 0; t < 300 && c.Nups == old; t++)
+			Thread.Sleep(50);
+		return c.Nups;
+	}
+
+	[Fact]
+	public void ThroughputCountsTheStepsSinceItsLastRefresh()
+	{
+		ILBComputation lbgk = Create("UnsafeRect", Channel(), null, null);
+		ILBComputation mrt = Create("UnsafeRect", Channel(), null, null);
+		lbgk.RunLBGK();
+		mrt.RunMRT();
+		// refreshed after more than 3 s of work, and again 3 s later at about the same rate
+		double firstLBGK = Refreshed(lbgk, 0), firstMRT = Refreshed(mrt, 0);
+		double secondLBGK = Refreshed(lbgk, firstLBGK), secondMRT = Refreshed(mrt, firstMRT);
+		StopAndWait(lbgk);
+		StopAndWait(mrt);
+		Assert.True(firstLBGK > 0 && firstMRT > 0);
+		Assert.InRange(secondLBGK / firstLBGK, 0.6, 1.5);
+		Assert.InRange(secondMRT / firstMRT, 0.6, 1.5);
+	}
+
 	/// <summary>Pixels painted by one call on a fresh bitmap; a MessageBox it opens (the views report errors so) is closed and fails the test.</summary>
 	static int Drawn(Action<Graphics> paint)
 	{

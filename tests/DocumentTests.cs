@@ -206,6 +206,37 @@ public class DocumentTests
 					Assert.Equal(1.0, m.Matrix[x, y, GMI.PRESS]);
 				}
 		Assert.Equal(NodeType.VOID, m.Matrix[0, 0, GMI.TYPE]);
+
+		// a fluid node with no boundary beside it: its gaps are sealed with wall, not flooded
+		m.Create(new GeoWindowCoords(0, 0, 4, 4), 5, 5, 1);
+		m.Matrix[1, 1, GMI.TYPE] = NodeType.FLUID;
+		m.CloseBreaks();
+		Assert.Equal(NodeType.SOLID, m.Matrix[2, 2, GMI.TYPE]);
+		Assert.Equal(NodeType.VOID, m.Matrix[3, 3, GMI.TYPE]);
+	}
+
+	[Fact]
+	public void ShapesReachingPastTheGridAreCutAtItsEdge()
+	{
+		GeoMatrix m = new GeoMatrix();
+		m.Create(new GeoWindowCoords(0, 0, 8, 8), 9, 9, 1);
+		new DataCircle(0, 3, new Geo2D(0, 4)).Discretize(m);
+		Assert.Equal(NodeType.VOID, m.Matrix[1, 4, GMI.TYPE]);
+		new DataRectangle(0, new Geo2D(-2, 5), new Geo2D(2, 10)).Discretize(m);
+		Assert.Equal(NodeType.VOID, m.Matrix[1, 7, GMI.TYPE]);
+		Assert.Equal(NodeType.SOLID, m.Matrix[2, 7, GMI.TYPE]);
+		DataPolygon poly = new DataPolygon(0);
+		DataBoundPolygon bound = new DataBoundPolygon(0);
+		foreach (Geo2D p in new Geo2D[] { new Geo2D(5, 5), new Geo2D(12, 5), new Geo2D(12, 12), new Geo2D(5, 12), new Geo2D(5, 5) })
+		{
+			poly.AddNode(p);
+			bound.AddNode(new Geo2D(p.X - 2, p.Y - 4));
+		}
+		bound.Discretize(m);
+		Assert.Equal(NodeType.FLUID, m.Matrix[4, 2, GMI.TYPE]);
+		poly.Discretize(m);
+		Assert.Equal(NodeType.VOID, m.Matrix[7, 7, GMI.TYPE]);
+		Assert.Equal(NodeType.SOLID, m.Matrix[5, 7, GMI.TYPE]);
 	}
 
 	[Fact]

@@ -134,10 +134,11 @@ namespace FlowSim.Geometries
 				{
 					getValues(ref matValues, x, y);
 					
-					// Starts from the node's own FLUID values; if no neighbour is a boundary,
-					// FLUID is what gets copied.
+					// Starts from the node's own values as a wall; if no neighbour is a
+					// boundary, a wall is what gets copied, so the gap is sealed and not flooded.
 					if(matValues.type == NodeType.FLUID)
 					{
+						matValues.type = NodeType.SOLID;
 						// Neighbours are checked clockwise from lower left; the last boundary
 						// neighbour found, with the left one checked last, is the one copied.
 						if(mGeoMatrix[x-1, y-1, GMI.TYPE] != NodeType.FLUID && mGeoMatrix[x-1, y-1, GMI.TYPE] != NodeType.VOID)

@@ -38,9 +38,8 @@ namespace FlowSim.Geometries
 			MinCoords *= worldToPanel;
 			MaxCoords *= worldToPanel;
 
-			// A quarter of the panel spacing, so dots are half a cell wide; when panel X grows it
-			// comes out negative.
-			double radius = (MinCoords.X - MaxCoords.X) / 4.0;
+			// A quarter of the panel spacing, so dots are half a cell wide.
+			double radius = (MaxCoords.X - MinCoords.X) / 4.0;
 
 			Brush brush = Brushes.LightGray;
 

@@ -1053,6 +1053,10 @@ namespace FlowSim.GUI
             gr.FillRectangle(lgBrush_bc_g, r_bc_g);
             gr.FillRectangle(lgBrush_g_gb, r_g_gb);
             gr.FillRectangle(lgBrush_gb_r, r_gb_r);
+            lgBrush_b_bc.Dispose();
+            lgBrush_bc_g.Dispose();
+            lgBrush_g_gb.Dispose();
+            lgBrush_gb_r.Dispose();
         }
         /// <summary>
         /// The minimum and maximum arrive as strings and are shown exactly as given.

@@ -423,9 +423,9 @@ namespace FlowSim.GUI
 		{
 			if(e.Button == MouseButtons.Left)
 			{
-				// The cursor stays clipped after a left release in Select or Polygon mode. For
-				// polygons it is released only when the polygon is finished or the tool is reset.
-				if((mMouseFlags & (PanelMouseFlags.Select | PanelMouseFlags.Polygon)) == 0)
+				// The cursor stays clipped after a left release in Select, Polygon or BoundPoly mode.
+				// For polygons it is released only when the polygon is finished or the tool is reset.
+				if((mMouseFlags & (PanelMouseFlags.Select | PanelMouseFlags.Polygon | PanelMouseFlags.BoundPoly)) == 0)
 					noClipCursor();
 
 				if((mMouseFlags & PanelMouseFlags.Circle) == PanelMouseFlags.Circle)
@@ -606,6 +606,7 @@ namespace FlowSim.GUI
 					}
 					else
 						this.Reset();
+					dlgBCs.Dispose();
 					break;
 				default: // cancel
 					this.Reset();

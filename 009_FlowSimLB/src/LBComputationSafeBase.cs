@@ -86,10 +86,10 @@ namespace FlowSim.LB
 			if(mThread.IsAlive)
 			{
 				mThread.Abort();
-				if(mDataOutputLogger!=null)
-					mDataOutputLogger.Close();
-				mDataOutputLogger=null;
 			}
+			if(mDataOutputLogger!=null)
+				mDataOutputLogger.Close();
+			mDataOutputLogger=null;
 		}
 		/// <summary>
 		/// Sets the flag without the lock, which the running steps hold nearly all the time.
@@ -155,6 +155,7 @@ namespace FlowSim.LB
 				timer.Start();
 
 				long stepInd=1;
+				long stepIndOld=1;
 				while(true)
 				{
 					stepInd++;
@@ -181,7 +182,8 @@ namespace FlowSim.LB
 						sumTime+=timer.Stop();
 						if(sumTime>3.0)
 						{
-							mNups=(mNumbNodes*stepInd/sumTime);
+							mNups=(mNumbNodes*(stepInd-stepIndOld)/sumTime);
+							stepIndOld=stepInd;
 							sumTime=0.0;
 						}
 						OnTimeStepsCalculated(new EventArgs());

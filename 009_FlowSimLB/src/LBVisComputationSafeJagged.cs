@@ -437,7 +437,7 @@ namespace FlowSim.LB
                 double factor = 1.0;
                 // Must match the one-third scaling used for the pressure range above. Otherwise
                 // the colours would be offset from the reported range.
-                if((typeFlags & SimTypeFlags.Press) == SimTypeFlags.Press)
+                if((typeFlags & (SimTypeFlags.Press | SimTypeFlags.Vortex)) == SimTypeFlags.Press)
                     factor = 1.0/3.0;
 
                 // Draw colored boxes
@@ -463,6 +463,7 @@ namespace FlowSim.LB
                         }
                     }
                 }
+                brush.Dispose();
             }
             catch(Exception e)
             {
@@ -702,7 +703,7 @@ namespace FlowSim.LB
                                 double val3;
                                 // Pressure values get the same one-third scaling as the levels
                                 // were built from.
-                                if((typeFlags & SimTypeFlags.Press) == SimTypeFlags.Press)
+                                if((typeFlags & (SimTypeFlags.Press | SimTypeFlags.Vortex)) == SimTypeFlags.Press)
                                 {
                                     val1 = 1.0/3.0*field[p1x][p1y];
                                     val2 = 1.0/3.0*field[p2x][p2y];

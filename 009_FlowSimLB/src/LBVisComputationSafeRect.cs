@@ -296,7 +296,7 @@ namespace FlowSim.LB {
 				// Must match the factor used when finding min and max, or the Rho colours shift
 				// off the scale.
 				double stKzaehlerF=1;
-				if ((typeFlags & (SimTypeFlags.Press))==SimTypeFlags.Press){
+				if ((typeFlags & (SimTypeFlags.Press|SimTypeFlags.Vortex))==SimTypeFlags.Press){
 					stKzaehlerF=0.333333333333333;
 				}
 				
@@ -314,6 +314,7 @@ namespace FlowSim.LB {
 						}
 					}
 				}										
+				brush.Dispose();
 			}
 			catch (Exception ex) {
 				MessageBox.Show("LBVisComputation.PaintIsolines()\n\n"+ex.Message,"Fehler",MessageBoxButtons.OK,MessageBoxIcon.Error);
@@ -470,7 +471,7 @@ namespace FlowSim.LB {
 								double c3;
 								// Rho is scaled by 1/3 here to match the scaled min, max and
 								// levels.
-								if ((typeFlags & (SimTypeFlags.Press))==SimTypeFlags.Press){
+								if ((typeFlags & (SimTypeFlags.Press|SimTypeFlags.Vortex))==SimTypeFlags.Press){
                                     c1=0.333333333333333*vals[i1, j1];
                                     c2=0.333333333333333*vals[i2, j2];
                                     c3=0.333333333333333*vals[i3, j3];							

@@ -17,6 +17,8 @@ namespace FlowSim.LB.Core
 		Queue		_dataQueue = new Queue();
 		AutoResetEvent	_resetEvent = new AutoResetEvent(false);
 		private bool disposed = false;
+		// set by Close: the worker writes what is queued and ends
+		private volatile bool _closing = false;
 
 		/// <summary>
 		/// Standard constructor.
@@ -82,10 +84,16 @@ namespace FlowSim.LB.Core
 		/// </summary>
 		public void Close()
 		{
+			// let the worker write what is queued and end, so no line is lost (without a file
+			// there is nothing to wait for)
+			_closing = true;
+			_resetEvent.Set();
+			if(_sw != null)
+				_workerThread.Join();
+
 			// Close file
 			try
 			{
-				// The writer is closed here while the worker may still be writing.
 				_sw.Flush();
 				_sw.Close();
 			}
@@ -105,8 +113,8 @@ namespace FlowSim.LB.Core
 			// abort workerthread
 			if((_workerThread.ThreadState & ThreadState.WaitSleepJoin) != 0)
 			{
-				// The worker is aborted only while it is blocked in WaitOne or another wait; a
-				// worker that is running at that moment is left alone.
+				// With a file the Join above has ended the worker; without one, a worker blocked
+				// in WaitOne or another wait is aborted here.
 				_workerThread.Abort();
 			}
 		}
@@ -118,7 +126,7 @@ namespace FlowSim.LB.Core
 		{ 
 			string frequency = "";
 
-			while (true)
+			while (!_closing)
 			{
 				// wait until we are signalled
 				_resetEvent.WaitOne();
@@ -178,7 +186,8 @@ namespace FlowSim.LB.Core
 				{
 					Close();
 					// Dispose managed resources.
-					((IDisposable)_sw).Dispose();
+					if(_sw != null)
+						((IDisposable)_sw).Dispose();
 					((IDisposable)_resetEvent).Dispose();
 				}
 			}

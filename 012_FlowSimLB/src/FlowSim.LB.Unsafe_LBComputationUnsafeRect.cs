@@ -144,14 +144,14 @@ namespace FlowSim.LB
 		public void 	Stop()
 		{
 			// Aborting raises ThreadAbortException in the loop, which the calculation method
-			// swallows as the normal end.
+			// swallows as the normal end. The logger is closed also when the thread has ended.
 			if( mThread.IsAlive ) {mThread.Abort();
+			}
 			if(mDataOutputLogger!=null)
 				mDataOutputLogger.Close();
 
 
 			mDataOutputLogger=null;
-			}
 		
 		}
 		public void Pause()
@@ -212,6 +212,7 @@ namespace FlowSim.LB
 				timer.Start();
 				
 				long stepInd=1;
+				long stepIndOld=1;
 				string	s;
 
 
@@ -245,13 +246,14 @@ namespace FlowSim.LB
 					}
 					// Every mTimeSteps steps the host is notified. Throughput is only refreshed
 					// once more than 3 seconds of timed work have built up, and it is computed
-					// from the total step count, not the steps since the last refresh.
+					// from the steps since the last refresh.
 					if((stepInd % mTimeSteps)==0)
 					{											   
 						sumTime+=timer.Stop();
 						if(sumTime>3.0)
 						{
-							mNups=(mNumbNodes*stepInd/sumTime);
+							mNups=(mNumbNodes*(stepInd-stepIndOld)/sumTime);
+							stepIndOld=stepInd;
 							sumTime=0.0;
 							
 						}
@@ -288,6 +290,7 @@ namespace FlowSim.LB
 				timer.Start();
 
 				long stepInd=1;
+				long stepIndOld=1;
 				string	s;
 
 				while(true)
@@ -314,7 +317,8 @@ namespace FlowSim.LB
 						sumTime+=timer.Stop();
 						if(sumTime>3.0)
 						{
-							mNups=(mNumbNodes*stepInd/sumTime);
+							mNups=(mNumbNodes*(stepInd-stepIndOld)/sumTime);
+							stepIndOld=stepInd;
 							sumTime=0.0;
 						}
 

@@ -50,10 +50,10 @@ namespace FlowSim.Geometries.GeoData
 			if(mNodes.Count >= 2 && mNodes[(mNodes.Count - 1)].Coords == mNodes[0].Coords) {
 				Geo2D maxPoint = geoMatrix.WorldGeoMatrixTransformer.Matrix * MaxWindow.MaxCoords;
 				Geo2D minPoint = geoMatrix.WorldGeoMatrixTransformer.Matrix * MaxWindow.MinCoords;
-				int minX = (int)(minPoint.X);
-				int maxX = (int)(maxPoint.X + 0.5);
-				int minY = (int)(minPoint.Y);
-				int maxY = (int)(maxPoint.Y + 0.5);
+				int minX = Math.Max((int)(minPoint.X), 0);
+				int maxX = Math.Min((int)(maxPoint.X + 0.5), geoMatrix.SizeX - 1);
+				int minY = Math.Max((int)(minPoint.Y), 0);
+				int maxY = Math.Min((int)(maxPoint.Y + 0.5), geoMatrix.SizeY - 1);
 				for(int X = minX; X <= maxX; X++) { 
 					for(int Y = minY; Y <= maxY; Y++) {
 						if ( PointInObject(new Geo2D(geoMatrix.Matrix[X,Y,0], geoMatrix.Matrix[X,Y,1]))) {

@@ -42,11 +42,11 @@ namespace FlowSim.Geometries.GeoData
 			Geo2D minPoint = new Geo2D(mCenter.X - mRad,  mCenter.Y - mRad) * geoMatrix.WorldGeoMatrixTransformer.Matrix;
 			Geo2D maxPoint = new Geo2D(mCenter.X + mRad,  mCenter.Y + mRad) * geoMatrix.WorldGeoMatrixTransformer.Matrix;
 			// Grid cells are taken by rounding the world corners of the bounding box. The cell
-			// loop below does no bounds check, and it reads neighbours at X±1 and Y±1.
-			int  minX = (int)(minPoint.X + 0.5);
-			int  minY = (int)(minPoint.Y + 0.5);
-			int  maxX = (int)(maxPoint.X + 0.5);
-			int  maxY = (int)(maxPoint.Y + 0.5);
+			// loop reads neighbours at X±1 and Y±1, so it stays off the grid's outer ring.
+			int  minX = Math.Max((int)(minPoint.X + 0.5), 1);
+			int  minY = Math.Max((int)(minPoint.Y + 0.5), 1);
+			int  maxX = Math.Min((int)(maxPoint.X + 0.5), geoMatrix.SizeX - 2);
+			int  maxY = Math.Min((int)(maxPoint.Y + 0.5), geoMatrix.SizeY - 2);
 
 			// in Circle mit Rändern => "4"
 			for(int X = minX; X <= maxX; X++) {

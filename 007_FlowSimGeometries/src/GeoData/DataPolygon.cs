@@ -185,14 +185,14 @@ namespace FlowSim.Geometries.GeoData
 			// filling closed polygons
 			if(mNodes.Count >= 2 && mNodes[(mNodes.Count - 1)].Coords == mNodes[0].Coords) {
 				// The fill box spans the world bounding box mapped into grid indices. Min values
-				// truncate and max values round up so edge cells are included. No grid bounds
-				// check is made here.
+				// truncate and max values round up so edge cells are included; the box is cut to
+				// the grid.
 				Geo2D maxPoint = geoMatrix.WorldGeoMatrixTransformer.Matrix * MaxWindow.MaxCoords;
 				Geo2D minPoint = geoMatrix.WorldGeoMatrixTransformer.Matrix * MaxWindow.MinCoords;
-				int minX = (int)(minPoint.X);
-				int maxX = (int)(maxPoint.X + 0.5);
-				int minY = (int)(minPoint.Y);
-				int maxY = (int)(maxPoint.Y + 0.5);
+				int minX = Math.Max((int)(minPoint.X), 0);
+				int maxX = Math.Min((int)(maxPoint.X + 0.5), geoMatrix.SizeX - 1);
+				int minY = Math.Max((int)(minPoint.Y), 0);
+				int maxY = Math.Min((int)(maxPoint.Y + 0.5), geoMatrix.SizeY - 1);
 				for(int X = minX; X <= maxX; X++) { 
 					for(int Y = minY; Y <= maxY; Y++) {
 						// Layers 0 and 1 hold each cell's world coordinates, so the inside test

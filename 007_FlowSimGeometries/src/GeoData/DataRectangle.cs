@@ -47,8 +47,9 @@ namespace FlowSim.Geometries.GeoData
 			int minY = (int)(minPoint.Y + 0.5);
 			int maxX = (int)(maxPoint.X + 0.5);
 			int maxY = (int)(maxPoint.Y + 0.5);
-			for(int X = minX; X <= maxX; X++) {
-				for(int Y = minY; Y <= maxY; Y++) {
+			// Only the part inside the grid is written.
+			for(int X = Math.Max(minX, 0); X <= Math.Min(maxX, geoMatrix.SizeX - 1); X++) {
+				for(int Y = Math.Max(minY, 0); Y <= Math.Min(maxY, geoMatrix.SizeY - 1); Y++) {
 					if(X == minX || X == maxX
 						|| Y == minY || Y == maxY )
 					{

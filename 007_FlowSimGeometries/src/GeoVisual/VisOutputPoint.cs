@@ -41,8 +41,8 @@ namespace FlowSim.Geometries.GeoVisual
 			Geo2D minPoint = worldToPanel * new Geo2D(mDataOutputPoint.Coords.X - mDataOutputPoint.Radius,  mDataOutputPoint.Coords.Y - mDataOutputPoint.Radius);
 			Geo2D maxPoint = worldToPanel * new Geo2D(mDataOutputPoint.Coords.X + mDataOutputPoint.Radius,  mDataOutputPoint.Coords.Y + mDataOutputPoint.Radius);
 			
-			// The SolidBrush created above is not disposed here.
 			g.FillEllipse(usePen, (float)minPoint.X, (float)minPoint.Y, (float)(maxPoint.X - minPoint.X), (float)(maxPoint.Y - minPoint.Y) );
+			usePen.Dispose();
 		}
 		
 		/// <summary>

@@ -150,6 +150,7 @@ namespace FlowSim.LB.MC
 				LBHighResTimer timer= new LBHighResTimer();
 				timer.Start();
 				long stepInd= 1;
+				long stepIndOld= 1;
 				while(true)
 				{
 					stepInd++;
@@ -171,7 +172,8 @@ namespace FlowSim.LB.MC
 						sumTime+= timer.Stop();
 						if (sumTime > 3.0)
 						{
-							mNups= mNumbNodes*stepInd/sumTime;
+							mNups= mNumbNodes*(stepInd-stepIndOld)/sumTime;
+							stepIndOld= stepInd;
 							sumTime= 0.0;
 						}
 						OnTimeStepsCalculated(new EventArgs());

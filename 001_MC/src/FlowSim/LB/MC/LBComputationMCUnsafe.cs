@@ -116,15 +116,14 @@ namespace FlowSim.LB.MC
 
 		public virtual  void Stop()
 		{
-			// Only a running thread is aborted; the logger is closed and dropped only in that
-			// case.
+			// Only a running thread is aborted; the logger is closed and dropped in any case.
 			if (mThread.IsAlive)
 			{
 				mThread.Abort();
-				if (mDataOutputLogger != null)
-					mDataOutputLogger.Close();
-				mDataOutputLogger= null;
 			}
+			if (mDataOutputLogger != null)
+				mDataOutputLogger.Close();
+			mDataOutputLogger= null;
 		}
 		
 		public virtual  void Pause()
