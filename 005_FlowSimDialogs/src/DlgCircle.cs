@@ -321,7 +321,7 @@ namespace FlowSim.Dialogs
 		private void buttonOK_Click(object sender, System.EventArgs e)
 		{
 			// Double.Parse uses the current culture and throws FormatException on text it cannot
-			// read; then mVisCircle is not built and the dialog stays open.
+			// read; then mVisCircle is not built and the dialog does not end with OK.
 			try
 			{
 				this.mRadius = Double.Parse(numberBoxRadius.Text);

@@ -343,7 +343,8 @@ namespace FlowSim.Dialogs
 		private void buttonOK_Click(object sender, System.EventArgs e)
 		{
 			// Double.Parse uses the current culture and throws on empty or non-numeric text; then
-			// no output point is built and the dialog stays open. The first argument is always 0.
+			// no output point is built and the dialog does not end with OK. The first argument is
+			// always 0.
 			try
 			{
 				mVisOutputPoint = new FlowSim.Geometries.GeoVisual.VisOutputPoint

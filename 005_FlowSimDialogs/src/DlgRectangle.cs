@@ -367,7 +367,7 @@ namespace FlowSim.Dialogs
 
 		private void buttonOK_Click(object sender, System.EventArgs e)
 		{
-			// unlesbarer Text: kein Rechteck, der Dialog bleibt offen
+			// unlesbarer Text: kein Rechteck, der Dialog endet nicht mit OK
 			try
 			{
 				mPointDL = new Geo2D(Double.Parse(numberBoxP1X.Text), Double.Parse(numberBoxP1Y.Text));
