@@ -132,7 +132,7 @@ public class DialogTests
 	public void OutputPointOkGivesPoint()
 	{
 		DlgOutputPoint dlg = new DlgOutputPoint();
-		// OK with an empty box (Enter, which does not validate) builds nothing and does not end in OK
+		// OK clicked past validation with an empty box builds nothing and does not end in OK
 		Assert.NotEqual(DialogResult.OK, Run(dlg, delegate
 		{
 			Ctl<TextBox>(dlg, "numberBoxX").Text = "";

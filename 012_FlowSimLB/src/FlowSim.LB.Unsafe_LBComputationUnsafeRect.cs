@@ -145,8 +145,7 @@ namespace FlowSim.LB
 		{
 			// Aborting raises ThreadAbortException in the loop, which the calculation method
 			// swallows as the normal end. The logger is closed also when the thread has ended.
-			if( mThread.IsAlive ) {mThread.Abort();
-			}
+			if( mThread.IsAlive ) {mThread.Abort();}
 			if(mDataOutputLogger!=null)
 				mDataOutputLogger.Close();
 
