@@ -1,5 +1,5 @@
 // Stand-in for Qt's QThread (Qt 3.2): a thread object whose run() a subclass overrides and
-// start(Priority) begins. Only what the MC native solver (011) uses is here. Like a Qt thread it
+// start(Priority) begins. Only what the MC native solver (LB/MC/) uses is here. Like a Qt thread it
 // does not keep the process alive.
 using System.Threading;
 

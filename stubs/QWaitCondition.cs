@@ -1,5 +1,5 @@
 // Stand-in for Qt's QWaitCondition (Qt 3): wait(time) blocks until wakeAll() or the timeout.
-// A struct, because it lives inside the unmanaged solver structs of the MC native variant (011);
+// A struct, because it lives inside the unmanaged solver structs of the MC native variant (LB/MC/);
 // all instances share one monitor and tell their wake-ups apart by a counter of their own.
 using System.Threading;
 
