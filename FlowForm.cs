@@ -2616,13 +2616,11 @@ namespace FlowSim
 						+ resManager.GetString("SaveFileEnd");
 				}
 
-				DialogResult lRes = System.Windows.Forms.MessageBox.Show(
+				return System.Windows.Forms.MessageBox.Show(
 					lText, 
 					"FlowSim 2004 .NET",
 					System.Windows.Forms.MessageBoxButtons.YesNoCancel,
 					System.Windows.Forms.MessageBoxIcon.Warning);
-
-				return lRes;
 			}
 			else 
 			{
