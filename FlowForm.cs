@@ -1972,26 +1972,26 @@ namespace FlowSim
 			}
 
 			//Stellt sicher, dass beim Umschalten immer der inverse Wert übernommen wird.
-			bool lBool = !((MenuItem)sender).Checked;
+			bool lVisible = !((MenuItem)sender).Checked;
 
 			//Setzen der Sichtbareigenschaften der entsprechenden Buttons. 
 			for(int i = lToolStart; i <= lToolEnd; i++)
 			{
-				toolBar.Buttons[i].Visible = lBool;
+				toolBar.Buttons[i].Visible = lVisible;
 			}
-			((MenuItem)sender).Checked = lBool;
+			((MenuItem)sender).Checked = lVisible;
 
 			//Existiert kein Sichtbarer Button wird die Toolbar ausgeblendet.
-			lBool = false;
+			lVisible = false;
 			// The whole toolbar is hidden only when no button in any group is still visible.
 			foreach(ToolBarButton lButton in toolBar.Buttons)
 			{
 				if(lButton.Visible) 
 				{
-					lBool = true;
+					lVisible = true;
 				}
 			}
-			toolBar.Visible = lBool;
+			toolBar.Visible = lVisible;
 		}
 
 
