@@ -252,7 +252,7 @@ namespace FlowSim.GUI
 			this.toolTipFlowController.SetToolTip(this.trackBarArrow, resources.GetString("trackBarArrow.ToolTip"));
 			this.trackBarArrow.Value = 100;
 			this.trackBarArrow.Visible = ((bool)(resources.GetObject("trackBarArrow.Visible")));
-			this.trackBarArrow.ValueChanged += new System.EventHandler(this.ControlValueChanged);
+			this.trackBarArrow.ValueChanged += new System.EventHandler(this.trackBarArrow_ValueChanged);
 			// 
 			// labelArrow
 			// 
@@ -892,7 +892,7 @@ namespace FlowSim.GUI
         /// <summary>
         /// Requires FlowSimulation to be set before the user moves the arrow trackbar.
         /// </summary>
-        private void ControlValueChanged(object sender, System.EventArgs e)
+        private void trackBarArrow_ValueChanged(object sender, System.EventArgs e)
         {
             // The trackbar range is 0 to 400 with a default of 100, so this is the scaling value
             // passed on unchanged.
