@@ -1013,39 +1013,39 @@ namespace FlowSim.GUI
         private void panelColor_Paint(object sender, PaintEventArgs e)
         {
             const System.Drawing.Drawing2D.LinearGradientMode horizontal = System.Drawing.Drawing2D.LinearGradientMode.Horizontal;
-            double w = ((Panel)sender).ClientSize.Width;
-            double h = ((Panel)sender).ClientSize.Height;
+            int w = ((Panel)sender).ClientSize.Width;
+            int h = ((Panel)sender).ClientSize.Height;
             Graphics gr = e.Graphics;
             // Create a LinearGradientBrush using the bounding rectangle
             // and start and end colors.
             System.Drawing.Drawing2D.LinearGradientBrush lgBrush_b_bc =
             new System.Drawing.Drawing2D.LinearGradientBrush(
-            new Rectangle(0, 0, (int)(w * 0.25) - 1, (int)h),
+            new Rectangle(0, 0, (int)(w * 0.25) - 1, h),
             Color.FromArgb(0, 0, 255), Color.FromArgb(0, 255, 255),
             horizontal);
             System.Drawing.Drawing2D.LinearGradientBrush lgBrush_bc_g =
             new System.Drawing.Drawing2D.LinearGradientBrush(
-            new Rectangle(-1, 0, (int)(w * 0.25), (int)h),
+            new Rectangle(-1, 0, (int)(w * 0.25), h),
             Color.FromArgb(0, 255, 255), Color.FromArgb(0, 255, 0),
             horizontal);
             System.Drawing.Drawing2D.LinearGradientBrush lgBrush_g_gb =
             new System.Drawing.Drawing2D.LinearGradientBrush(
-            new Rectangle(-1, 0, (int)(w * 0.25), (int)h),
+            new Rectangle(-1, 0, (int)(w * 0.25), h),
             Color.FromArgb(0, 255, 0), Color.FromArgb(255, 255, 0),
             horizontal);
             System.Drawing.Drawing2D.LinearGradientBrush lgBrush_gb_r =
             new System.Drawing.Drawing2D.LinearGradientBrush(
-            new Rectangle(-1, 0, (int)(w * 0.25), (int)h),
+            new Rectangle(-1, 0, (int)(w * 0.25), h),
             Color.FromArgb(255, 255, 0), Color.FromArgb(255, 0, 0),
             horizontal);
             // Fill a rectangle on screen
 
-            Rectangle r_b_bc = new Rectangle(0, 0, (int)(w * 0.25), (int)h);
+            Rectangle r_b_bc = new Rectangle(0, 0, (int)(w * 0.25), h);
             // Each band starts at a quarter step of the client width; with a width of 200 the
             // bands start at x = 0, 50, 100 and 150.
-            Rectangle r_bc_g = new Rectangle((int)(w * 0.25), 0, (int)(w * 0.5), (int)h);
-            Rectangle r_g_gb = new Rectangle((int)(w * 0.5), 0, (int)(w * 0.75), (int)h);
-            Rectangle r_gb_r = new Rectangle((int)(w * 0.75), 0, (int)w, (int)h);
+            Rectangle r_bc_g = new Rectangle((int)(w * 0.25), 0, (int)(w * 0.5), h);
+            Rectangle r_g_gb = new Rectangle((int)(w * 0.5), 0, (int)(w * 0.75), h);
+            Rectangle r_gb_r = new Rectangle((int)(w * 0.75), 0, w, h);
 
             // Later fills are drawn over earlier ones, so the fill order decides which band is
             // visible where the rectangles overlap.
