@@ -865,8 +865,8 @@ namespace FlowSim.GUI
 			// The world extents centre is moved to the origin and then shifted to the middle of
 			// the client area. mPan is zeroed, but the current scale is kept, so Center only
 			// re-centres and does not fit the extents to the panel.
-			Geo2D zoom = new Geo2D( (extents.MaxX + extents.MinX)* 0.5d, (extents.MaxY + extents.MinY)* 0.5d);
-			mPreTranslation = zoom * -1.0d;
+			Geo2D center = new Geo2D( (extents.MaxX + extents.MinX)* 0.5d, (extents.MaxY + extents.MinY)* 0.5d);
+			mPreTranslation = center * -1.0d;
 			mPostTranslation = dim * (0.5d );
 			update();
 			flowPanel.Invalidate();
