@@ -589,9 +589,8 @@ namespace FlowSim.GUI
 
 					DlgChangeBC dlgBCs = 
 						new DlgChangeBC(flowDoc.GeoEditor.SelectedBC);
-					DialogResult drUpdate = dlgBCs.ShowDialog();
 
-					if(drUpdate == DialogResult.OK)
+					if(dlgBCs.ShowDialog() == DialogResult.OK)
 					{
 						flowDoc.GeoEditor.ChangeBC(dlgBCs.BC);
 						Trace.WriteLine("Dialog mit OK beendet...");
