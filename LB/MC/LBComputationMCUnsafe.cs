@@ -259,9 +259,8 @@ namespace FlowSim.LB.MC
 			}
 			
 			i1= 0;
-			int count= *n_stuetz;
 			double *fs= fn;
-			while(i1 < count)
+			while(i1 < *n_stuetz)
 			{
 				wert= *(n+i1)* *(fs)+wert;
 				fs++;
