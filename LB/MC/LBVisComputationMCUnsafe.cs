@@ -238,7 +238,7 @@ namespace FlowSim.LB.MC
 				double min, max;
 				double[,] vals= values(typeFlags, geoMatrix, out min, out max);
 				OnValuesChanged(new ValuesChangedEventArgs(min.ToString("f4"), max.ToString("f4")));
-				double isoRange= (max-min)/(double)(numbIsos-1);
+				double isoRange= (max-min)/(numbIsos-1);
 				if (Math.Abs(max-min) < 0.0000000001 || Math.Abs(isoRange) < 0.0000000001)
 					return;
 				minX= Math.Max(minX-1, 0);
