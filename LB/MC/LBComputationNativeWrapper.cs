@@ -229,7 +229,7 @@ namespace FlowSim.LB.MC
             mNumbNodes = 0;
             for (int i = 0; i < m_nx; i++)
                 for (int j = 0; j < m_ny; j++)
-                    if (geoMatrix.Matrix[i, j, (int)GMI.TYPE] != (int)NodeType.VOID)
+                    if (geoMatrix.Matrix[i, j, GMI.TYPE] != NodeType.VOID)
                         mNumbNodes++;
 
 
