@@ -238,7 +238,7 @@ namespace FlowSim.LB.MC
 
 
 
-        #region SNIP
+        #region Interpolation
 
         /// <summary>
         /// Inverse-distance weighting with exponent nue, normalized to sum 1. For two points at
