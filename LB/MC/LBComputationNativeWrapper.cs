@@ -92,7 +92,7 @@ namespace FlowSim.LB.MC
             get
             {
                 // True from the first Run call on. Stop does not clear the pointer.
-                return (lbComputationQt == null ? false : true);
+                return lbComputationQt != null;
             }
         }
 
