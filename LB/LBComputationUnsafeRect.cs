@@ -109,7 +109,7 @@ namespace FlowSim.LB
 			{
 				for(int j=0;j<m_ny;j++)
 				{
-					if(geoMatrix.Matrix[i,j,2]==6)
+					if(geoMatrix.Matrix[i,j,GMI.TYPE]==6)
 					{
 						outputX=i;
 						outputY=j;
@@ -468,10 +468,10 @@ namespace FlowSim.LB
 			{
 				for(int j=0;j<m_ny;j++)
 				{
-					m_geomat[i,j]	=geoMatrix.Matrix[i,j,2];
-					m_rho[i,j]		=geoMatrix.Matrix[i,j,3];
-					m_ux[i,j]		=geoMatrix.Matrix[i,j,4];
-					m_uy[i,j]		=geoMatrix.Matrix[i,j,5];
+					m_geomat[i,j]	=geoMatrix.Matrix[i,j,GMI.TYPE];
+					m_rho[i,j]		=geoMatrix.Matrix[i,j,GMI.PRESS];
+					m_ux[i,j]		=geoMatrix.Matrix[i,j,GMI.UX];
+					m_uy[i,j]		=geoMatrix.Matrix[i,j,GMI.UY];
 				}
 			}
 
@@ -537,7 +537,7 @@ namespace FlowSim.LB
 			{
 				for(int j=0;j<m_ny;j++)
 				{
-					if(geoMatrix.Matrix[i,j,2]!=4)
+					if(geoMatrix.Matrix[i,j,GMI.TYPE]!=4)
 					{
 						mNumbNodes++;
 					}
@@ -598,11 +598,11 @@ namespace FlowSim.LB
 			{
 				for(int j=0;j<geoMatrix.SizeY;j++)
 				{
-					if(geoMatrix.Matrix[i,j,2] != 4 )
+					if(geoMatrix.Matrix[i,j,GMI.TYPE] != 4 )
 					{
 
 
-						p=new Geo2D(geoMatrix.Matrix[i,j,0],geoMatrix.Matrix[i,j,1]);
+						p=new Geo2D(geoMatrix.Matrix[i,j,GMI.XW],geoMatrix.Matrix[i,j,GMI.YW]);
 					
 						p1=p*geoMatrixOld.WorldGeoMatrixTransformer.Matrix;
 
@@ -638,7 +638,7 @@ namespace FlowSim.LB
 							for(int k=0;k<4;k++)
 							{
 
-								if(geoMatrixOld.Matrix[x[k],y[k],2]==0)
+								if(geoMatrixOld.Matrix[x[k],y[k],GMI.TYPE]==0)
 								{
 									accept[k]=true;
 									forNotAccepted++;
@@ -701,9 +701,9 @@ namespace FlowSim.LB
 						// Nodes with no usable old neighbour, and flag-1 nodes always, are reset
 						// to equilibrium; flag 3 takes its density and flag 2 its velocity from
 						// the new geometry.
-						if(forNotAccepted==0 || geoMatrix.Matrix[i,j,2]==1)
+						if(forNotAccepted==0 || geoMatrix.Matrix[i,j,GMI.TYPE]==1)
 						{
-							double	mFlag		=geoMatrix.Matrix[i,j,2];
+							double	mFlag		=geoMatrix.Matrix[i,j,GMI.TYPE];
 							double[]	feq			=new double[9];
 							double	density		=1.0;
 							double	ux			=0.0;
@@ -711,12 +711,12 @@ namespace FlowSim.LB
 
 							if(mFlag==3)
 							{
-								density=geoMatrix.Matrix[i,j,3];
+								density=geoMatrix.Matrix[i,j,GMI.PRESS];
 							}
 							else if(mFlag==2)
 							{
-								ux=geoMatrix.Matrix[i,j,4];
-								uy=geoMatrix.Matrix[i,j,5];
+								ux=geoMatrix.Matrix[i,j,GMI.UX];
+								uy=geoMatrix.Matrix[i,j,GMI.UY];
 								
 							}
 					
