@@ -590,7 +590,7 @@ namespace FlowSim.LB
 			int[]	x=new int[4];
 			int[]	y=new int[4];
 
-			int forNotAccepted=0;
+			int numbAccepted=0;
 
 			bool[] accept =new bool[4];
 
@@ -606,9 +606,9 @@ namespace FlowSim.LB
 					
 						p1=p*geoMatrixOld.WorldGeoMatrixTransformer.Matrix;
 
-						forNotAccepted=0;
+						numbAccepted=0;
 
-						// Points outside the old grid leave forNotAccepted at 0 and fall through
+						// Points outside the old grid leave numbAccepted at 0 and fall through
 						// to equilibrium below.
 						if(!((p1.X<0 || p1.Y<0) ||(p1.X>geoMatrixOld.SizeX-1)||(p1.Y>geoMatrixOld.SizeY-1)))
 						{
@@ -641,7 +641,7 @@ namespace FlowSim.LB
 								if(geoMatrixOld.Matrix[x[k],y[k],GMI.TYPE]==0)
 								{
 									accept[k]=true;
-									forNotAccepted++;
+									numbAccepted++;
 								}
 								else
 								{
@@ -652,7 +652,7 @@ namespace FlowSim.LB
 							}
 							
 							// wenn alle vier geworden sind bilineare Interpolation
-							if(forNotAccepted==4)
+							if(numbAccepted==4)
 							{
 
 								for(int k=0;k<9;k++)
@@ -662,7 +662,7 @@ namespace FlowSim.LB
 
 							}
 							// sonst Shepard
-							else if(forNotAccepted!=0)
+							else if(numbAccepted!=0)
 							{
 
 								int dummy=0;
@@ -691,7 +691,7 @@ namespace FlowSim.LB
 
 								for(int k=0;k<9;k++)
 								{
-									m_f[i,j,k]=LBInterpolation.ShepardInterpolation(p1.X,p1.Y,forNotAccepted,x_1,y_1,f_1[k],1.0);
+									m_f[i,j,k]=LBInterpolation.ShepardInterpolation(p1.X,p1.Y,numbAccepted,x_1,y_1,f_1[k],1.0);
 								}
 
 							}
@@ -701,7 +701,7 @@ namespace FlowSim.LB
 						// Nodes with no usable old neighbour, and flag-1 nodes always, are reset
 						// to equilibrium; flag 3 takes its density and flag 2 its velocity from
 						// the new geometry.
-						if(forNotAccepted==0 || geoMatrix.Matrix[i,j,GMI.TYPE]==1)
+						if(numbAccepted==0 || geoMatrix.Matrix[i,j,GMI.TYPE]==1)
 						{
 							double	mFlag		=geoMatrix.Matrix[i,j,GMI.TYPE];
 							double[]	feq			=new double[9];
