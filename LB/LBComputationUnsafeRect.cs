@@ -665,7 +665,7 @@ namespace FlowSim.LB
 							else if(numbAccepted!=0)
 							{
 
-								int dummy=0;
+								int n=0;
 
 								double[]	x_1=new double[4];
 								double[]	y_1=new double[4];
@@ -679,13 +679,13 @@ namespace FlowSim.LB
 								for(int k=0;k<4;k++){
 									if(accept[k])
 									{
-										x_1[dummy]=x[k];
-										y_1[dummy]=y[k];
+										x_1[n]=x[k];
+										y_1[n]=y[k];
 										for(int j1=0;j1<9;j1++)
 										{
-											f_1[j1][dummy]=f_old[x[k],y[k],j1];
+											f_1[j1][n]=f_old[x[k],y[k],j1];
 										}
-										dummy++;
+										n++;
 									}
 								}
 
