@@ -703,17 +703,17 @@ namespace FlowSim.LB
 						// the new geometry.
 						if(numbAccepted==0 || geoMatrix.Matrix[i,j,GMI.TYPE]==1)
 						{
-							double	mFlag		=geoMatrix.Matrix[i,j,GMI.TYPE];
+							double	flag		=geoMatrix.Matrix[i,j,GMI.TYPE];
 							double[]	feq			=new double[9];
 							double	density		=1.0;
 							double	ux			=0.0;
 							double	uy			=0.0;
 
-							if(mFlag==3)
+							if(flag==3)
 							{
 								density=geoMatrix.Matrix[i,j,GMI.PRESS];
 							}
-							else if(mFlag==2)
+							else if(flag==2)
 							{
 								ux=geoMatrix.Matrix[i,j,GMI.UX];
 								uy=geoMatrix.Matrix[i,j,GMI.UY];
