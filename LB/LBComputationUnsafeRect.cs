@@ -558,7 +558,7 @@ namespace FlowSim.LB
 	
 			uxsqr	=ux*ux;
 			uysqr	=uy*uy;
-			uxuy	=OneOverFour*ux*uy;;
+			uxuy	=OneOverFour*ux*uy;
 
 			// berechne Gleichgewichtsfunktionen
 			feq[0]	 =	density*FourOverNine-TwoOverThree*(uxsqr+uysqr);
@@ -623,7 +623,7 @@ namespace FlowSim.LB
 							{
 								x[1]=x[0];
 								x[2]=x[0];
-								x[0]=x[0+1]-1;
+								x[0]=x[1]-1;
 								x[3]=x[0];
 							}
 
