@@ -212,7 +212,6 @@ namespace FlowSim.LB
 				
 				long stepInd=1;
 				long stepIndOld=1;
-				string	s;
 
 
 				while(true)
@@ -237,8 +236,7 @@ namespace FlowSim.LB
 
 								// The invariant culture-like "en" culture keeps a dot as the
 								// decimal separator in the log regardless of system settings.
-								s=stepInd.ToString()+" "+m_rho[mOutX[i],mOutY[i]].ToString(m_ci);
-								mDataOutputLogger.AddData(s);
+								mDataOutputLogger.AddData(stepInd.ToString()+" "+m_rho[mOutX[i],mOutY[i]].ToString(m_ci));
 
 							}
 						}
@@ -290,7 +288,6 @@ namespace FlowSim.LB
 
 				long stepInd=1;
 				long stepIndOld=1;
-				string	s;
 
 				while(true)
 				{
@@ -306,8 +303,7 @@ namespace FlowSim.LB
 						{
 							for(int i =0;i<mOutX.Length;i++)
 							{
-								s=stepInd.ToString()+" "+m_rho[mOutX[i],mOutY[i]].ToString(m_ci);
-								mDataOutputLogger.AddData(s);
+								mDataOutputLogger.AddData(stepInd.ToString()+" "+m_rho[mOutX[i],mOutY[i]].ToString(m_ci));
 							}
 						}
 					}
