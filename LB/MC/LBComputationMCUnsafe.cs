@@ -222,7 +222,7 @@ namespace FlowSim.LB.MC
 			double normmatrix;
 			double entf, ex, ey;
 			// Scratch space of eight bytes per point, freed on both return paths.
-			double *n= (double*)Module.@new((uint)(*n_stuetz << 3)).ToPointer();
+			double *n= (double*)Module.@new((uint)(*n_stuetz*sizeof(double))).ToPointer();
 
 			int i1= 0;
 			double *m= yn;
