@@ -109,7 +109,7 @@ namespace FlowSim.LB
 			{
 				for(int j=0;j<m_ny;j++)
 				{
-					if(geoMatrix.Matrix[i,j,2]==6)
+					if(geoMatrix.Matrix[i,j,GMI.TYPE]==6)
 					{
 						outputX=i;
 						outputY=j;
@@ -212,7 +212,6 @@ namespace FlowSim.LB
 				
 				long stepInd=1;
 				long stepIndOld=1;
-				string	s;
 
 
 				while(true)
@@ -237,8 +236,7 @@ namespace FlowSim.LB
 
 								// The invariant culture-like "en" culture keeps a dot as the
 								// decimal separator in the log regardless of system settings.
-								s=stepInd.ToString()+" "+m_rho[mOutX[i],mOutY[i]].ToString(m_ci);
-								mDataOutputLogger.AddData(s);
+								mDataOutputLogger.AddData(stepInd.ToString()+" "+m_rho[mOutX[i],mOutY[i]].ToString(m_ci));
 
 							}
 						}
@@ -290,7 +288,6 @@ namespace FlowSim.LB
 
 				long stepInd=1;
 				long stepIndOld=1;
-				string	s;
 
 				while(true)
 				{
@@ -306,8 +303,7 @@ namespace FlowSim.LB
 						{
 							for(int i =0;i<mOutX.Length;i++)
 							{
-								s=stepInd.ToString()+" "+m_rho[mOutX[i],mOutY[i]].ToString(m_ci);
-								mDataOutputLogger.AddData(s);
+								mDataOutputLogger.AddData(stepInd.ToString()+" "+m_rho[mOutX[i],mOutY[i]].ToString(m_ci));
 							}
 						}
 					}
@@ -468,10 +464,10 @@ namespace FlowSim.LB
 			{
 				for(int j=0;j<m_ny;j++)
 				{
-					m_geomat[i,j]	=geoMatrix.Matrix[i,j,2];
-					m_rho[i,j]		=geoMatrix.Matrix[i,j,3];
-					m_ux[i,j]		=geoMatrix.Matrix[i,j,4];
-					m_uy[i,j]		=geoMatrix.Matrix[i,j,5];
+					m_geomat[i,j]	=geoMatrix.Matrix[i,j,GMI.TYPE];
+					m_rho[i,j]		=geoMatrix.Matrix[i,j,GMI.PRESS];
+					m_ux[i,j]		=geoMatrix.Matrix[i,j,GMI.UX];
+					m_uy[i,j]		=geoMatrix.Matrix[i,j,GMI.UY];
 				}
 			}
 
@@ -537,7 +533,7 @@ namespace FlowSim.LB
 			{
 				for(int j=0;j<m_ny;j++)
 				{
-					if(geoMatrix.Matrix[i,j,2]!=4)
+					if(geoMatrix.Matrix[i,j,GMI.TYPE]!=4)
 					{
 						mNumbNodes++;
 					}
@@ -558,7 +554,7 @@ namespace FlowSim.LB
 	
 			uxsqr	=ux*ux;
 			uysqr	=uy*uy;
-			uxuy	=OneOverFour*ux*uy;;
+			uxuy	=OneOverFour*ux*uy;
 
 			// berechne Gleichgewichtsfunktionen
 			feq[0]	 =	density*FourOverNine-TwoOverThree*(uxsqr+uysqr);
@@ -590,7 +586,7 @@ namespace FlowSim.LB
 			int[]	x=new int[4];
 			int[]	y=new int[4];
 
-			int forNotAccepted=0;
+			int numbAccepted=0;
 
 			bool[] accept =new bool[4];
 
@@ -598,17 +594,17 @@ namespace FlowSim.LB
 			{
 				for(int j=0;j<geoMatrix.SizeY;j++)
 				{
-					if(geoMatrix.Matrix[i,j,2] != 4 )
+					if(geoMatrix.Matrix[i,j,GMI.TYPE] != 4 )
 					{
 
 
-						p=new Geo2D(geoMatrix.Matrix[i,j,0],geoMatrix.Matrix[i,j,1]);
+						p=new Geo2D(geoMatrix.Matrix[i,j,GMI.XW],geoMatrix.Matrix[i,j,GMI.YW]);
 					
 						p1=p*geoMatrixOld.WorldGeoMatrixTransformer.Matrix;
 
-						forNotAccepted=0;
+						numbAccepted=0;
 
-						// Points outside the old grid leave forNotAccepted at 0 and fall through
+						// Points outside the old grid leave numbAccepted at 0 and fall through
 						// to equilibrium below.
 						if(!((p1.X<0 || p1.Y<0) ||(p1.X>geoMatrixOld.SizeX-1)||(p1.Y>geoMatrixOld.SizeY-1)))
 						{
@@ -623,7 +619,7 @@ namespace FlowSim.LB
 							{
 								x[1]=x[0];
 								x[2]=x[0];
-								x[0]=x[0+1]-1;
+								x[0]=x[1]-1;
 								x[3]=x[0];
 							}
 
@@ -638,10 +634,10 @@ namespace FlowSim.LB
 							for(int k=0;k<4;k++)
 							{
 
-								if(geoMatrixOld.Matrix[x[k],y[k],2]==0)
+								if(geoMatrixOld.Matrix[x[k],y[k],GMI.TYPE]==0)
 								{
 									accept[k]=true;
-									forNotAccepted++;
+									numbAccepted++;
 								}
 								else
 								{
@@ -652,7 +648,7 @@ namespace FlowSim.LB
 							}
 							
 							// wenn alle vier geworden sind bilineare Interpolation
-							if(forNotAccepted==4)
+							if(numbAccepted==4)
 							{
 
 								for(int k=0;k<9;k++)
@@ -662,10 +658,10 @@ namespace FlowSim.LB
 
 							}
 							// sonst Shepard
-							else if(forNotAccepted!=0)
+							else if(numbAccepted!=0)
 							{
 
-								int dummy=0;
+								int n=0;
 
 								double[]	x_1=new double[4];
 								double[]	y_1=new double[4];
@@ -679,19 +675,19 @@ namespace FlowSim.LB
 								for(int k=0;k<4;k++){
 									if(accept[k])
 									{
-										x_1[dummy]=x[k];
-										y_1[dummy]=y[k];
+										x_1[n]=x[k];
+										y_1[n]=y[k];
 										for(int j1=0;j1<9;j1++)
 										{
-											f_1[j1][dummy]=f_old[x[k],y[k],j1];
+											f_1[j1][n]=f_old[x[k],y[k],j1];
 										}
-										dummy++;
+										n++;
 									}
 								}
 
 								for(int k=0;k<9;k++)
 								{
-									m_f[i,j,k]=LBInterpolation.ShepardInterpolation(p1.X,p1.Y,forNotAccepted,x_1,y_1,f_1[k],1.0);
+									m_f[i,j,k]=LBInterpolation.ShepardInterpolation(p1.X,p1.Y,numbAccepted,x_1,y_1,f_1[k],1.0);
 								}
 
 							}
@@ -701,22 +697,22 @@ namespace FlowSim.LB
 						// Nodes with no usable old neighbour, and flag-1 nodes always, are reset
 						// to equilibrium; flag 3 takes its density and flag 2 its velocity from
 						// the new geometry.
-						if(forNotAccepted==0 || geoMatrix.Matrix[i,j,2]==1)
+						if(numbAccepted==0 || geoMatrix.Matrix[i,j,GMI.TYPE]==1)
 						{
-							double	mFlag		=geoMatrix.Matrix[i,j,2];
+							double	flag		=geoMatrix.Matrix[i,j,GMI.TYPE];
 							double[]	feq			=new double[9];
 							double	density		=1.0;
 							double	ux			=0.0;
 							double	uy			=0.0;
 
-							if(mFlag==3)
+							if(flag==3)
 							{
-								density=geoMatrix.Matrix[i,j,3];
+								density=geoMatrix.Matrix[i,j,GMI.PRESS];
 							}
-							else if(mFlag==2)
+							else if(flag==2)
 							{
-								ux=geoMatrix.Matrix[i,j,4];
-								uy=geoMatrix.Matrix[i,j,5];
+								ux=geoMatrix.Matrix[i,j,GMI.UX];
+								uy=geoMatrix.Matrix[i,j,GMI.UY];
 								
 							}
 					

@@ -87,7 +87,7 @@ namespace FlowSim.LB.MC
 			// smallest y, is reported.
 			for(int x= 0; x<m_nx; x++)
 				for(int y= 0; y<m_ny; y++){
-					if ((geoMatrix.Matrix[x, y, 2]) == 6.0) {
+					if (geoMatrix.Matrix[x, y, GMI.TYPE] == 6.0) {
 						*outputX= x;
 						*outputY= y;
 						return true;
@@ -206,7 +206,7 @@ namespace FlowSim.LB.MC
 			mNumbNodes= 0;
 			for(int x= 0; x<m_nx; x++)
 				for(int y= 0; y<m_ny; y++)
-					if (geoMatrix.Matrix[x, y, 2] != 4.0)
+					if (geoMatrix.Matrix[x, y, GMI.TYPE] != 4.0)
 						mNumbNodes++;
 		}
 
@@ -222,7 +222,7 @@ namespace FlowSim.LB.MC
 			double normmatrix;
 			double entf, ex, ey;
 			// Scratch space of eight bytes per point, freed on both return paths.
-			double *n= (double*)Module.@new((uint)(*n_stuetz << 3)).ToPointer();
+			double *n= (double*)Module.@new((uint)(*n_stuetz*sizeof(double))).ToPointer();
 
 			int i1= 0;
 			double *m= yn;
@@ -259,9 +259,8 @@ namespace FlowSim.LB.MC
 			}
 			
 			i1= 0;
-			int count= *n_stuetz;
 			double *fs= fn;
-			while(i1 < count)
+			while(i1 < *n_stuetz)
 			{
 				wert= *(n+i1)* *(fs)+wert;
 				fs++;

@@ -92,7 +92,7 @@ namespace FlowSim.LB.MC
             get
             {
                 // True from the first Run call on. Stop does not clear the pointer.
-                return (lbComputationQt == null ? false : true);
+                return lbComputationQt != null;
             }
         }
 
@@ -229,7 +229,7 @@ namespace FlowSim.LB.MC
             mNumbNodes = 0;
             for (int i = 0; i < m_nx; i++)
                 for (int j = 0; j < m_ny; j++)
-                    if (geoMatrix.Matrix[i, j, (int)GMI.TYPE] != (int)NodeType.VOID)
+                    if (geoMatrix.Matrix[i, j, GMI.TYPE] != NodeType.VOID)
                         mNumbNodes++;
 
 
@@ -238,7 +238,7 @@ namespace FlowSim.LB.MC
 
 
 
-        #region SNIP
+        #region Interpolation
 
         /// <summary>
         /// Inverse-distance weighting with exponent nue, normalized to sum 1. For two points at
