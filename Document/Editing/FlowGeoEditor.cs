@@ -240,7 +240,7 @@ namespace FlowSim.Document.Editing
 			{
 				GeoWindowCoords mezziWindow;
 
-				foreach (IVisual mezzi in (IList)flowDoc.VisGeoList)
+				foreach (IVisual mezzi in flowDoc.VisGeoList)
 				{
 					mezziWindow = mezzi.DataObj.MaxWindow;
 					// An object is selected only when its whole bounding window lies inside the
@@ -323,10 +323,10 @@ namespace FlowSim.Document.Editing
 			
 			GeoWindowCoords geoWindowCoords = this.calculateWorldWindowSize();
 
-			GeoTransformMatrix panelToWorldTransposed = panelToWorld.Invert();
+			GeoTransformMatrix worldToPanel = panelToWorld.Invert();
 
-			Geo2D p1 = (geoWindowCoords.MinCoords - shift) * panelToWorldTransposed;
-			Geo2D p2 = (geoWindowCoords.MinCoords + shift) * panelToWorldTransposed;
+			Geo2D p1 = (geoWindowCoords.MinCoords - shift) * worldToPanel;
+			Geo2D p2 = (geoWindowCoords.MinCoords + shift) * worldToPanel;
 
 			// This local rectangle is not used; the event below always passes an empty rectangle.
 			System.Drawing.Rectangle mInvaliRect = new System.Drawing.Rectangle((p1.X < p2.X ? (int)p1.X : (int)p2.X) - 1, (p1.Y < p2.Y ? (int)p1.Y : (int)p2.Y) - 1, (p1.X > p2.X ? (int)p1.X : (int)p2.X) + 1, (p1.Y > p2.Y ? (int)p1.Y : (int)p2.Y) + 1);
@@ -522,27 +522,27 @@ namespace FlowSim.Document.Editing
 		/// <returns></returns>
 		public bool SelectBC(Geo2D panelPoint, GeoTransformMatrix worldToPanel)
 		{
-			int counter;
+			int edgeNumber;
 			bool foundBC = false;
 
 			try
 			{
 				DataBoundPolygon dataBoundPolygon = null;
-				foreach (IDataBase mezzi in (IList)flowDoc.DataGeoList)
+				foreach (IDataBase mezzi in flowDoc.DataGeoList)
 				{
 					dataBoundPolygon = mezzi as DataBoundPolygon;
 					if (dataBoundPolygon != null)
 					{
-						// A nonzero result is a 1-based edge index, hence counter - 1 below. If
+						// A nonzero result is a 1-based edge index, hence edgeNumber - 1 below. If
 						// several boundary polygons are hit, the last one in the list wins.
-						counter = dataBoundPolygon.PanelPointOnEdge(panelPoint, 10, worldToPanel);
-						if (counter != 0)
+						edgeNumber = dataBoundPolygon.PanelPointOnEdge(panelPoint, 10, worldToPanel);
+						if (edgeNumber != 0)
 						{
 							if (dataBC != null)
 							{
 								dataBC.Selected = false;
 							}
-							dataBC = (DataBC)dataBoundPolygon.BCs[counter - 1];
+							dataBC = (DataBC)dataBoundPolygon.BCs[edgeNumber - 1];
 							dataBC.Selected = true;
 							foundBC = true;
 						}
