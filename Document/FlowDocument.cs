@@ -229,25 +229,25 @@ namespace FlowSim.Document
 
 			// DATA-GRID
 			// Gleitkommadivision des entsprechenden Koordinatenwertes
-			double minXFloat = (winTemp.MaxX - winTemp.MinX) / mGridWidth;
+			double cellsXFloat = (winTemp.MaxX - winTemp.MinX) / mGridWidth;
 			// ganzzahlige Division des entsprechenden Koordinatenwertes
-			double minXInt = (int)((winTemp.MaxX - winTemp.MinX) / mGridWidth);
+			double cellsXInt = (int)((winTemp.MaxX - winTemp.MinX) / mGridWidth);
 
-			double minYFloat = (winTemp.MaxY - winTemp.MinY) / mGridWidth;
-			double minYInt = (int)((winTemp.MaxY - winTemp.MinY) / mGridWidth);
+			double cellsYFloat = (winTemp.MaxY - winTemp.MinY) / mGridWidth;
+			double cellsYInt = (int)((winTemp.MaxY - winTemp.MinY) / mGridWidth);
 	
 			// jeweils größter ganzzahliger Divisionswert darf maximal 1 kleiner als
 			// korrespondierender Gleitkommawert sein!!!!
 			int xNodes;
 			// bei Abweichung nahe Null, Korrekturmodus wegen numerischer Ungenauigkeiten
-			if((minXFloat - minXInt) < 1e-10)
+			if((cellsXFloat - cellsXInt) < 1e-10)
 				xNodes = 1 + (int)((winTemp.MaxX - winTemp.MinX) / mGridWidth);
 			else
 				xNodes = 1 + (int)((winTemp.MaxX - winTemp.MinX) / mGridWidth + 1);
 
 			int yNodes;
 			// bei Abweichung nahe Null, Korrekturmodus wegen numerischer Ungenauigkeiten
-			if((minYFloat - minYInt) < 1e-10)
+			if((cellsYFloat - cellsYInt) < 1e-10)
 				yNodes = 1 + (int)((winTemp.MaxY - winTemp.MinY) / mGridWidth);
 			else
 				yNodes = 1 + (int)((winTemp.MaxY - winTemp.MinY) / mGridWidth + 1);
@@ -305,7 +305,7 @@ namespace FlowSim.Document
 					if(aktData is DataOutputPoint)
 					{
 								// zunächst TransformMatrix holen
-						Geo2D koord=((DataOutputPoint)aktData).Coords*((GeoTransformer)this.GeoMatrix.WorldGeoMatrixTransformer).Matrix;
+						Geo2D koord=((DataOutputPoint)aktData).Coords*this.GeoMatrix.WorldGeoMatrixTransformer.Matrix;
 						outX[anzahl] = (int)(koord.X + 0.5);
 						outY[anzahl] = (int)(koord.Y + 0.5);
 						anzahl++;
