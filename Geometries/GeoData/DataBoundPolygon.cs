@@ -56,14 +56,14 @@ namespace FlowSim.Geometries.GeoData
 				int maxY = Math.Min((int)(maxPoint.Y + 0.5), geoMatrix.SizeY - 1);
 				for(int X = minX; X <= maxX; X++) { 
 					for(int Y = minY; Y <= maxY; Y++) {
-						if ( PointInObject(new Geo2D(geoMatrix.Matrix[X,Y,0], geoMatrix.Matrix[X,Y,1]))) {
+						if ( PointInObject(new Geo2D(geoMatrix.Matrix[X,Y,GMI.XW], geoMatrix.Matrix[X,Y,GMI.YW]))) {
 							// The fill marks interior cells as InBound but leaves any edge cells
 							// already plotted as wall, inflow or outflow.
-							if( geoMatrix.Matrix[X,Y,2] != (int)NodeType.SOLID &&
-								geoMatrix.Matrix[X,Y,2] != (int)NodeType.VEL &&
-								geoMatrix.Matrix[X,Y,2] != (int)NodeType.PRESS)
+							if( geoMatrix.Matrix[X,Y,GMI.TYPE] != NodeType.SOLID &&
+								geoMatrix.Matrix[X,Y,GMI.TYPE] != NodeType.VEL &&
+								geoMatrix.Matrix[X,Y,GMI.TYPE] != NodeType.PRESS)
 							{
-								geoMatrix.Matrix[X,Y,2] = (int)NodeType.FLUID;
+								geoMatrix.Matrix[X,Y,GMI.TYPE] = NodeType.FLUID;
 							}
 						}
 

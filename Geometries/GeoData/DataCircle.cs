@@ -51,44 +51,44 @@ namespace FlowSim.Geometries.GeoData
 			// in Circle mit Rändern => "4"
 			for(int X = minX; X <= maxX; X++) {
 				for(int Y = minY; Y <= maxY; Y++) {
-					if(System.Math.Sqrt( System.Math.Pow(mCenter.X - matrix[X,Y,0], 2.0 ) +
-						System.Math.Pow(mCenter.Y - matrix[X,Y,1], 2.0 ) )
+					if(System.Math.Sqrt( System.Math.Pow(mCenter.X - matrix[X,Y,GMI.XW], 2.0 ) +
+						System.Math.Pow(mCenter.Y - matrix[X,Y,GMI.YW], 2.0 ) )
 						< mRad)
 					{
-						geoMatrix.Matrix[X,Y,2] = (int)NodeType.VOID;
+						geoMatrix.Matrix[X,Y,GMI.TYPE] = NodeType.VOID;
 						//wenn äußere Punkte nicht in Kreis => Rand !
-						if(System.Math.Sqrt( System.Math.Pow(mCenter.X - matrix[X-1,Y-1,0], 2.0 ) +
-							System.Math.Pow(mCenter.Y - matrix[X-1,Y-1,1], 2.0 ) )
+						if(System.Math.Sqrt( System.Math.Pow(mCenter.X - matrix[X-1,Y-1,GMI.XW], 2.0 ) +
+							System.Math.Pow(mCenter.Y - matrix[X-1,Y-1,GMI.YW], 2.0 ) )
 							> mRad)
-							geoMatrix.Matrix[X,Y,2] = (int)NodeType.SOLID;
-						else if( System.Math.Sqrt( System.Math.Pow(mCenter.X - matrix[X,Y-1,0], 2.0 ) +
-							System.Math.Pow(mCenter.Y - matrix[X,Y-1,1], 2.0 ) )
+							geoMatrix.Matrix[X,Y,GMI.TYPE] = NodeType.SOLID;
+						else if( System.Math.Sqrt( System.Math.Pow(mCenter.X - matrix[X,Y-1,GMI.XW], 2.0 ) +
+							System.Math.Pow(mCenter.Y - matrix[X,Y-1,GMI.YW], 2.0 ) )
 							> mRad)
-							geoMatrix.Matrix[X,Y,2] = (int)NodeType.SOLID;
-						else if( System.Math.Sqrt( System.Math.Pow(mCenter.X - matrix[X+1,Y-1,0], 2.0 ) +
-							System.Math.Pow(mCenter.Y - matrix[X+1,Y-1,1], 2.0 ) )
+							geoMatrix.Matrix[X,Y,GMI.TYPE] = NodeType.SOLID;
+						else if( System.Math.Sqrt( System.Math.Pow(mCenter.X - matrix[X+1,Y-1,GMI.XW], 2.0 ) +
+							System.Math.Pow(mCenter.Y - matrix[X+1,Y-1,GMI.YW], 2.0 ) )
 							> mRad)
-							geoMatrix.Matrix[X,Y,2] = (int)NodeType.SOLID;
-						else if( System.Math.Sqrt( System.Math.Pow(mCenter.X - matrix[X+1,Y,0], 2.0 ) +
-							System.Math.Pow(mCenter.Y - matrix[X+1,Y,1], 2.0 ) )
+							geoMatrix.Matrix[X,Y,GMI.TYPE] = NodeType.SOLID;
+						else if( System.Math.Sqrt( System.Math.Pow(mCenter.X - matrix[X+1,Y,GMI.XW], 2.0 ) +
+							System.Math.Pow(mCenter.Y - matrix[X+1,Y,GMI.YW], 2.0 ) )
 							> mRad)
-							geoMatrix.Matrix[X,Y,2] = (int)NodeType.SOLID;
-						else if( System.Math.Sqrt( System.Math.Pow(mCenter.X - matrix[X+1,Y+1,0], 2.0 ) +
-							System.Math.Pow(mCenter.Y - matrix[X+1,Y+1,1], 2.0 ) )
+							geoMatrix.Matrix[X,Y,GMI.TYPE] = NodeType.SOLID;
+						else if( System.Math.Sqrt( System.Math.Pow(mCenter.X - matrix[X+1,Y+1,GMI.XW], 2.0 ) +
+							System.Math.Pow(mCenter.Y - matrix[X+1,Y+1,GMI.YW], 2.0 ) )
 							> mRad)
-							geoMatrix.Matrix[X,Y,2] = (int)NodeType.SOLID;
-						else if( System.Math.Sqrt( System.Math.Pow(mCenter.X - matrix[X,Y+1,0], 2.0 ) +
-							System.Math.Pow(mCenter.Y - matrix[X,Y+1,1], 2.0 ) )
+							geoMatrix.Matrix[X,Y,GMI.TYPE] = NodeType.SOLID;
+						else if( System.Math.Sqrt( System.Math.Pow(mCenter.X - matrix[X,Y+1,GMI.XW], 2.0 ) +
+							System.Math.Pow(mCenter.Y - matrix[X,Y+1,GMI.YW], 2.0 ) )
 							> mRad)
-							geoMatrix.Matrix[X,Y,2] = (int)NodeType.SOLID;
-						else if( X-1 >= minX && Y+1<= maxY && System.Math.Sqrt( System.Math.Pow(mCenter.X - matrix[X-1,Y+1,0], 2.0 ) +
-							System.Math.Pow(mCenter.Y - matrix[X-1,Y+1,1], 2.0 ) )
+							geoMatrix.Matrix[X,Y,GMI.TYPE] = NodeType.SOLID;
+						else if( X-1 >= minX && Y+1<= maxY && System.Math.Sqrt( System.Math.Pow(mCenter.X - matrix[X-1,Y+1,GMI.XW], 2.0 ) +
+							System.Math.Pow(mCenter.Y - matrix[X-1,Y+1,GMI.YW], 2.0 ) )
 							> mRad)
-							geoMatrix.Matrix[X,Y,2] = (int)NodeType.SOLID;
-						else if( System.Math.Sqrt( System.Math.Pow(mCenter.X - matrix[X-1,Y,0], 2.0 ) +
-							System.Math.Pow(mCenter.Y - matrix[X-1,Y,1], 2.0 ) )
+							geoMatrix.Matrix[X,Y,GMI.TYPE] = NodeType.SOLID;
+						else if( System.Math.Sqrt( System.Math.Pow(mCenter.X - matrix[X-1,Y,GMI.XW], 2.0 ) +
+							System.Math.Pow(mCenter.Y - matrix[X-1,Y,GMI.YW], 2.0 ) )
 							> mRad)
-							geoMatrix.Matrix[X,Y,2] = (int)NodeType.SOLID;
+							geoMatrix.Matrix[X,Y,GMI.TYPE] = NodeType.SOLID;
 					}
 				}
 			}

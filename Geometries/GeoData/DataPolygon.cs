@@ -105,10 +105,10 @@ namespace FlowSim.Geometries.GeoData
 				// Cells outside the grid are skipped silently, so lines may run partly off the
 				// matrix. Layers 2 to 5 hold type, pressure and the two velocity components.
 				if(xa >= 0 && xa < geoMatrix.SizeX && ya >= 0 && ya < geoMatrix.SizeY) {
-					geoMatrix.Matrix[xa,ya,2] = dataBC.Type;
-					geoMatrix.Matrix[xa,ya,3] = dataBC.Pressure;
-					geoMatrix.Matrix[xa,ya,4] = dataBC.Velocity.X;
-					geoMatrix.Matrix[xa,ya,5] = dataBC.Velocity.Y;
+					geoMatrix.Matrix[xa,ya,GMI.TYPE] = dataBC.Type;
+					geoMatrix.Matrix[xa,ya,GMI.PRESS] = dataBC.Pressure;
+					geoMatrix.Matrix[xa,ya,GMI.UX] = dataBC.Velocity.X;
+					geoMatrix.Matrix[xa,ya,GMI.UY] = dataBC.Velocity.Y;
 				}
 			}
 			// inverted
@@ -116,10 +116,10 @@ namespace FlowSim.Geometries.GeoData
 				// In inverted mode xa is the grid's y index and ya is its x index, so the bounds
 				// checks swap SizeX and SizeY.
 				if(ya >= 0 && ya < geoMatrix.SizeX && xa >= 0 && xa < geoMatrix.SizeY) {
-					geoMatrix.Matrix[ya,xa,2] = dataBC.Type;
-					geoMatrix.Matrix[ya,xa,3] = dataBC.Pressure;
-					geoMatrix.Matrix[ya,xa,4] = dataBC.Velocity.X;
-					geoMatrix.Matrix[ya,xa,5] = dataBC.Velocity.Y;
+					geoMatrix.Matrix[ya,xa,GMI.TYPE] = dataBC.Type;
+					geoMatrix.Matrix[ya,xa,GMI.PRESS] = dataBC.Pressure;
+					geoMatrix.Matrix[ya,xa,GMI.UX] = dataBC.Velocity.X;
+					geoMatrix.Matrix[ya,xa,GMI.UY] = dataBC.Velocity.Y;
 				}
 			}
 			int currY = ya;	// currY is currY point at next x axis
@@ -146,19 +146,19 @@ namespace FlowSim.Geometries.GeoData
 				// invert not inverted
 				if( !invert) {
 					if(x >= 0 && x < geoMatrix.SizeX && currY >= 0 && currY < geoMatrix.SizeY) {
-						geoMatrix.Matrix[x,currY,2] = dataBC.Type;
-						geoMatrix.Matrix[x,currY,3] = dataBC.Pressure;
-						geoMatrix.Matrix[x,currY,4] = dataBC.Velocity.X;
-						geoMatrix.Matrix[x,currY,5] = dataBC.Velocity.Y;
+						geoMatrix.Matrix[x,currY,GMI.TYPE] = dataBC.Type;
+						geoMatrix.Matrix[x,currY,GMI.PRESS] = dataBC.Pressure;
+						geoMatrix.Matrix[x,currY,GMI.UX] = dataBC.Velocity.X;
+						geoMatrix.Matrix[x,currY,GMI.UY] = dataBC.Velocity.Y;
 					}
 				}
 				// inverted
 				else {
 					if(x >= 0 && x < geoMatrix.SizeY && currY >= 0 && currY < geoMatrix.SizeX) {
-						geoMatrix.Matrix[currY,x,2] = dataBC.Type;
-						geoMatrix.Matrix[currY,x,3] = dataBC.Pressure;
-						geoMatrix.Matrix[currY,x,4] = dataBC.Velocity.X;
-						geoMatrix.Matrix[currY,x,5] = dataBC.Velocity.Y;
+						geoMatrix.Matrix[currY,x,GMI.TYPE] = dataBC.Type;
+						geoMatrix.Matrix[currY,x,GMI.PRESS] = dataBC.Pressure;
+						geoMatrix.Matrix[currY,x,GMI.UX] = dataBC.Velocity.X;
+						geoMatrix.Matrix[currY,x,GMI.UY] = dataBC.Velocity.Y;
 					}
 				}
 			}
@@ -197,9 +197,9 @@ namespace FlowSim.Geometries.GeoData
 					for(int Y = minY; Y <= maxY; Y++) {
 						// Layers 0 and 1 hold each cell's world coordinates, so the inside test
 						// runs in world space.
-						if ( PointInObject(new Geo2D(geoMatrix.Matrix[X,Y,0], geoMatrix.Matrix[X,Y,1]))) {
-							if(geoMatrix.Matrix[X,Y,2] != (int)NodeType.SOLID) {
-								geoMatrix.Matrix[X,Y,2] = (int)NodeType.VOID;
+						if ( PointInObject(new Geo2D(geoMatrix.Matrix[X,Y,GMI.XW], geoMatrix.Matrix[X,Y,GMI.YW]))) {
+							if(geoMatrix.Matrix[X,Y,GMI.TYPE] != NodeType.SOLID) {
+								geoMatrix.Matrix[X,Y,GMI.TYPE] = NodeType.VOID;
 							}
 						}
 

@@ -53,9 +53,9 @@ namespace FlowSim.Geometries.GeoData
 					if(X == minX || X == maxX
 						|| Y == minY || Y == maxY )
 					{
-						geoMatrix.Matrix[X,Y,2] = (int)NodeType.SOLID;
+						geoMatrix.Matrix[X,Y,GMI.TYPE] = NodeType.SOLID;
 					} else {
-						geoMatrix.Matrix[X,Y,2] = (int)NodeType.VOID;
+						geoMatrix.Matrix[X,Y,GMI.TYPE] = NodeType.VOID;
 					}
 				}
 			}
