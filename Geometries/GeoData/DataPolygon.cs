@@ -259,7 +259,7 @@ namespace FlowSim.Geometries.GeoData
 				return 0;
 
 			catchRad = System.Math.Abs(catchRad);
-			Geo2D pointBegin, pointEnd, pointDiff;
+			Geo2D pointBegin, pointEnd, footPoint;
 			double lambda,abstand;
 			int no_edge = 0;
 			
@@ -273,7 +273,6 @@ namespace FlowSim.Geometries.GeoData
 					// Lambda is the projection of the point onto the edge, scaled to -1 at
 					// pointBegin and +1 at pointEnd. It is 0 at the midpoint.
 					lambda = 2.0*(panelPoint.X * pointEnd.X) - 2.0 * (panelPoint.X * pointBegin.X) + 2.0 * (panelPoint.Y * pointEnd.Y) - 2.0 *(panelPoint.Y*pointBegin.Y) + (pointBegin.Y*pointBegin.Y) + (pointBegin.X*pointBegin.X) - (pointEnd.Y*pointEnd.Y) - (pointEnd.X*pointEnd.X);
-					lambda = 2.0*(panelPoint.X * pointEnd.X) - 2.0 * (panelPoint.X * pointBegin.X) + 2.0 * (panelPoint.Y * pointEnd.Y) - 2.0 *(panelPoint.Y*pointBegin.Y) + (pointBegin.Y*pointBegin.Y) + (pointBegin.X*pointBegin.X) - (pointEnd.Y*pointEnd.Y) - (pointEnd.X*pointEnd.X);
 
 					// The divisor is the squared edge length. If two consecutive nodes coincide it
 					// is zero and lambda becomes non-finite.
@@ -283,9 +282,9 @@ namespace FlowSim.Geometries.GeoData
 					if ( System.Math.Abs(lambda) <= 1.0) {
 						// This maps lambda back to the foot point on the edge: -1 gives pointBegin
 						// and +1 gives pointEnd.
-						pointDiff = new Geo2D( (pointBegin.X * (0.5 - 0.5 * lambda) + pointEnd.X * (0.5 + 0.5 * lambda) ),
+						footPoint = new Geo2D( (pointBegin.X * (0.5 - 0.5 * lambda) + pointEnd.X * (0.5 + 0.5 * lambda) ),
 							(pointBegin.Y * ( 0.5 - 0.5 * lambda) + pointEnd.Y * (0.5 + 0.5 * lambda) ) );
-						abstand = System.Math.Sqrt((pointDiff.X - panelPoint.X) * (pointDiff.X - panelPoint.X) + (pointDiff.Y - panelPoint.Y) * (pointDiff.Y - panelPoint.Y));
+						abstand = System.Math.Sqrt((footPoint.X - panelPoint.X) * (footPoint.X - panelPoint.X) + (footPoint.Y - panelPoint.Y) * (footPoint.Y - panelPoint.Y));
 					}
 					// lamda outside border
 					else {
