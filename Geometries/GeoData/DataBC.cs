@@ -21,7 +21,7 @@ namespace FlowSim.Geometries.GeoData
 		/// A new edge condition defaults to type 1 (wall per the parameter notes), zero pressure
 		/// and zero velocity.
 		/// </summary>
-		public DataBC() :this (1, 0.0, new Geo2D(0.0, 0.0)) {}
+		public DataBC() :this (BCType.SOLID, 0.0, new Geo2D(0.0, 0.0)) {}
 
 		/// <param name="type">1: == Wall, 2: == velocityIn, 3: == pressureOut</param>
 		/// <param name="pressure">internal internPressure</param>
