@@ -100,17 +100,17 @@ namespace FlowSim.Geometries.GeoData
 		/// </summary>
 		public bool PanelPointOnBoundary(Geo2D panelPoint, double catchRad, GeoTransformMatrix worldToPanel) {
 			catchRad = System.Math.Abs(catchRad);
-			Geo2D mCenterInPanel = mCenter * worldToPanel;
-			Geo2D mRadiusPointInPanel = new Geo2D (mCenter.X +  mRad, mCenter.Y) * worldToPanel;
+			Geo2D centerInPanel = mCenter * worldToPanel;
+			Geo2D radiusPointInPanel = new Geo2D (mCenter.X +  mRad, mCenter.Y) * worldToPanel;
 			// The screen radius is taken from the X offset of a rim point, which assumes the
 			// transform scales X and Y alike.
-			double r = mRadiusPointInPanel.X - mCenterInPanel.X;
+			double r = radiusPointInPanel.X - centerInPanel.X;
 			double rMin = r - catchRad;
 			double rMax = r + catchRad;
 
 			//1 Distanz des Punkte vom Zentrum überprüfen
-			double dist = System.Math.Sqrt( (mCenterInPanel.X - panelPoint.X)*(mCenterInPanel.X - panelPoint.X) +
-				(mCenterInPanel.Y - panelPoint.Y)*(mCenterInPanel.Y - panelPoint.Y) );
+			double dist = System.Math.Sqrt( (centerInPanel.X - panelPoint.X)*(centerInPanel.X - panelPoint.X) +
+				(centerInPanel.Y - panelPoint.Y)*(centerInPanel.Y - panelPoint.Y) );
 				
 				System.Diagnostics.Trace.WriteLine("Radius World: " + mRad);
 				System.Diagnostics.Trace.WriteLine("Radius Panel: " + r);

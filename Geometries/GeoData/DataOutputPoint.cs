@@ -49,14 +49,14 @@ namespace FlowSim.Geometries.GeoData
 		public bool PanelPointOnBoundary(Geo2D panelPoint, double catchRad, GeoTransformMatrix worldToPanel)
 		{
 			catchRad = System.Math.Abs(catchRad);
-			Geo2D mCenterInPanel = mCoords * worldToPanel;
-			Geo2D mRadiusPointInPanel = new Geo2D (mCoords.X +  mRad, mCoords.Y) * worldToPanel;
-			double r = mRadiusPointInPanel.X - mCenterInPanel.X;
+			Geo2D centerInPanel = mCoords * worldToPanel;
+			Geo2D radiusPointInPanel = new Geo2D (mCoords.X +  mRad, mCoords.Y) * worldToPanel;
+			double r = radiusPointInPanel.X - centerInPanel.X;
 			double rMin = r - catchRad;
 			double rMax = r + catchRad;
 
-			double dist = System.Math.Sqrt( (mCenterInPanel.X - panelPoint.X)*(mCenterInPanel.X - panelPoint.X) +
-				(mCenterInPanel.Y - panelPoint.Y)*(mCenterInPanel.Y - panelPoint.Y) );
+			double dist = System.Math.Sqrt( (centerInPanel.X - panelPoint.X)*(centerInPanel.X - panelPoint.X) +
+				(centerInPanel.Y - panelPoint.Y)*(centerInPanel.Y - panelPoint.Y) );
 
 			if( (dist >= rMin) &&
 				(dist <= rMax) ) 
