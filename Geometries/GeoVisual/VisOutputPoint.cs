@@ -32,17 +32,17 @@ namespace FlowSim.Geometries.GeoVisual
 		/// Draws a filled disc of the point's fixed radius, in gray when selected.
 		/// </summary>
 		public void Paint(Graphics g, GeoTransformMatrix worldToPanel) {
-			Brush usePen;
+			Brush brush;
 			if( mSelected )
-				usePen = new SolidBrush(Color.Gray);
+				brush = new SolidBrush(Color.Gray);
 			else
-				usePen = new SolidBrush(mColor);
+				brush = new SolidBrush(mColor);
 			// As with the circle, the disc is sized from the mapped corners of its bounding box.
 			Geo2D minPoint = worldToPanel * new Geo2D(mDataOutputPoint.Coords.X - mDataOutputPoint.Radius,  mDataOutputPoint.Coords.Y - mDataOutputPoint.Radius);
 			Geo2D maxPoint = worldToPanel * new Geo2D(mDataOutputPoint.Coords.X + mDataOutputPoint.Radius,  mDataOutputPoint.Coords.Y + mDataOutputPoint.Radius);
 			
-			g.FillEllipse(usePen, (float)minPoint.X, (float)minPoint.Y, (float)(maxPoint.X - minPoint.X), (float)(maxPoint.Y - minPoint.Y) );
-			usePen.Dispose();
+			g.FillEllipse(brush, (float)minPoint.X, (float)minPoint.Y, (float)(maxPoint.X - minPoint.X), (float)(maxPoint.Y - minPoint.Y) );
+			brush.Dispose();
 		}
 		
 		/// <summary>
