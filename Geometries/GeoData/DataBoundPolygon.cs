@@ -57,7 +57,7 @@ namespace FlowSim.Geometries.GeoData
 				for(int X = minX; X <= maxX; X++) { 
 					for(int Y = minY; Y <= maxY; Y++) {
 						if ( PointInObject(new Geo2D(geoMatrix.Matrix[X,Y,GMI.XW], geoMatrix.Matrix[X,Y,GMI.YW]))) {
-							// The fill marks interior cells as InBound but leaves any edge cells
+							// The fill marks interior cells as FLUID but leaves any edge cells
 							// already plotted as wall, inflow or outflow.
 							if( geoMatrix.Matrix[X,Y,GMI.TYPE] != NodeType.SOLID &&
 								geoMatrix.Matrix[X,Y,GMI.TYPE] != NodeType.VEL &&

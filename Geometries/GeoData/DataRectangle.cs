@@ -41,8 +41,8 @@ namespace FlowSim.Geometries.GeoData
 			// borders are discretized as "wall"
 			Geo2D minPoint = mPointDownLeft * geoMatrix.WorldGeoMatrixTransformer.Matrix;
 			Geo2D maxPoint = mPointUpRight * geoMatrix.WorldGeoMatrixTransformer.Matrix;
-			// Both corners are rounded to grid cells. The outermost ring of cells becomes Wall and
-			// everything enclosed becomes Active, overwriting what was there before.
+			// Both corners are rounded to grid cells. The outermost ring of cells becomes SOLID and
+			// everything enclosed becomes VOID, overwriting what was there before.
 			int minX = (int)(minPoint.X + 0.5);
 			int minY = (int)(minPoint.Y + 0.5);
 			int maxX = (int)(maxPoint.X + 0.5);
