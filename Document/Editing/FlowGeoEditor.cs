@@ -329,7 +329,7 @@ namespace FlowSim.Document.Editing
 			Geo2D p2 = (geoWindowCoords.MinCoords + shift) * worldToPanel;
 
 			// This local rectangle is not used; the event below always passes an empty rectangle.
-			System.Drawing.Rectangle mInvaliRect = new System.Drawing.Rectangle((p1.X < p2.X ? (int)p1.X : (int)p2.X) - 1, (p1.Y < p2.Y ? (int)p1.Y : (int)p2.Y) - 1, (p1.X > p2.X ? (int)p1.X : (int)p2.X) + 1, (p1.Y > p2.Y ? (int)p1.Y : (int)p2.Y) + 1);
+			System.Drawing.Rectangle invaliRect = new System.Drawing.Rectangle((p1.X < p2.X ? (int)p1.X : (int)p2.X) - 1, (p1.Y < p2.Y ? (int)p1.Y : (int)p2.Y) - 1, (p1.X > p2.X ? (int)p1.X : (int)p2.X) + 1, (p1.Y > p2.Y ? (int)p1.Y : (int)p2.Y) + 1);
 		
 			OnInvalidated(new InvalidateEventArgs(new System.Drawing.Rectangle()));
 		}
