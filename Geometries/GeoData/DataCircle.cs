@@ -51,44 +51,44 @@ namespace FlowSim.Geometries.GeoData
 			// in Circle mit Rändern => "4"
 			for(int X = minX; X <= maxX; X++) {
 				for(int Y = minY; Y <= maxY; Y++) {
-					if(System.Math.Sqrt( System.Math.Pow(mCenter.X - matrix[X,Y,0], 2.0 ) +
-						System.Math.Pow(mCenter.Y - matrix[X,Y,1], 2.0 ) )
+					if(System.Math.Sqrt( System.Math.Pow(mCenter.X - matrix[X,Y,GMI.XW], 2.0 ) +
+						System.Math.Pow(mCenter.Y - matrix[X,Y,GMI.YW], 2.0 ) )
 						< mRad)
 					{
-						geoMatrix.Matrix[X,Y,2] = (int)NodeType.VOID;
+						geoMatrix.Matrix[X,Y,GMI.TYPE] = NodeType.VOID;
 						//wenn äußere Punkte nicht in Kreis => Rand !
-						if(System.Math.Sqrt( System.Math.Pow(mCenter.X - matrix[X-1,Y-1,0], 2.0 ) +
-							System.Math.Pow(mCenter.Y - matrix[X-1,Y-1,1], 2.0 ) )
+						if(System.Math.Sqrt( System.Math.Pow(mCenter.X - matrix[X-1,Y-1,GMI.XW], 2.0 ) +
+							System.Math.Pow(mCenter.Y - matrix[X-1,Y-1,GMI.YW], 2.0 ) )
 							> mRad)
-							geoMatrix.Matrix[X,Y,2] = (int)NodeType.SOLID;
-						else if( System.Math.Sqrt( System.Math.Pow(mCenter.X - matrix[X,Y-1,0], 2.0 ) +
-							System.Math.Pow(mCenter.Y - matrix[X,Y-1,1], 2.0 ) )
+							geoMatrix.Matrix[X,Y,GMI.TYPE] = NodeType.SOLID;
+						else if( System.Math.Sqrt( System.Math.Pow(mCenter.X - matrix[X,Y-1,GMI.XW], 2.0 ) +
+							System.Math.Pow(mCenter.Y - matrix[X,Y-1,GMI.YW], 2.0 ) )
 							> mRad)
-							geoMatrix.Matrix[X,Y,2] = (int)NodeType.SOLID;
-						else if( System.Math.Sqrt( System.Math.Pow(mCenter.X - matrix[X+1,Y-1,0], 2.0 ) +
-							System.Math.Pow(mCenter.Y - matrix[X+1,Y-1,1], 2.0 ) )
+							geoMatrix.Matrix[X,Y,GMI.TYPE] = NodeType.SOLID;
+						else if( System.Math.Sqrt( System.Math.Pow(mCenter.X - matrix[X+1,Y-1,GMI.XW], 2.0 ) +
+							System.Math.Pow(mCenter.Y - matrix[X+1,Y-1,GMI.YW], 2.0 ) )
 							> mRad)
-							geoMatrix.Matrix[X,Y,2] = (int)NodeType.SOLID;
-						else if( System.Math.Sqrt( System.Math.Pow(mCenter.X - matrix[X+1,Y,0], 2.0 ) +
-							System.Math.Pow(mCenter.Y - matrix[X+1,Y,1], 2.0 ) )
+							geoMatrix.Matrix[X,Y,GMI.TYPE] = NodeType.SOLID;
+						else if( System.Math.Sqrt( System.Math.Pow(mCenter.X - matrix[X+1,Y,GMI.XW], 2.0 ) +
+							System.Math.Pow(mCenter.Y - matrix[X+1,Y,GMI.YW], 2.0 ) )
 							> mRad)
-							geoMatrix.Matrix[X,Y,2] = (int)NodeType.SOLID;
-						else if( System.Math.Sqrt( System.Math.Pow(mCenter.X - matrix[X+1,Y+1,0], 2.0 ) +
-							System.Math.Pow(mCenter.Y - matrix[X+1,Y+1,1], 2.0 ) )
+							geoMatrix.Matrix[X,Y,GMI.TYPE] = NodeType.SOLID;
+						else if( System.Math.Sqrt( System.Math.Pow(mCenter.X - matrix[X+1,Y+1,GMI.XW], 2.0 ) +
+							System.Math.Pow(mCenter.Y - matrix[X+1,Y+1,GMI.YW], 2.0 ) )
 							> mRad)
-							geoMatrix.Matrix[X,Y,2] = (int)NodeType.SOLID;
-						else if( System.Math.Sqrt( System.Math.Pow(mCenter.X - matrix[X,Y+1,0], 2.0 ) +
-							System.Math.Pow(mCenter.Y - matrix[X,Y+1,1], 2.0 ) )
+							geoMatrix.Matrix[X,Y,GMI.TYPE] = NodeType.SOLID;
+						else if( System.Math.Sqrt( System.Math.Pow(mCenter.X - matrix[X,Y+1,GMI.XW], 2.0 ) +
+							System.Math.Pow(mCenter.Y - matrix[X,Y+1,GMI.YW], 2.0 ) )
 							> mRad)
-							geoMatrix.Matrix[X,Y,2] = (int)NodeType.SOLID;
-						else if( X-1 >= minX && Y+1<= maxY && System.Math.Sqrt( System.Math.Pow(mCenter.X - matrix[X-1,Y+1,0], 2.0 ) +
-							System.Math.Pow(mCenter.Y - matrix[X-1,Y+1,1], 2.0 ) )
+							geoMatrix.Matrix[X,Y,GMI.TYPE] = NodeType.SOLID;
+						else if( X-1 >= minX && Y+1<= maxY && System.Math.Sqrt( System.Math.Pow(mCenter.X - matrix[X-1,Y+1,GMI.XW], 2.0 ) +
+							System.Math.Pow(mCenter.Y - matrix[X-1,Y+1,GMI.YW], 2.0 ) )
 							> mRad)
-							geoMatrix.Matrix[X,Y,2] = (int)NodeType.SOLID;
-						else if( System.Math.Sqrt( System.Math.Pow(mCenter.X - matrix[X-1,Y,0], 2.0 ) +
-							System.Math.Pow(mCenter.Y - matrix[X-1,Y,1], 2.0 ) )
+							geoMatrix.Matrix[X,Y,GMI.TYPE] = NodeType.SOLID;
+						else if( System.Math.Sqrt( System.Math.Pow(mCenter.X - matrix[X-1,Y,GMI.XW], 2.0 ) +
+							System.Math.Pow(mCenter.Y - matrix[X-1,Y,GMI.YW], 2.0 ) )
 							> mRad)
-							geoMatrix.Matrix[X,Y,2] = (int)NodeType.SOLID;
+							geoMatrix.Matrix[X,Y,GMI.TYPE] = NodeType.SOLID;
 					}
 				}
 			}
@@ -100,17 +100,17 @@ namespace FlowSim.Geometries.GeoData
 		/// </summary>
 		public bool PanelPointOnBoundary(Geo2D panelPoint, double catchRad, GeoTransformMatrix worldToPanel) {
 			catchRad = System.Math.Abs(catchRad);
-			Geo2D mCenterInPanel = mCenter * worldToPanel;
-			Geo2D mRadiusPointInPanel = new Geo2D (mCenter.X +  mRad, mCenter.Y) * worldToPanel;
+			Geo2D centerInPanel = mCenter * worldToPanel;
+			Geo2D radiusPointInPanel = new Geo2D (mCenter.X +  mRad, mCenter.Y) * worldToPanel;
 			// The screen radius is taken from the X offset of a rim point, which assumes the
 			// transform scales X and Y alike.
-			double r = mRadiusPointInPanel.X - mCenterInPanel.X;
+			double r = radiusPointInPanel.X - centerInPanel.X;
 			double rMin = r - catchRad;
 			double rMax = r + catchRad;
 
 			//1 Distanz des Punkte vom Zentrum überprüfen
-			double dist = System.Math.Sqrt( (mCenterInPanel.X - panelPoint.X)*(mCenterInPanel.X - panelPoint.X) +
-				(mCenterInPanel.Y - panelPoint.Y)*(mCenterInPanel.Y - panelPoint.Y) );
+			double dist = System.Math.Sqrt( (centerInPanel.X - panelPoint.X)*(centerInPanel.X - panelPoint.X) +
+				(centerInPanel.Y - panelPoint.Y)*(centerInPanel.Y - panelPoint.Y) );
 				
 				System.Diagnostics.Trace.WriteLine("Radius World: " + mRad);
 				System.Diagnostics.Trace.WriteLine("Radius Panel: " + r);
