@@ -45,8 +45,8 @@ namespace FlowSim.Dialogs
 			{
 				// Int32.Parse rejects empty text, decimals and values beyond the Int32 range, so
 				// all of these cancel validation.
-				int value = System.Int32.Parse ( this.Text ) ;
-				errorProvider.SetError ((Control)this,"");
+				System.Int32.Parse ( this.Text ) ;
+				errorProvider.SetError (this,"");
 			}
 			catch
 			{
@@ -54,7 +54,7 @@ namespace FlowSim.Dialogs
 				// The message comes from the DlgStrings resource, so its text follows the current
 				// UI culture.
 				System.Resources.ResourceManager resources = new System.Resources.ResourceManager("FlowSim.Dialogs.DlgStrings", GetType().Assembly );
-				errorProvider.SetError ((Control)this, resources.GetString ("ErrorNumberInt") ) ;
+				errorProvider.SetError (this, resources.GetString ("ErrorNumberInt") ) ;
 			}
 			finally
 			{

@@ -46,15 +46,15 @@ namespace FlowSim.Dialogs
 			{
 				// Double.Parse uses the current culture, so the accepted decimal separator depends
 				// on the user's settings.
-				double value = System.Double.Parse ( this.Text ) ;
-				errorProvider.SetError ((Control)this,"");
+				System.Double.Parse ( this.Text ) ;
+				errorProvider.SetError (this,"");
 			}
 			catch
 			{
 				// Cancelling blocks focus from leaving until a number is entered.
 				e.Cancel = true ;
 				System.Resources.ResourceManager resources = new System.Resources.ResourceManager("FlowSim.Dialogs.DlgStrings", GetType().Assembly );
-				errorProvider.SetError ((Control)this, resources.GetString ("ErrorNumber") ) ;
+				errorProvider.SetError (this, resources.GetString ("ErrorNumber") ) ;
 			}
 			finally
 			{
