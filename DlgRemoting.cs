@@ -266,12 +266,11 @@ namespace FlowSim
 
 		private void textBoxIP_Validating(object sender, System.ComponentModel.CancelEventArgs e)
 		{
-			System.Net.IPAddress IP ;
 			try
 			{
 				// IPAddress.Parse throws on malformed text, so any exception marks the entry as
 				// invalid.
-				IP = System.Net.IPAddress.Parse(textBoxIP.Text);
+				System.Net.IPAddress.Parse(textBoxIP.Text);
 				errorProvider.SetError ((Control)sender,"");
 			}
 			catch
