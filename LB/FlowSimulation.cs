@@ -48,7 +48,7 @@ namespace FlowSim.LB
 		public SimShowFlags ShowFlags { get{return mShowFlags;}
 										set{mShowFlags = value;}}
 		// Events
-		protected void OnObjectSelected(ValuesChangedEventArgs e) 
+		protected void OnValuesChanged(ValuesChangedEventArgs e) 
 		{
 			if (ValuesChanged != null) ValuesChanged(this, e);			
 		}
