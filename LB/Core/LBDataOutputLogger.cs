@@ -124,7 +124,7 @@ namespace FlowSim.LB.Core
 		/// </summary>
 		private void threadFunc() 
 		{ 
-			string frequency = "";
+			string data = "";
 
 			while (!_closing)
 			{
@@ -140,14 +140,14 @@ namespace FlowSim.LB.Core
 					{
 						if (_dataQueue.Count == 0)
 							break;
-						frequency = (string)_dataQueue.Dequeue();
+						data = (string)_dataQueue.Dequeue();
 					}
 
 					// Write Data
 					try
 					{
 						// Writing happens outside the lock, so AddData never waits on file I/O.
-						_sw.WriteLine(frequency);
+						_sw.WriteLine(data);
 						_sw.Flush();
 					}
 					catch
