@@ -481,29 +481,27 @@ namespace FlowSim.LB {
                                     c3=vals[i3, j3];							
 								}
 
-								// Despite the names, cMax ends up as the smallest corner value and
-								// cMin as the largest.
-								double cMax;
-								if(c1<c2) {
-									cMax=c1;
-								} else {
-									cMax=c2;
-								}
-								if(c3<cMax) {
-									cMax=c3;
-								}
-
 								double cMin;
-								if (c2>c1) {
-									cMin=c2;
-								} else {
+								if(c1<c2) {
 									cMin=c1;
+								} else {
+									cMin=c2;
 								}
-								if (c3>cMin) {
+								if(c3<cMin) {
 									cMin=c3;
 								}
+
+								double cMax;
+								if (c2>c1) {
+									cMax=c2;
+								} else {
+									cMax=c1;
+								}
+								if (c3>cMax) {
+									cMax=c3;
+								}
 								// A triangle with equal corners has no crossing.
-								if (Math.Abs(cMax-cMin)<0.0000000001) {
+								if (Math.Abs(cMin-cMax)<0.0000000001) {
 									continue;
 								}
 
@@ -511,19 +509,19 @@ namespace FlowSim.LB {
 								// minIso is the first level index at or above the smallest corner.
 								// With isoMin 0, range 0.25 and a smallest corner of 0.3:
 								// (int)(0.3/0.25+1)=2, which is level 0.5.
-								if (cMax>isoMin) {
-									minIso=(int)((cMax-isoMin)/isoRange+1);
+								if (cMin>isoMin) {
+									minIso=(int)((cMin-isoMin)/isoRange+1);
 								} else {
-									minIso=(int)((cMax-isoMin)/isoRange);
+									minIso=(int)((cMin-isoMin)/isoRange);
 								}
 								
 								int maxIso;
 								// maxIso is the last level index at or below the largest corner. A
 								// largest corner of 0.8 gives (int)(3.2)=3, which is level 0.75.
-								if (cMin<isoMin) {
-									maxIso=(int)((cMin-isoMin)/isoRange-1);
+								if (cMax<isoMin) {
+									maxIso=(int)((cMax-isoMin)/isoRange-1);
 								} else {
-									maxIso=(int)((cMin-isoMin)/isoRange);
+									maxIso=(int)((cMax-isoMin)/isoRange);
 								}
 								
 								if (minIso<0 || maxIso>numbIsos) {
