@@ -46,7 +46,7 @@ namespace FlowSim.LB {
 
 			for (int i=minX;i<maxX;i++) {
 				for (int j=minY;j<maxY;j++) {
-					if (geoMatrix.Matrix[i,j,2]!=(double)NodeType.VOID){
+					if (geoMatrix.Matrix[i,j,GMI.TYPE]!=NodeType.VOID){
 						Geo2D p2=new Geo2D(geoMatrix.Matrix[i, j, 0],geoMatrix.Matrix[i, j, 1]);
 						p2=p2 * worldToPanel;
                         
@@ -143,7 +143,7 @@ namespace FlowSim.LB {
 
 			for (int i=minX;i<maxX;i++) {
 				for (int j=minY;j<maxY;j++) {
-					if (geoMatrix.Matrix[i,j,2]!=(double)NodeType.VOID){
+					if (geoMatrix.Matrix[i,j,GMI.TYPE]!=NodeType.VOID){
 						Geo2D p2=new Geo2D(geoMatrix.Matrix[i, j, 0],geoMatrix.Matrix[i, j, 1]);
 						p2=p2 * worldToPanel;
                         
@@ -184,27 +184,27 @@ namespace FlowSim.LB {
 					// 0 from the fresh array.
 					for (int i=1;i<geoMatrix.SizeX-1;i++) {
 						for (int j=1;j<geoMatrix.SizeY-1;j++) {
-							if (geoMatrix.Matrix[i,j,2]==(double)NodeType.FLUID) {
+							if (geoMatrix.Matrix[i,j,GMI.TYPE]==NodeType.FLUID) {
 								double uyDiff;
 								// This uses a central difference when both neighbours are
 								// NORMALKNOTEN and a one-sided difference when only one is. With
 								// neither, the derivative is 0. The result is dUy/dx - dUx/dy in
 								// grid units.
-								if (geoMatrix.Matrix[i+1,j,2]==(double)NodeType.FLUID && geoMatrix.Matrix[i-1,j,2]==(double)NodeType.FLUID) {
+								if (geoMatrix.Matrix[i+1,j,GMI.TYPE]==NodeType.FLUID && geoMatrix.Matrix[i-1,j,GMI.TYPE]==NodeType.FLUID) {
 									uyDiff=0.5*(Uy[i+1,j]-Uy[i-1,j]);
-								} else if (geoMatrix.Matrix[i+1,j,2]==(double)NodeType.FLUID && geoMatrix.Matrix[i-1,j,2]!=(double)NodeType.FLUID) {
+								} else if (geoMatrix.Matrix[i+1,j,GMI.TYPE]==NodeType.FLUID && geoMatrix.Matrix[i-1,j,GMI.TYPE]!=NodeType.FLUID) {
 									uyDiff=Uy[i+1,j]-Uy[i,j];
-								} else if (geoMatrix.Matrix[i+1,j,2]!=(double)NodeType.FLUID  && geoMatrix.Matrix[i-1,j,2]==(double)NodeType.FLUID) {
+								} else if (geoMatrix.Matrix[i+1,j,GMI.TYPE]!=NodeType.FLUID  && geoMatrix.Matrix[i-1,j,GMI.TYPE]==NodeType.FLUID) {
 									uyDiff=Uy[i,j]-Uy[i-1,j];
 								} else  {
 									uyDiff=0;
 								}
 								double uxDiff;
-								if (geoMatrix.Matrix[i,j+1,2]==(double)NodeType.FLUID && geoMatrix.Matrix[i,j-1,2]==(double)NodeType.FLUID) {
+								if (geoMatrix.Matrix[i,j+1,GMI.TYPE]==NodeType.FLUID && geoMatrix.Matrix[i,j-1,GMI.TYPE]==NodeType.FLUID) {
 									uxDiff=0.5*(Ux[i,j+1]-Ux[i,j-1]);
-								} else if (geoMatrix.Matrix[i,j+1,2]==(double)NodeType.FLUID && geoMatrix.Matrix[i,j-1,2]!=(double)NodeType.FLUID) {
+								} else if (geoMatrix.Matrix[i,j+1,GMI.TYPE]==NodeType.FLUID && geoMatrix.Matrix[i,j-1,GMI.TYPE]!=NodeType.FLUID) {
 									uxDiff=Ux[i,j+1]-Ux[i,j];
-								} else if (geoMatrix.Matrix[i,j+1,2]!=(double)NodeType.FLUID  && geoMatrix.Matrix[i,j-1,2]==(double)NodeType.FLUID) {
+								} else if (geoMatrix.Matrix[i,j+1,GMI.TYPE]!=NodeType.FLUID  && geoMatrix.Matrix[i,j-1,GMI.TYPE]==NodeType.FLUID) {
 									uxDiff=Ux[i,j]-Ux[i,j-1];
 								} else  {
 									uxDiff=0;
@@ -223,7 +223,7 @@ namespace FlowSim.LB {
 					vals=Rho;
 					for (int i=0;i<geoMatrix.SizeX;i++) {
 						for (int j=0;j<geoMatrix.SizeY;j++) {
-							if (geoMatrix.Matrix[i,j,2]==(double)NodeType.FLUID) {
+							if (geoMatrix.Matrix[i,j,GMI.TYPE]==NodeType.FLUID) {
 								if (0.333333333333333*vals[i,j]>max) {
 									max=0.333333333333333*vals[i,j];
 								}
@@ -239,7 +239,7 @@ namespace FlowSim.LB {
 					for (int i=0;i<geoMatrix.SizeX;i++) {
 						for (int j=0;j<geoMatrix.SizeY;j++) {
 							vals[i,j]=Math.Sqrt(Ux[i,j]*Ux[i,j]+Uy[i,j]*Uy[i,j]);
-							if ((geoMatrix.Matrix[i,j,2]==(double)NodeType.FLUID)) {
+							if ((geoMatrix.Matrix[i,j,GMI.TYPE]==NodeType.FLUID)) {
 								max=(vals[i,j]>max) ? vals[i,j] : max;
 								min=(vals[i,j]<min) ? vals[i,j] : min;
 							}
@@ -249,7 +249,7 @@ namespace FlowSim.LB {
 					vals=Ux;
 					for (int i=0;i<geoMatrix.SizeX;i++) {
 						for (int j=0;j<geoMatrix.SizeY;j++) {
-							if ((geoMatrix.Matrix[i,j,2]==(double)NodeType.FLUID)) {
+							if ((geoMatrix.Matrix[i,j,GMI.TYPE]==NodeType.FLUID)) {
 								max=(vals[i,j]>max) ? vals[i,j] : max;
 								min=(vals[i,j]<min) ? vals[i,j] : min;
 							}
@@ -259,7 +259,7 @@ namespace FlowSim.LB {
 					vals=Uy;
 					for (int i=0;i<geoMatrix.SizeX;i++) {
 						for (int j=0;j<geoMatrix.SizeY;j++) {
-							if ((geoMatrix.Matrix[i,j,2]==(double)NodeType.FLUID)) {
+							if ((geoMatrix.Matrix[i,j,GMI.TYPE]==NodeType.FLUID)) {
 								max=(vals[i,j]>max) ? vals[i,j] : max;
 								min=(vals[i,j]<min) ? vals[i,j] : min;
 							}
@@ -306,7 +306,7 @@ namespace FlowSim.LB {
 					for (int j=minY+1;j<maxY-1;j++) {
 						// Every node except LUAECKE and RAND is filled, including non-NORMALKNOTEN
 						// interior nodes whose values were left out of the range.
-						if (geoMatrix.Matrix[i,j,2]!=(double)NodeType.VOID && geoMatrix.Matrix[i, j, 2]!=(double)NodeType.SOLID) {
+						if (geoMatrix.Matrix[i,j,GMI.TYPE]!=NodeType.VOID && geoMatrix.Matrix[i, j, GMI.TYPE]!=NodeType.SOLID) {
 							Geo2D p2=new Geo2D(geoMatrix.Matrix[i, j, 0],geoMatrix.Matrix[i, j, 1]);
 							p2=p2 * worldToPanel;
 							brush.Color=calcColor(min,max,stKzaehlerF*vals[i,j]);
@@ -332,23 +332,23 @@ namespace FlowSim.LB {
 					vals=new double[geoMatrix.SizeX,geoMatrix.SizeY];
 					for (int i=1;i<geoMatrix.SizeX-1;i++) {
 						for (int j=1;j<geoMatrix.SizeY-1;j++) {
-							if (geoMatrix.Matrix[i,j,2]==(double)NodeType.FLUID) {
+							if (geoMatrix.Matrix[i,j,GMI.TYPE]==NodeType.FLUID) {
 								double uyDiff;
-								if (geoMatrix.Matrix[i+1,j,2]==(double)NodeType.FLUID && geoMatrix.Matrix[i-1,j,2]==(double)NodeType.FLUID) {
+								if (geoMatrix.Matrix[i+1,j,GMI.TYPE]==NodeType.FLUID && geoMatrix.Matrix[i-1,j,GMI.TYPE]==NodeType.FLUID) {
 									uyDiff=0.5*(Uy[i+1,j]-Uy[i-1,j]);
-								} else if (geoMatrix.Matrix[i+1,j,2]==(double)NodeType.FLUID && geoMatrix.Matrix[i-1,j,2]!=(double)NodeType.FLUID) {
+								} else if (geoMatrix.Matrix[i+1,j,GMI.TYPE]==NodeType.FLUID && geoMatrix.Matrix[i-1,j,GMI.TYPE]!=NodeType.FLUID) {
 									uyDiff=Uy[i+1,j]-Uy[i,j];
-								} else if (geoMatrix.Matrix[i+1,j,2]!=(double)NodeType.FLUID  && geoMatrix.Matrix[i-1,j,2]==(double)NodeType.FLUID) {
+								} else if (geoMatrix.Matrix[i+1,j,GMI.TYPE]!=NodeType.FLUID  && geoMatrix.Matrix[i-1,j,GMI.TYPE]==NodeType.FLUID) {
 									uyDiff=Uy[i,j]-Uy[i-1,j];
 								} else  {
 									uyDiff=0;
 								}
 								double uxDiff;
-								if (geoMatrix.Matrix[i,j+1,2]==(double)NodeType.FLUID && geoMatrix.Matrix[i,j-1,2]==(double)NodeType.FLUID) {
+								if (geoMatrix.Matrix[i,j+1,GMI.TYPE]==NodeType.FLUID && geoMatrix.Matrix[i,j-1,GMI.TYPE]==NodeType.FLUID) {
 									uxDiff=0.5*(Ux[i,j+1]-Ux[i,j-1]);
-								} else if (geoMatrix.Matrix[i,j+1,2]==(double)NodeType.FLUID && geoMatrix.Matrix[i,j-1,2]!=(double)NodeType.FLUID) {
+								} else if (geoMatrix.Matrix[i,j+1,GMI.TYPE]==NodeType.FLUID && geoMatrix.Matrix[i,j-1,GMI.TYPE]!=NodeType.FLUID) {
 									uxDiff=Ux[i,j+1]-Ux[i,j];
-								} else if (geoMatrix.Matrix[i,j+1,2]!=(double)NodeType.FLUID  && geoMatrix.Matrix[i,j-1,2]==(double)NodeType.FLUID) {
+								} else if (geoMatrix.Matrix[i,j+1,GMI.TYPE]!=NodeType.FLUID  && geoMatrix.Matrix[i,j-1,GMI.TYPE]==NodeType.FLUID) {
 									uxDiff=Ux[i,j]-Ux[i,j-1];
 								} else  {
 									uxDiff=0;
@@ -365,7 +365,7 @@ namespace FlowSim.LB {
 					vals=Rho;
 					for (int i=0;i<geoMatrix.SizeX;i++) {
 						for (int j=0;j<geoMatrix.SizeY;j++) {
-							if (geoMatrix.Matrix[i,j,2]==(double)NodeType.FLUID) {
+							if (geoMatrix.Matrix[i,j,GMI.TYPE]==NodeType.FLUID) {
 								if (0.333333333333333*vals[i,j]>max) {
 									max=0.333333333333333*vals[i,j];
 								}
@@ -380,7 +380,7 @@ namespace FlowSim.LB {
 					for (int i=0;i<geoMatrix.SizeX;i++) {
 						for (int j=0;j<geoMatrix.SizeY;j++) {
 							vals[i,j]=Math.Sqrt(Ux[i,j]*Ux[i,j]+Uy[i,j]*Uy[i,j]);
-							if ((geoMatrix.Matrix[i,j,2]==(double)NodeType.FLUID)) {
+							if ((geoMatrix.Matrix[i,j,GMI.TYPE]==NodeType.FLUID)) {
 								max=(vals[i,j]>max) ? vals[i,j] : max;
 								min=(vals[i,j]<min) ? vals[i,j] : min;
 							}
@@ -390,7 +390,7 @@ namespace FlowSim.LB {
 					vals=Ux;
 					for (int i=0;i<geoMatrix.SizeX;i++) {
 						for (int j=0;j<geoMatrix.SizeY;j++) {
-							if ((geoMatrix.Matrix[i,j,2]==(double)NodeType.FLUID)) {
+							if ((geoMatrix.Matrix[i,j,GMI.TYPE]==NodeType.FLUID)) {
 								max=(vals[i,j]>max) ? vals[i,j] : max;
 								min=(vals[i,j]<min) ? vals[i,j] : min;
 							}
@@ -400,7 +400,7 @@ namespace FlowSim.LB {
 					vals=Uy;
 					for (int i=0;i<geoMatrix.SizeX;i++) {
 						for (int j=0;j<geoMatrix.SizeY;j++) {
-							if ((geoMatrix.Matrix[i,j,2]==(double)NodeType.FLUID)) {
+							if ((geoMatrix.Matrix[i,j,GMI.TYPE]==NodeType.FLUID)) {
 								max=(vals[i,j]>max) ? vals[i,j] : max;
 								min=(vals[i,j]<min) ? vals[i,j] : min;
 							}
@@ -457,9 +457,9 @@ namespace FlowSim.LB {
 							}
 							// Only triangles whose three corners are all NORMALKNOTEN get
 							// contours.
-							if      (geoMatrix.Matrix[i1, j1, 2]==(double)NodeType.FLUID && 
-									geoMatrix.Matrix[i2, j2, 2]==(double)NodeType.FLUID && 
-									geoMatrix.Matrix[i3, j3, 2]==(double)NodeType.FLUID){
+							if      (geoMatrix.Matrix[i1, j1, GMI.TYPE]==NodeType.FLUID && 
+									geoMatrix.Matrix[i2, j2, GMI.TYPE]==NodeType.FLUID && 
+									geoMatrix.Matrix[i3, j3, GMI.TYPE]==NodeType.FLUID){
 								double x1=geoMatrix.Matrix[i1, j1, 0];
 								double y1=geoMatrix.Matrix[i1, j1, 1];
 								double x2=geoMatrix.Matrix[i2, j2, 0];
