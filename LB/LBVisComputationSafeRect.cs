@@ -51,13 +51,13 @@ namespace FlowSim.LB {
 						p2=p2 * worldToPanel;
                         
 						if (Ux[i,j]!=0 || Uy[i,j]!=0 ) {
-							double x1=p2.X-Ux[i,j]*(double)scaling;
+							double x1=p2.X-Ux[i,j]*scaling;
 							// Uy is negated because panel y grows downward, so a positive Uy
 							// points up on screen. The shaft is centred on the node and is
 							// 2*scaling*|u| pixels long.
-							double y1=p2.Y-(-Uy[i,j]*(double)scaling);
-							double x2=p2.X+Ux[i,j]*(double)scaling;
-							double y2=p2.Y+(-Uy[i,j]*(double)scaling);
+							double y1=p2.Y-(-Uy[i,j]*scaling);
+							double x2=p2.X+Ux[i,j]*scaling;
+							double y2=p2.Y+(-Uy[i,j]*scaling);
 							g.DrawLine(pen,(int)(x1+0.5),(int)(y1+0.5),(int)(x2+0.5),(int)(y2+0.5));						
 							// The arrowhead tips step back a quarter of the shaft and sideways by
 							// a quarter, one to each side. For a shaft from (0,0) to (8,0) they
@@ -151,10 +151,10 @@ namespace FlowSim.LB {
 
 							pen.Color=calcColor(0,max,Math.Sqrt(Ux[i,j]*Ux[i,j]+Uy[i,j]*Uy[i,j]));
 							
-							double x1=p2.X-Ux[i,j]*(double)scaling;
-							double y1=p2.Y-(-Uy[i,j]*(double)scaling);
-							double x2=p2.X+Ux[i,j]*(double)scaling;
-							double y2=p2.Y+(-Uy[i,j]*(double)scaling);
+							double x1=p2.X-Ux[i,j]*scaling;
+							double y1=p2.Y-(-Uy[i,j]*scaling);
+							double x2=p2.X+Ux[i,j]*scaling;
+							double y2=p2.Y+(-Uy[i,j]*scaling);
 							g.DrawLine(pen,(int)(x1+0.5),(int)(y1+0.5),(int)(x2+0.5),(int)(y2+0.5));						
 							double x3=x2-0.25*(x2-x1)+0.25*(y2-y1);
 							double y3=y2-0.25*(y2-y1)-0.25*(x2-x1);
@@ -412,10 +412,10 @@ namespace FlowSim.LB {
 
 				// There are numbIsos levels spread evenly from min to max inclusive. For example,
 				// min 0, max 1 and 5 levels give 0, 0.25, 0.5, 0.75 and 1.
-				double isoRange=(max-min)/(double)(numbIsos-1);
+				double isoRange=(max-min)/(numbIsos-1);
 				double[] isos=new double[numbIsos];
 				for (int i=0;i<numbIsos;i++) {
-					isos[i]=min+isoRange*(double)i;
+					isos[i]=min+isoRange*i;
 				}
 				double isoMin=min;
 
