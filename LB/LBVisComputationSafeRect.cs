@@ -295,9 +295,9 @@ namespace FlowSim.LB {
 
 				// Must match the factor used when finding min and max, or the Rho colours shift
 				// off the scale.
-				double stKzaehlerF=1;
+				double factor=1;
 				if ((typeFlags & (SimTypeFlags.Press|SimTypeFlags.Vortex))==SimTypeFlags.Press){
-					stKzaehlerF=0.333333333333333;
+					factor=0.333333333333333;
 				}
 				
 				SolidBrush brush=new SolidBrush(Color.Red);
@@ -309,7 +309,7 @@ namespace FlowSim.LB {
 						if (geoMatrix.Matrix[i,j,GMI.TYPE]!=NodeType.VOID && geoMatrix.Matrix[i, j, GMI.TYPE]!=NodeType.SOLID) {
 							Geo2D p2=new Geo2D(geoMatrix.Matrix[i, j, 0],geoMatrix.Matrix[i, j, 1]);
 							p2=p2 * worldToPanel;
-							brush.Color=calcColor(min,max,stKzaehlerF*vals[i,j]);
+							brush.Color=calcColor(min,max,factor*vals[i,j]);
 							g.FillRectangle(brush,(float)(p2.X-w2),(float)(p2.Y-w2),(float) w,(float) w);
 						}
 					}
