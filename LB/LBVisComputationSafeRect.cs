@@ -187,7 +187,7 @@ namespace FlowSim.LB {
 							if (geoMatrix.Matrix[i,j,GMI.TYPE]==NodeType.FLUID) {
 								double uyDiff;
 								// This uses a central difference when both neighbours are
-								// NORMALKNOTEN and a one-sided difference when only one is. With
+								// FLUID and a one-sided difference when only one is. With
 								// neither, the derivative is 0. The result is dUy/dx - dUx/dy in
 								// grid units.
 								if (geoMatrix.Matrix[i+1,j,GMI.TYPE]==NodeType.FLUID && geoMatrix.Matrix[i-1,j,GMI.TYPE]==NodeType.FLUID) {
@@ -234,7 +234,7 @@ namespace FlowSim.LB {
 						}
 					}
 				} else if ((typeFlags & (SimTypeFlags.VelAbs))==SimTypeFlags.VelAbs){					
-					// Speed is stored for every node, but only NORMALKNOTEN nodes widen the range.
+					// Speed is stored for every node, but only FLUID nodes widen the range.
 					vals=new double[geoMatrix.SizeX,geoMatrix.SizeY];
 					for (int i=0;i<geoMatrix.SizeX;i++) {
 						for (int j=0;j<geoMatrix.SizeY;j++) {
@@ -304,7 +304,7 @@ namespace FlowSim.LB {
 				// The window's edge cells are not filled.
 				for (int i=minX+1;i<maxX-1;i++) {
 					for (int j=minY+1;j<maxY-1;j++) {
-						// Every node except LUAECKE and RAND is filled, including non-NORMALKNOTEN
+						// Every node except VOID and SOLID is filled, including non-FLUID
 						// interior nodes whose values were left out of the range.
 						if (geoMatrix.Matrix[i,j,GMI.TYPE]!=NodeType.VOID && geoMatrix.Matrix[i, j, GMI.TYPE]!=NodeType.SOLID) {
 							Geo2D p2=new Geo2D(geoMatrix.Matrix[i, j, 0],geoMatrix.Matrix[i, j, 1]);
@@ -455,7 +455,7 @@ namespace FlowSim.LB {
 							} else {
 									i1=i+1; j1=j; i2=i; j2=j+1;  i3=i+1; j3=j+1;
 							}
-							// Only triangles whose three corners are all NORMALKNOTEN get
+							// Only triangles whose three corners are all FLUID get
 							// contours.
 							if      (geoMatrix.Matrix[i1, j1, GMI.TYPE]==NodeType.FLUID && 
 									geoMatrix.Matrix[i2, j2, GMI.TYPE]==NodeType.FLUID && 
