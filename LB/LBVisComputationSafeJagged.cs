@@ -54,7 +54,7 @@ namespace FlowSim.LB
                 {
                     // Component 2 of the geometry matrix is the cell type; components 0 and 1 are
                     // the cell's world coordinates.
-                    if(geoMatrix.Matrix[x,y,2] != 4.0f)
+                    if(geoMatrix.Matrix[x,y,GMI.TYPE] != NodeType.VOID)
                     {
                         Geo2D geoWorld = new Geo2D(geoMatrix.Matrix[x, y, 0],
                             geoMatrix.Matrix[x, y, 1]);
@@ -198,7 +198,7 @@ namespace FlowSim.LB
             {
                 for (int y = minY; y < maxY; ++y)
                 {
-                    if(geoMatrix.Matrix[x,y,2] != 4.0f)
+                    if(geoMatrix.Matrix[x,y,GMI.TYPE] != NodeType.VOID)
                     {
                         Geo2D geoWorld = new Geo2D(geoMatrix.Matrix[x, y, 0],
                             geoMatrix.Matrix[x, y, 1]);
@@ -269,7 +269,7 @@ namespace FlowSim.LB
                         field[n] = new double[geoMatrix.SizeY];
                         for(int m = 1; m < geoMatrix.SizeY - 1; ++m)
                         {
-                            if(geoMatrix.Matrix[n,m,2] == 0.0)
+                            if(geoMatrix.Matrix[n,m,GMI.TYPE] == NodeType.FLUID)
                             {
                                 double dv_dx = 0.0;
                                 double du_dy = 0.0;
@@ -278,15 +278,15 @@ namespace FlowSim.LB
                                 // one-sided difference is used toward the single neighbour of type
                                 // 0.0, and zero when neither has it. Example: Uy 0.2 at n-1 and
                                 // 0.6 at n+1 gives dv_dx = 0.2.
-                                if(geoMatrix.Matrix[n+1,m,2] == 0.0 && geoMatrix.Matrix[n-1,m,2] == 0.0) 
+                                if(geoMatrix.Matrix[n+1,m,GMI.TYPE] == NodeType.FLUID && geoMatrix.Matrix[n-1,m,GMI.TYPE] == NodeType.FLUID) 
                                 {
                                     dv_dx = 0.5*(lbComputation.Uy[n + 1][m] - lbComputation.Uy[n - 1][m]);
                                 }
-                                else if(geoMatrix.Matrix[n+1,m,2] == 0.0 && geoMatrix.Matrix[n-1,m,2] != 0.0)
+                                else if(geoMatrix.Matrix[n+1,m,GMI.TYPE] == NodeType.FLUID && geoMatrix.Matrix[n-1,m,GMI.TYPE] != NodeType.FLUID)
                                 {
                                     dv_dx = lbComputation.Uy[n + 1][m] - lbComputation.Uy[n][m];
                                 }
-                                else if(geoMatrix.Matrix[n+1,m,2] != 0.0 && geoMatrix.Matrix[n-1,m,2] == 0.0)
+                                else if(geoMatrix.Matrix[n+1,m,GMI.TYPE] != NodeType.FLUID && geoMatrix.Matrix[n-1,m,GMI.TYPE] == NodeType.FLUID)
                                 {
                                     dv_dx = lbComputation.Uy[n][m] - lbComputation.Uy[n - 1][m];
                                 }
@@ -297,15 +297,15 @@ namespace FlowSim.LB
 
                                 // Same choice of difference scheme for du/dy, using the
                                 // y-neighbours.
-                                if(geoMatrix.Matrix[n,m+1,2] == 0.0 && geoMatrix.Matrix[n,m-1,2] == 0.0) 
+                                if(geoMatrix.Matrix[n,m+1,GMI.TYPE] == NodeType.FLUID && geoMatrix.Matrix[n,m-1,GMI.TYPE] == NodeType.FLUID) 
                                 {
                                     du_dy = 0.5*(lbComputation.Ux[n][m + 1] - lbComputation.Ux[n][m - 1]);
                                 }
-                                else if(geoMatrix.Matrix[n,m+1,2] == 0.0 && geoMatrix.Matrix[n,m-1,2] != 0.0)
+                                else if(geoMatrix.Matrix[n,m+1,GMI.TYPE] == NodeType.FLUID && geoMatrix.Matrix[n,m-1,GMI.TYPE] != NodeType.FLUID)
                                 {
                                     du_dy = lbComputation.Ux[n][m + 1] - lbComputation.Ux[n][m];
                                 }
-                                else if(geoMatrix.Matrix[n,m+1,2] != 0.0 && geoMatrix.Matrix[n,m-1,2] == 0.0)
+                                else if(geoMatrix.Matrix[n,m+1,GMI.TYPE] != NodeType.FLUID && geoMatrix.Matrix[n,m-1,GMI.TYPE] == NodeType.FLUID)
                                 {
                                     du_dy = lbComputation.Ux[n][m] - lbComputation.Ux[n][m - 1];
                                 }
@@ -337,7 +337,7 @@ namespace FlowSim.LB
                     {
                         for(int m = 0; m < geoMatrix.SizeY; ++m)
                         {
-                            if(geoMatrix.Matrix[n,m,2] == 0.0)
+                            if(geoMatrix.Matrix[n,m,GMI.TYPE] == NodeType.FLUID)
                             {
                                 if((1.0/3.0 * field[n][m])  > maxVal)
                                     maxVal = (1.0/3.0 * field[n][m]);
@@ -360,7 +360,7 @@ namespace FlowSim.LB
                         {
                             field[n][m] = Math.Sqrt(lbComputation.Ux[n][m]*lbComputation.Ux[n][m] + lbComputation.Uy[n][m]*lbComputation.Uy[n][m]);
 
-                            if(geoMatrix.Matrix[n,m,2] == 0.0)
+                            if(geoMatrix.Matrix[n,m,GMI.TYPE] == NodeType.FLUID)
                             {
                                 maxVal = (field[n][m] > maxVal ? field[n][m] : maxVal);
                                 minVal = (field[n][m] < minVal ? field[n][m] : minVal);
@@ -377,7 +377,7 @@ namespace FlowSim.LB
                     {
                         for(int m = 0; m < geoMatrix.SizeY; ++m)
                         {
-                            if(geoMatrix.Matrix[n,m,2] == 0.0)
+                            if(geoMatrix.Matrix[n,m,GMI.TYPE] == NodeType.FLUID)
                             {
                                 maxVal = (field[n][m] > maxVal ? field[n][m] : maxVal);
                                 minVal = (field[n][m] < minVal ? field[n][m] : minVal);
@@ -393,7 +393,7 @@ namespace FlowSim.LB
                     {
                         for(int m = 0; m < geoMatrix.SizeY; ++m)
                         {
-                            if(geoMatrix.Matrix[n,m,2] == 0.0)
+                            if(geoMatrix.Matrix[n,m,GMI.TYPE] == NodeType.FLUID)
                             {
                                 maxVal = (field[n][m] > maxVal ? field[n][m] : maxVal);
                                 minVal = (field[n][m] < minVal ? field[n][m] : minVal);
@@ -448,7 +448,7 @@ namespace FlowSim.LB
                 {
                     for(int y = minY + 1; y < maxY - 1; ++y)
                     {
-                        if(geoMatrix.Matrix[x,y,2] != 4.0 && geoMatrix.Matrix[x,y,2] != 1.0)
+                        if(geoMatrix.Matrix[x,y,GMI.TYPE] != NodeType.VOID && geoMatrix.Matrix[x,y,GMI.TYPE] != NodeType.SOLID)
                         {
                             //Compute geometry of the polyonal element in Panel-Coordinates 
                             Geo2D geoWorldLeft = new Geo2D(geoMatrix.Matrix[x,y,0],
@@ -496,20 +496,20 @@ namespace FlowSim.LB
                         field[n] = new double[geoMatrix.SizeY];
                         for(int m = 1; m < geoMatrix.SizeY - 1; ++m)
                         {
-                            if(geoMatrix.Matrix[n,m,2] == 0.0)
+                            if(geoMatrix.Matrix[n,m,GMI.TYPE] == NodeType.FLUID)
                             {
                                 double dv_dx = 0.0;
                                 double du_dy = 0.0;
 
-                                if(geoMatrix.Matrix[n+1,m,2] == 0.0 && geoMatrix.Matrix[n-1,m,2] == 0.0) 
+                                if(geoMatrix.Matrix[n+1,m,GMI.TYPE] == NodeType.FLUID && geoMatrix.Matrix[n-1,m,GMI.TYPE] == NodeType.FLUID) 
                                 {
                                     dv_dx = 0.5*(lbComputation.Uy[n + 1][m] - lbComputation.Uy[n - 1][m]);
                                 }
-                                else if(geoMatrix.Matrix[n+1,m,2] == 0.0 && geoMatrix.Matrix[n-1,m,2] != 0.0)
+                                else if(geoMatrix.Matrix[n+1,m,GMI.TYPE] == NodeType.FLUID && geoMatrix.Matrix[n-1,m,GMI.TYPE] != NodeType.FLUID)
                                 {
                                     dv_dx = lbComputation.Uy[n + 1][m] - lbComputation.Uy[n][m];
                                 }
-                                else if(geoMatrix.Matrix[n+1,m,2] != 0.0 && geoMatrix.Matrix[n-1,m,2] == 0.0)
+                                else if(geoMatrix.Matrix[n+1,m,GMI.TYPE] != NodeType.FLUID && geoMatrix.Matrix[n-1,m,GMI.TYPE] == NodeType.FLUID)
                                 {
                                     dv_dx = lbComputation.Uy[n][m] - lbComputation.Uy[n - 1][m];
                                 }
@@ -518,15 +518,15 @@ namespace FlowSim.LB
                                     dv_dx = 0.0;
                                 }
 
-                                if(geoMatrix.Matrix[n,m+1,2] == 0.0 && geoMatrix.Matrix[n,m-1,2] == 0.0) 
+                                if(geoMatrix.Matrix[n,m+1,GMI.TYPE] == NodeType.FLUID && geoMatrix.Matrix[n,m-1,GMI.TYPE] == NodeType.FLUID) 
                                 {
                                     du_dy = 0.5*(lbComputation.Ux[n][m + 1] - lbComputation.Ux[n][m - 1]);
                                 }
-                                else if(geoMatrix.Matrix[n,m+1,2] == 0.0 && geoMatrix.Matrix[n,m-1,2] != 0.0)
+                                else if(geoMatrix.Matrix[n,m+1,GMI.TYPE] == NodeType.FLUID && geoMatrix.Matrix[n,m-1,GMI.TYPE] != NodeType.FLUID)
                                 {
                                     du_dy = lbComputation.Ux[n][m + 1] - lbComputation.Ux[n][m];
                                 }
-                                else if(geoMatrix.Matrix[n,m+1,2] != 0.0 && geoMatrix.Matrix[n,m-1,2] == 0.0)
+                                else if(geoMatrix.Matrix[n,m+1,GMI.TYPE] != NodeType.FLUID && geoMatrix.Matrix[n,m-1,GMI.TYPE] == NodeType.FLUID)
                                 {
                                     du_dy = lbComputation.Ux[n][m] - lbComputation.Ux[n][m - 1];
                                 }
@@ -555,7 +555,7 @@ namespace FlowSim.LB
                     {
                         for(int m = 0; m < geoMatrix.SizeY; ++m)
                         {
-                            if(geoMatrix.Matrix[n,m,2] == 0.0)
+                            if(geoMatrix.Matrix[n,m,GMI.TYPE] == NodeType.FLUID)
                             {
                                 if((1.0/3.0 * field[n][m])  > maxVal)
                                     maxVal = (1.0/3.0 * field[n][m]);
@@ -576,7 +576,7 @@ namespace FlowSim.LB
                         {
                             field[n][m] = Math.Sqrt(lbComputation.Ux[n][m]*lbComputation.Ux[n][m] + lbComputation.Uy[n][m]*lbComputation.Uy[n][m]);
 
-                            if(geoMatrix.Matrix[n,m,2] == 0.0)
+                            if(geoMatrix.Matrix[n,m,GMI.TYPE] == NodeType.FLUID)
                             {
                                 maxVal = (field[n][m] > maxVal ? field[n][m] : maxVal);
                                 minVal = (field[n][m] < minVal ? field[n][m] : minVal);
@@ -592,7 +592,7 @@ namespace FlowSim.LB
                     {
                         for(int m = 0; m < geoMatrix.SizeY; ++m)
                         {
-                            if(geoMatrix.Matrix[n,m,2] == 0.0)
+                            if(geoMatrix.Matrix[n,m,GMI.TYPE] == NodeType.FLUID)
                             {
                                 maxVal = (field[n][m] > maxVal ? field[n][m] : maxVal);
                                 minVal = (field[n][m] < minVal ? field[n][m] : minVal);
@@ -608,7 +608,7 @@ namespace FlowSim.LB
                     {
                         for(int m = 0; m < geoMatrix.SizeY; ++m)
                         {
-                            if(geoMatrix.Matrix[n,m,2] == 0.0)
+                            if(geoMatrix.Matrix[n,m,GMI.TYPE] == NodeType.FLUID)
                             {
                                 maxVal = (field[n][m] > maxVal ? field[n][m] : maxVal);
                                 minVal = (field[n][m] < minVal ? field[n][m] : minVal);
@@ -689,7 +689,7 @@ namespace FlowSim.LB
                             }
 
                             //draw isoline only for fluid elements!
-                            if(geoMatrix.Matrix[p1x,p1y,2] == 0.0 && geoMatrix.Matrix[p2x,p2y,2] == 0.0 && geoMatrix.Matrix[p3x,p3y,2] == 0.0)
+                            if(geoMatrix.Matrix[p1x,p1y,GMI.TYPE] == NodeType.FLUID && geoMatrix.Matrix[p2x,p2y,GMI.TYPE] == NodeType.FLUID && geoMatrix.Matrix[p3x,p3y,GMI.TYPE] == NodeType.FLUID)
                             {
                                 double p1coordx = geoMatrix.Matrix[p1x,p1y,0];
                                 double p1coordy = geoMatrix.Matrix[p1x,p1y,1];
