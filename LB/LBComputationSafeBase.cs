@@ -236,7 +236,7 @@ namespace FlowSim.LB
 			{
 				for(int j=0;j<m_ny;j++)
 				{
-					if(geoMatrix.Matrix[i,j,GMI.TYPE]!=4)
+					if(geoMatrix.Matrix[i,j,GMI.TYPE]!=NodeType.VOID)
 					{
 						mNumbNodes++;
 					}

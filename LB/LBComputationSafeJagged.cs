@@ -99,7 +99,7 @@ namespace FlowSim.LB
 			double[] f=m_f[i][j];
 			double density,ux,uy;
 
-			if(flag==1)
+			if(flag==NodeType.SOLID)
 			{
 				swap(f,1,3);
 				swap(f,2,4);
@@ -109,10 +109,10 @@ namespace FlowSim.LB
 				m_uy[i][j]=0.0;
 				return true;
 			}
-			if(flag==2 || flag==3)
+			if(flag==NodeType.VEL || flag==NodeType.PRESS)
 			{
 				mak(f,out density,out ux,out uy);
-				if(flag==2)
+				if(flag==NodeType.VEL)
 				{
 					ux=m_ux[i][j];
 					uy=m_uy[i][j];
@@ -140,7 +140,7 @@ namespace FlowSim.LB
 			{
 				for(int j=0;j<m_ny;j++)
 				{
-					if(m_geomat[i][j]==4 || collideBoundary(i,j)){continue;}
+					if(m_geomat[i][j]==NodeType.VOID || collideBoundary(i,j)){continue;}
 
 					double[] f=m_f[i][j];
 					mak(f,out density,out ux,out uy);
@@ -168,7 +168,7 @@ namespace FlowSim.LB
 			{
 				for(int j=0;j<m_ny;j++)
 				{
-					if(m_geomat[i][j]==4 || collideBoundary(i,j)){continue;}
+					if(m_geomat[i][j]==NodeType.VOID || collideBoundary(i,j)){continue;}
 
 					double[] f=m_f[i][j];
 					mak(f,out density,out ux,out uy);
@@ -219,15 +219,15 @@ namespace FlowSim.LB
 				double[] gs=m_geomat[i-1];
 				for(j=0;j<m_ny;j++)
 				{
-					if(gs[j]!=4) f[j][1]=fs[j][1];
+					if(gs[j]!=NodeType.VOID) f[j][1]=fs[j][1];
 				}
 				for(j=m_ny-1;j>0;j--)
 				{
-					if(gs[j-1]!=4) f[j][5]=fs[j-1][5];
+					if(gs[j-1]!=NodeType.VOID) f[j][5]=fs[j-1][5];
 				}
 				for(j=0;j<m_ny-1;j++)
 				{
-					if(gs[j+1]!=4) f[j][8]=fs[j+1][8];
+					if(gs[j+1]!=NodeType.VOID) f[j][8]=fs[j+1][8];
 				}
 			}
 			for(i=0;i<m_nx-1;i++)
@@ -237,15 +237,15 @@ namespace FlowSim.LB
 				double[] gs=m_geomat[i+1];
 				for(j=0;j<m_ny;j++)
 				{
-					if(gs[j]!=4) f[j][3]=fs[j][3];
+					if(gs[j]!=NodeType.VOID) f[j][3]=fs[j][3];
 				}
 				for(j=m_ny-1;j>0;j--)
 				{
-					if(gs[j-1]!=4) f[j][6]=fs[j-1][6];
+					if(gs[j-1]!=NodeType.VOID) f[j][6]=fs[j-1][6];
 				}
 				for(j=0;j<m_ny-1;j++)
 				{
-					if(gs[j+1]!=4) f[j][7]=fs[j+1][7];
+					if(gs[j+1]!=NodeType.VOID) f[j][7]=fs[j+1][7];
 				}
 			}
 			for(i=0;i<m_nx;i++)
@@ -254,11 +254,11 @@ namespace FlowSim.LB
 				double[] gs=m_geomat[i];
 				for(j=m_ny-1;j>0;j--)
 				{
-					if(gs[j-1]!=4) f[j][2]=f[j-1][2];
+					if(gs[j-1]!=NodeType.VOID) f[j][2]=f[j-1][2];
 				}
 				for(j=0;j<m_ny-1;j++)
 				{
-					if(gs[j+1]!=4) f[j][4]=f[j+1][4];
+					if(gs[j+1]!=NodeType.VOID) f[j][4]=f[j+1][4];
 				}
 			}
 		}
@@ -292,7 +292,7 @@ namespace FlowSim.LB
 			{
 				for(int j=0;j<m_ny;j++)
 				{
-					if(m_geomat[i][j]!=4)
+					if(m_geomat[i][j]!=NodeType.VOID)
 					{
 						equi(1.0,0.0,0.0,m_f[i][j]);
 					}
@@ -320,7 +320,7 @@ namespace FlowSim.LB
 				for(int j=0;j<geoMatrix.SizeY;j++)
 				{
 					double flag=geoMatrix.Matrix[i,j,GMI.TYPE];
-					if(flag==4)
+					if(flag==NodeType.VOID)
 					{
 						continue;
 					}
@@ -347,7 +347,7 @@ namespace FlowSim.LB
 
 						for(int k=0;k<4;k++)
 						{
-							if(geoMatrixOld.Matrix[x[k],y[k],GMI.TYPE]==0)
+							if(geoMatrixOld.Matrix[x[k],y[k],GMI.TYPE]==NodeType.FLUID)
 							{
 								xs[accepted]=x[k];
 								ys[accepted]=y[k];
@@ -371,14 +371,14 @@ namespace FlowSim.LB
 						}
 					}
 
-					if(accepted==0 || flag==1)
+					if(accepted==0 || flag==NodeType.SOLID)
 					{
 						double density=1.0,ux=0.0,uy=0.0;
-						if(flag==3)
+						if(flag==NodeType.PRESS)
 						{
 							density=geoMatrix.Matrix[i,j,GMI.PRESS];
 						}
-						else if(flag==2)
+						else if(flag==NodeType.VEL)
 						{
 							ux=geoMatrix.Matrix[i,j,GMI.UX];
 							uy=geoMatrix.Matrix[i,j,GMI.UY];

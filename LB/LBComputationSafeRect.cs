@@ -78,7 +78,7 @@ namespace FlowSim.LB
 			double flag=m_geomat[i,j];
 			double density,ux,uy;
 
-			if(flag==1)
+			if(flag==NodeType.SOLID)
 			{
 				swap(i,j,1,3);
 				swap(i,j,2,4);
@@ -88,10 +88,10 @@ namespace FlowSim.LB
 				m_uy[i,j]=0.0;
 				return true;
 			}
-			if(flag==2 || flag==3)
+			if(flag==NodeType.VEL || flag==NodeType.PRESS)
 			{
 				mak(i,j,out density,out ux,out uy);
-				if(flag==2)
+				if(flag==NodeType.VEL)
 				{
 					ux=m_ux[i,j];
 					uy=m_uy[i,j];
@@ -123,7 +123,7 @@ namespace FlowSim.LB
 			{
 				for(int j=0;j<m_ny;j++)
 				{
-					if(m_geomat[i,j]==4 || collideBoundary(i,j,feq)){continue;}
+					if(m_geomat[i,j]==NodeType.VOID || collideBoundary(i,j,feq)){continue;}
 
 					mak(i,j,out density,out ux,out uy);
 					equi(density,ux,uy,feq);
@@ -152,7 +152,7 @@ namespace FlowSim.LB
 			{
 				for(int j=0;j<m_ny;j++)
 				{
-					if(m_geomat[i,j]==4 || collideBoundary(i,j,feq)){continue;}
+					if(m_geomat[i,j]==NodeType.VOID || collideBoundary(i,j,feq)){continue;}
 
 					mak(i,j,out density,out ux,out uy);
 					usqr	=ux*ux+uy*uy;
@@ -203,41 +203,41 @@ namespace FlowSim.LB
 			{
 				for(j=0;j<m_ny;j++)
 				{
-					if(m_geomat[i-1,j]!=4) m_f[i,j,1]=m_f[i-1,j,1];
+					if(m_geomat[i-1,j]!=NodeType.VOID) m_f[i,j,1]=m_f[i-1,j,1];
 				}
 				for(j=m_ny-1;j>0;j--)
 				{
-					if(m_geomat[i-1,j-1]!=4) m_f[i,j,5]=m_f[i-1,j-1,5];
+					if(m_geomat[i-1,j-1]!=NodeType.VOID) m_f[i,j,5]=m_f[i-1,j-1,5];
 				}
 				for(j=0;j<m_ny-1;j++)
 				{
-					if(m_geomat[i-1,j+1]!=4) m_f[i,j,8]=m_f[i-1,j+1,8];
+					if(m_geomat[i-1,j+1]!=NodeType.VOID) m_f[i,j,8]=m_f[i-1,j+1,8];
 				}
 			}
 			for(i=0;i<m_nx-1;i++)
 			{
 				for(j=0;j<m_ny;j++)
 				{
-					if(m_geomat[i+1,j]!=4) m_f[i,j,3]=m_f[i+1,j,3];
+					if(m_geomat[i+1,j]!=NodeType.VOID) m_f[i,j,3]=m_f[i+1,j,3];
 				}
 				for(j=m_ny-1;j>0;j--)
 				{
-					if(m_geomat[i+1,j-1]!=4) m_f[i,j,6]=m_f[i+1,j-1,6];
+					if(m_geomat[i+1,j-1]!=NodeType.VOID) m_f[i,j,6]=m_f[i+1,j-1,6];
 				}
 				for(j=0;j<m_ny-1;j++)
 				{
-					if(m_geomat[i+1,j+1]!=4) m_f[i,j,7]=m_f[i+1,j+1,7];
+					if(m_geomat[i+1,j+1]!=NodeType.VOID) m_f[i,j,7]=m_f[i+1,j+1,7];
 				}
 			}
 			for(i=0;i<m_nx;i++)
 			{
 				for(j=m_ny-1;j>0;j--)
 				{
-					if(m_geomat[i,j-1]!=4) m_f[i,j,2]=m_f[i,j-1,2];
+					if(m_geomat[i,j-1]!=NodeType.VOID) m_f[i,j,2]=m_f[i,j-1,2];
 				}
 				for(j=0;j<m_ny-1;j++)
 				{
-					if(m_geomat[i,j+1]!=4) m_f[i,j,4]=m_f[i,j+1,4];
+					if(m_geomat[i,j+1]!=NodeType.VOID) m_f[i,j,4]=m_f[i,j+1,4];
 				}
 			}
 		}
@@ -274,7 +274,7 @@ namespace FlowSim.LB
 			{
 				for(int j=0;j<m_ny;j++)
 				{
-					if(m_geomat[i,j]!=4)
+					if(m_geomat[i,j]!=NodeType.VOID)
 					{
 						for(int k=0;k<9;k++)
 						{
@@ -307,7 +307,7 @@ namespace FlowSim.LB
 				for(int j=0;j<geoMatrix.SizeY;j++)
 				{
 					double flag=geoMatrix.Matrix[i,j,GMI.TYPE];
-					if(flag==4)
+					if(flag==NodeType.VOID)
 					{
 						continue;
 					}
@@ -334,7 +334,7 @@ namespace FlowSim.LB
 
 						for(int k=0;k<4;k++)
 						{
-							if(geoMatrixOld.Matrix[x[k],y[k],GMI.TYPE]==0)
+							if(geoMatrixOld.Matrix[x[k],y[k],GMI.TYPE]==NodeType.FLUID)
 							{
 								xs[accepted]=x[k];
 								ys[accepted]=y[k];
@@ -358,14 +358,14 @@ namespace FlowSim.LB
 						}
 					}
 
-					if(accepted==0 || flag==1)
+					if(accepted==0 || flag==NodeType.SOLID)
 					{
 						double density=1.0,ux=0.0,uy=0.0;
-						if(flag==3)
+						if(flag==NodeType.PRESS)
 						{
 							density=geoMatrix.Matrix[i,j,GMI.PRESS];
 						}
-						else if(flag==2)
+						else if(flag==NodeType.VEL)
 						{
 							ux=geoMatrix.Matrix[i,j,GMI.UX];
 							uy=geoMatrix.Matrix[i,j,GMI.UY];
