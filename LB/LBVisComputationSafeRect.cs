@@ -46,18 +46,18 @@ namespace FlowSim.LB {
 
 			for (int i=minX;i<maxX;i++) {
 				for (int j=minY;j<maxY;j++) {
-					if (geoMatrix.Matrix[i,j,2]!=(double)NodeType.VOID){
+					if (geoMatrix.Matrix[i,j,GMI.TYPE]!=NodeType.VOID){
 						Geo2D p2=new Geo2D(geoMatrix.Matrix[i, j, 0],geoMatrix.Matrix[i, j, 1]);
 						p2=p2 * worldToPanel;
                         
 						if (Ux[i,j]!=0 || Uy[i,j]!=0 ) {
-							double x1=p2.X-Ux[i,j]*(double)scaling;
+							double x1=p2.X-Ux[i,j]*scaling;
 							// Uy is negated because panel y grows downward, so a positive Uy
 							// points up on screen. The shaft is centred on the node and is
 							// 2*scaling*|u| pixels long.
-							double y1=p2.Y-(-Uy[i,j]*(double)scaling);
-							double x2=p2.X+Ux[i,j]*(double)scaling;
-							double y2=p2.Y+(-Uy[i,j]*(double)scaling);
+							double y1=p2.Y-(-Uy[i,j]*scaling);
+							double x2=p2.X+Ux[i,j]*scaling;
+							double y2=p2.Y+(-Uy[i,j]*scaling);
 							g.DrawLine(pen,(int)(x1+0.5),(int)(y1+0.5),(int)(x2+0.5),(int)(y2+0.5));						
 							// The arrowhead tips step back a quarter of the shaft and sideways by
 							// a quarter, one to each side. For a shaft from (0,0) to (8,0) they
@@ -143,7 +143,7 @@ namespace FlowSim.LB {
 
 			for (int i=minX;i<maxX;i++) {
 				for (int j=minY;j<maxY;j++) {
-					if (geoMatrix.Matrix[i,j,2]!=(double)NodeType.VOID){
+					if (geoMatrix.Matrix[i,j,GMI.TYPE]!=NodeType.VOID){
 						Geo2D p2=new Geo2D(geoMatrix.Matrix[i, j, 0],geoMatrix.Matrix[i, j, 1]);
 						p2=p2 * worldToPanel;
                         
@@ -151,10 +151,10 @@ namespace FlowSim.LB {
 
 							pen.Color=calcColor(0,max,Math.Sqrt(Ux[i,j]*Ux[i,j]+Uy[i,j]*Uy[i,j]));
 							
-							double x1=p2.X-Ux[i,j]*(double)scaling;
-							double y1=p2.Y-(-Uy[i,j]*(double)scaling);
-							double x2=p2.X+Ux[i,j]*(double)scaling;
-							double y2=p2.Y+(-Uy[i,j]*(double)scaling);
+							double x1=p2.X-Ux[i,j]*scaling;
+							double y1=p2.Y-(-Uy[i,j]*scaling);
+							double x2=p2.X+Ux[i,j]*scaling;
+							double y2=p2.Y+(-Uy[i,j]*scaling);
 							g.DrawLine(pen,(int)(x1+0.5),(int)(y1+0.5),(int)(x2+0.5),(int)(y2+0.5));						
 							double x3=x2-0.25*(x2-x1)+0.25*(y2-y1);
 							double y3=y2-0.25*(y2-y1)-0.25*(x2-x1);
@@ -184,27 +184,27 @@ namespace FlowSim.LB {
 					// 0 from the fresh array.
 					for (int i=1;i<geoMatrix.SizeX-1;i++) {
 						for (int j=1;j<geoMatrix.SizeY-1;j++) {
-							if (geoMatrix.Matrix[i,j,2]==(double)NodeType.FLUID) {
+							if (geoMatrix.Matrix[i,j,GMI.TYPE]==NodeType.FLUID) {
 								double uyDiff;
 								// This uses a central difference when both neighbours are
-								// NORMALKNOTEN and a one-sided difference when only one is. With
+								// FLUID and a one-sided difference when only one is. With
 								// neither, the derivative is 0. The result is dUy/dx - dUx/dy in
 								// grid units.
-								if (geoMatrix.Matrix[i+1,j,2]==(double)NodeType.FLUID && geoMatrix.Matrix[i-1,j,2]==(double)NodeType.FLUID) {
+								if (geoMatrix.Matrix[i+1,j,GMI.TYPE]==NodeType.FLUID && geoMatrix.Matrix[i-1,j,GMI.TYPE]==NodeType.FLUID) {
 									uyDiff=0.5*(Uy[i+1,j]-Uy[i-1,j]);
-								} else if (geoMatrix.Matrix[i+1,j,2]==(double)NodeType.FLUID && geoMatrix.Matrix[i-1,j,2]!=(double)NodeType.FLUID) {
+								} else if (geoMatrix.Matrix[i+1,j,GMI.TYPE]==NodeType.FLUID && geoMatrix.Matrix[i-1,j,GMI.TYPE]!=NodeType.FLUID) {
 									uyDiff=Uy[i+1,j]-Uy[i,j];
-								} else if (geoMatrix.Matrix[i+1,j,2]!=(double)NodeType.FLUID  && geoMatrix.Matrix[i-1,j,2]==(double)NodeType.FLUID) {
+								} else if (geoMatrix.Matrix[i+1,j,GMI.TYPE]!=NodeType.FLUID  && geoMatrix.Matrix[i-1,j,GMI.TYPE]==NodeType.FLUID) {
 									uyDiff=Uy[i,j]-Uy[i-1,j];
 								} else  {
 									uyDiff=0;
 								}
 								double uxDiff;
-								if (geoMatrix.Matrix[i,j+1,2]==(double)NodeType.FLUID && geoMatrix.Matrix[i,j-1,2]==(double)NodeType.FLUID) {
+								if (geoMatrix.Matrix[i,j+1,GMI.TYPE]==NodeType.FLUID && geoMatrix.Matrix[i,j-1,GMI.TYPE]==NodeType.FLUID) {
 									uxDiff=0.5*(Ux[i,j+1]-Ux[i,j-1]);
-								} else if (geoMatrix.Matrix[i,j+1,2]==(double)NodeType.FLUID && geoMatrix.Matrix[i,j-1,2]!=(double)NodeType.FLUID) {
+								} else if (geoMatrix.Matrix[i,j+1,GMI.TYPE]==NodeType.FLUID && geoMatrix.Matrix[i,j-1,GMI.TYPE]!=NodeType.FLUID) {
 									uxDiff=Ux[i,j+1]-Ux[i,j];
-								} else if (geoMatrix.Matrix[i,j+1,2]!=(double)NodeType.FLUID  && geoMatrix.Matrix[i,j-1,2]==(double)NodeType.FLUID) {
+								} else if (geoMatrix.Matrix[i,j+1,GMI.TYPE]!=NodeType.FLUID  && geoMatrix.Matrix[i,j-1,GMI.TYPE]==NodeType.FLUID) {
 									uxDiff=Ux[i,j]-Ux[i,j-1];
 								} else  {
 									uxDiff=0;
@@ -223,7 +223,7 @@ namespace FlowSim.LB {
 					vals=Rho;
 					for (int i=0;i<geoMatrix.SizeX;i++) {
 						for (int j=0;j<geoMatrix.SizeY;j++) {
-							if (geoMatrix.Matrix[i,j,2]==(double)NodeType.FLUID) {
+							if (geoMatrix.Matrix[i,j,GMI.TYPE]==NodeType.FLUID) {
 								if (0.333333333333333*vals[i,j]>max) {
 									max=0.333333333333333*vals[i,j];
 								}
@@ -234,12 +234,12 @@ namespace FlowSim.LB {
 						}
 					}
 				} else if ((typeFlags & (SimTypeFlags.VelAbs))==SimTypeFlags.VelAbs){					
-					// Speed is stored for every node, but only NORMALKNOTEN nodes widen the range.
+					// Speed is stored for every node, but only FLUID nodes widen the range.
 					vals=new double[geoMatrix.SizeX,geoMatrix.SizeY];
 					for (int i=0;i<geoMatrix.SizeX;i++) {
 						for (int j=0;j<geoMatrix.SizeY;j++) {
 							vals[i,j]=Math.Sqrt(Ux[i,j]*Ux[i,j]+Uy[i,j]*Uy[i,j]);
-							if ((geoMatrix.Matrix[i,j,2]==(double)NodeType.FLUID)) {
+							if ((geoMatrix.Matrix[i,j,GMI.TYPE]==NodeType.FLUID)) {
 								max=(vals[i,j]>max) ? vals[i,j] : max;
 								min=(vals[i,j]<min) ? vals[i,j] : min;
 							}
@@ -249,7 +249,7 @@ namespace FlowSim.LB {
 					vals=Ux;
 					for (int i=0;i<geoMatrix.SizeX;i++) {
 						for (int j=0;j<geoMatrix.SizeY;j++) {
-							if ((geoMatrix.Matrix[i,j,2]==(double)NodeType.FLUID)) {
+							if ((geoMatrix.Matrix[i,j,GMI.TYPE]==NodeType.FLUID)) {
 								max=(vals[i,j]>max) ? vals[i,j] : max;
 								min=(vals[i,j]<min) ? vals[i,j] : min;
 							}
@@ -259,7 +259,7 @@ namespace FlowSim.LB {
 					vals=Uy;
 					for (int i=0;i<geoMatrix.SizeX;i++) {
 						for (int j=0;j<geoMatrix.SizeY;j++) {
-							if ((geoMatrix.Matrix[i,j,2]==(double)NodeType.FLUID)) {
+							if ((geoMatrix.Matrix[i,j,GMI.TYPE]==NodeType.FLUID)) {
 								max=(vals[i,j]>max) ? vals[i,j] : max;
 								min=(vals[i,j]<min) ? vals[i,j] : min;
 							}
@@ -295,21 +295,21 @@ namespace FlowSim.LB {
 
 				// Must match the factor used when finding min and max, or the Rho colours shift
 				// off the scale.
-				double stKzaehlerF=1;
+				double factor=1;
 				if ((typeFlags & (SimTypeFlags.Press|SimTypeFlags.Vortex))==SimTypeFlags.Press){
-					stKzaehlerF=0.333333333333333;
+					factor=0.333333333333333;
 				}
 				
 				SolidBrush brush=new SolidBrush(Color.Red);
 				// The window's edge cells are not filled.
 				for (int i=minX+1;i<maxX-1;i++) {
 					for (int j=minY+1;j<maxY-1;j++) {
-						// Every node except LUAECKE and RAND is filled, including non-NORMALKNOTEN
+						// Every node except VOID and SOLID is filled, including non-FLUID
 						// interior nodes whose values were left out of the range.
-						if (geoMatrix.Matrix[i,j,2]!=(double)NodeType.VOID && geoMatrix.Matrix[i, j, 2]!=(double)NodeType.SOLID) {
+						if (geoMatrix.Matrix[i,j,GMI.TYPE]!=NodeType.VOID && geoMatrix.Matrix[i, j, GMI.TYPE]!=NodeType.SOLID) {
 							Geo2D p2=new Geo2D(geoMatrix.Matrix[i, j, 0],geoMatrix.Matrix[i, j, 1]);
 							p2=p2 * worldToPanel;
-							brush.Color=calcColor(min,max,stKzaehlerF*vals[i,j]);
+							brush.Color=calcColor(min,max,factor*vals[i,j]);
 							g.FillRectangle(brush,(float)(p2.X-w2),(float)(p2.Y-w2),(float) w,(float) w);
 						}
 					}
@@ -332,23 +332,23 @@ namespace FlowSim.LB {
 					vals=new double[geoMatrix.SizeX,geoMatrix.SizeY];
 					for (int i=1;i<geoMatrix.SizeX-1;i++) {
 						for (int j=1;j<geoMatrix.SizeY-1;j++) {
-							if (geoMatrix.Matrix[i,j,2]==(double)NodeType.FLUID) {
+							if (geoMatrix.Matrix[i,j,GMI.TYPE]==NodeType.FLUID) {
 								double uyDiff;
-								if (geoMatrix.Matrix[i+1,j,2]==(double)NodeType.FLUID && geoMatrix.Matrix[i-1,j,2]==(double)NodeType.FLUID) {
+								if (geoMatrix.Matrix[i+1,j,GMI.TYPE]==NodeType.FLUID && geoMatrix.Matrix[i-1,j,GMI.TYPE]==NodeType.FLUID) {
 									uyDiff=0.5*(Uy[i+1,j]-Uy[i-1,j]);
-								} else if (geoMatrix.Matrix[i+1,j,2]==(double)NodeType.FLUID && geoMatrix.Matrix[i-1,j,2]!=(double)NodeType.FLUID) {
+								} else if (geoMatrix.Matrix[i+1,j,GMI.TYPE]==NodeType.FLUID && geoMatrix.Matrix[i-1,j,GMI.TYPE]!=NodeType.FLUID) {
 									uyDiff=Uy[i+1,j]-Uy[i,j];
-								} else if (geoMatrix.Matrix[i+1,j,2]!=(double)NodeType.FLUID  && geoMatrix.Matrix[i-1,j,2]==(double)NodeType.FLUID) {
+								} else if (geoMatrix.Matrix[i+1,j,GMI.TYPE]!=NodeType.FLUID  && geoMatrix.Matrix[i-1,j,GMI.TYPE]==NodeType.FLUID) {
 									uyDiff=Uy[i,j]-Uy[i-1,j];
 								} else  {
 									uyDiff=0;
 								}
 								double uxDiff;
-								if (geoMatrix.Matrix[i,j+1,2]==(double)NodeType.FLUID && geoMatrix.Matrix[i,j-1,2]==(double)NodeType.FLUID) {
+								if (geoMatrix.Matrix[i,j+1,GMI.TYPE]==NodeType.FLUID && geoMatrix.Matrix[i,j-1,GMI.TYPE]==NodeType.FLUID) {
 									uxDiff=0.5*(Ux[i,j+1]-Ux[i,j-1]);
-								} else if (geoMatrix.Matrix[i,j+1,2]==(double)NodeType.FLUID && geoMatrix.Matrix[i,j-1,2]!=(double)NodeType.FLUID) {
+								} else if (geoMatrix.Matrix[i,j+1,GMI.TYPE]==NodeType.FLUID && geoMatrix.Matrix[i,j-1,GMI.TYPE]!=NodeType.FLUID) {
 									uxDiff=Ux[i,j+1]-Ux[i,j];
-								} else if (geoMatrix.Matrix[i,j+1,2]!=(double)NodeType.FLUID  && geoMatrix.Matrix[i,j-1,2]==(double)NodeType.FLUID) {
+								} else if (geoMatrix.Matrix[i,j+1,GMI.TYPE]!=NodeType.FLUID  && geoMatrix.Matrix[i,j-1,GMI.TYPE]==NodeType.FLUID) {
 									uxDiff=Ux[i,j]-Ux[i,j-1];
 								} else  {
 									uxDiff=0;
@@ -365,7 +365,7 @@ namespace FlowSim.LB {
 					vals=Rho;
 					for (int i=0;i<geoMatrix.SizeX;i++) {
 						for (int j=0;j<geoMatrix.SizeY;j++) {
-							if (geoMatrix.Matrix[i,j,2]==(double)NodeType.FLUID) {
+							if (geoMatrix.Matrix[i,j,GMI.TYPE]==NodeType.FLUID) {
 								if (0.333333333333333*vals[i,j]>max) {
 									max=0.333333333333333*vals[i,j];
 								}
@@ -380,7 +380,7 @@ namespace FlowSim.LB {
 					for (int i=0;i<geoMatrix.SizeX;i++) {
 						for (int j=0;j<geoMatrix.SizeY;j++) {
 							vals[i,j]=Math.Sqrt(Ux[i,j]*Ux[i,j]+Uy[i,j]*Uy[i,j]);
-							if ((geoMatrix.Matrix[i,j,2]==(double)NodeType.FLUID)) {
+							if ((geoMatrix.Matrix[i,j,GMI.TYPE]==NodeType.FLUID)) {
 								max=(vals[i,j]>max) ? vals[i,j] : max;
 								min=(vals[i,j]<min) ? vals[i,j] : min;
 							}
@@ -390,7 +390,7 @@ namespace FlowSim.LB {
 					vals=Ux;
 					for (int i=0;i<geoMatrix.SizeX;i++) {
 						for (int j=0;j<geoMatrix.SizeY;j++) {
-							if ((geoMatrix.Matrix[i,j,2]==(double)NodeType.FLUID)) {
+							if ((geoMatrix.Matrix[i,j,GMI.TYPE]==NodeType.FLUID)) {
 								max=(vals[i,j]>max) ? vals[i,j] : max;
 								min=(vals[i,j]<min) ? vals[i,j] : min;
 							}
@@ -400,7 +400,7 @@ namespace FlowSim.LB {
 					vals=Uy;
 					for (int i=0;i<geoMatrix.SizeX;i++) {
 						for (int j=0;j<geoMatrix.SizeY;j++) {
-							if ((geoMatrix.Matrix[i,j,2]==(double)NodeType.FLUID)) {
+							if ((geoMatrix.Matrix[i,j,GMI.TYPE]==NodeType.FLUID)) {
 								max=(vals[i,j]>max) ? vals[i,j] : max;
 								min=(vals[i,j]<min) ? vals[i,j] : min;
 							}
@@ -412,10 +412,10 @@ namespace FlowSim.LB {
 
 				// There are numbIsos levels spread evenly from min to max inclusive. For example,
 				// min 0, max 1 and 5 levels give 0, 0.25, 0.5, 0.75 and 1.
-				double isoRange=(max-min)/(double)(numbIsos-1);
+				double isoRange=(max-min)/(numbIsos-1);
 				double[] isos=new double[numbIsos];
 				for (int i=0;i<numbIsos;i++) {
-					isos[i]=min+isoRange*(double)i;
+					isos[i]=min+isoRange*i;
 				}
 				double isoMin=min;
 
@@ -455,11 +455,11 @@ namespace FlowSim.LB {
 							} else {
 									i1=i+1; j1=j; i2=i; j2=j+1;  i3=i+1; j3=j+1;
 							}
-							// Only triangles whose three corners are all NORMALKNOTEN get
+							// Only triangles whose three corners are all FLUID get
 							// contours.
-							if      (geoMatrix.Matrix[i1, j1, 2]==(double)NodeType.FLUID && 
-									geoMatrix.Matrix[i2, j2, 2]==(double)NodeType.FLUID && 
-									geoMatrix.Matrix[i3, j3, 2]==(double)NodeType.FLUID){
+							if      (geoMatrix.Matrix[i1, j1, GMI.TYPE]==NodeType.FLUID && 
+									geoMatrix.Matrix[i2, j2, GMI.TYPE]==NodeType.FLUID && 
+									geoMatrix.Matrix[i3, j3, GMI.TYPE]==NodeType.FLUID){
 								double x1=geoMatrix.Matrix[i1, j1, 0];
 								double y1=geoMatrix.Matrix[i1, j1, 1];
 								double x2=geoMatrix.Matrix[i2, j2, 0];
@@ -481,29 +481,27 @@ namespace FlowSim.LB {
                                     c3=vals[i3, j3];							
 								}
 
-								// Despite the names, cMax ends up as the smallest corner value and
-								// cMin as the largest.
-								double cMax;
-								if(c1<c2) {
-									cMax=c1;
-								} else {
-									cMax=c2;
-								}
-								if(c3<cMax) {
-									cMax=c3;
-								}
-
 								double cMin;
-								if (c2>c1) {
-									cMin=c2;
-								} else {
+								if(c1<c2) {
 									cMin=c1;
+								} else {
+									cMin=c2;
 								}
-								if (c3>cMin) {
+								if(c3<cMin) {
 									cMin=c3;
 								}
+
+								double cMax;
+								if (c2>c1) {
+									cMax=c2;
+								} else {
+									cMax=c1;
+								}
+								if (c3>cMax) {
+									cMax=c3;
+								}
 								// A triangle with equal corners has no crossing.
-								if (Math.Abs(cMax-cMin)<0.0000000001) {
+								if (Math.Abs(cMin-cMax)<0.0000000001) {
 									continue;
 								}
 
@@ -511,19 +509,19 @@ namespace FlowSim.LB {
 								// minIso is the first level index at or above the smallest corner.
 								// With isoMin 0, range 0.25 and a smallest corner of 0.3:
 								// (int)(0.3/0.25+1)=2, which is level 0.5.
-								if (cMax>isoMin) {
-									minIso=(int)((cMax-isoMin)/isoRange+1);
+								if (cMin>isoMin) {
+									minIso=(int)((cMin-isoMin)/isoRange+1);
 								} else {
-									minIso=(int)((cMax-isoMin)/isoRange);
+									minIso=(int)((cMin-isoMin)/isoRange);
 								}
 								
 								int maxIso;
 								// maxIso is the last level index at or below the largest corner. A
 								// largest corner of 0.8 gives (int)(3.2)=3, which is level 0.75.
-								if (cMin<isoMin) {
-									maxIso=(int)((cMin-isoMin)/isoRange-1);
+								if (cMax<isoMin) {
+									maxIso=(int)((cMax-isoMin)/isoRange-1);
 								} else {
-									maxIso=(int)((cMin-isoMin)/isoRange);
+									maxIso=(int)((cMax-isoMin)/isoRange);
 								}
 								
 								if (minIso<0 || maxIso>numbIsos) {
