@@ -43,7 +43,7 @@ namespace FlowSim.LB
 		{
 			double density,ux,uy,t;
 
-			if(flag==1)
+			if(flag==NodeType.SOLID)
 			{
 				t=*(pf+1); *(pf+1)=*(pf+3); *(pf+3)=t;
 				t=*(pf+2); *(pf+2)=*(pf+4); *(pf+4)=t;
@@ -53,10 +53,10 @@ namespace FlowSim.LB
 				m_uy[i,j]=0.0;
 				return true;
 			}
-			if(flag==2 || flag==3)
+			if(flag==NodeType.VEL || flag==NodeType.PRESS)
 			{
 				mak(pf,out density,out ux,out uy);
-				if(flag==2)
+				if(flag==NodeType.VEL)
 				{
 					ux=m_ux[i,j];
 					uy=m_uy[i,j];
@@ -96,7 +96,7 @@ namespace FlowSim.LB
 							double* p=pf+m_ny*9*i+9*j;
 
 							// Knoten im Hindernis (4) werden uebersprungen
-							if(flag==4 || collideBoundary(p,flag,i,j,feq)){continue;}
+							if(flag==NodeType.VOID || collideBoundary(p,flag,i,j,feq)){continue;}
 
 							mak(p,out density,out ux,out uy);
 							equi(ref density,ref ux,ref uy,ref feq);
@@ -136,7 +136,7 @@ namespace FlowSim.LB
 							flag=*(pmatrix+i*m_ny+j);
 							double* p=pf+m_ny*9*i+9*j;
 
-							if(flag==4 || collideBoundary(p,flag,i,j,feq)){continue;}
+							if(flag==NodeType.VOID || collideBoundary(p,flag,i,j,feq)){continue;}
 
 							mak(p,out density,out ux,out uy);
 							usqr	=ux*ux+uy*uy;

@@ -109,7 +109,7 @@ namespace FlowSim.LB
 			{
 				for(int j=0;j<m_ny;j++)
 				{
-					if(geoMatrix.Matrix[i,j,GMI.TYPE]==6)
+					if(geoMatrix.Matrix[i,j,GMI.TYPE]==NodeType.MARKING)
 					{
 						outputX=i;
 						outputY=j;
@@ -489,7 +489,7 @@ namespace FlowSim.LB
 			{
 				for(int j=0;j<m_ny;j++)
 				{
-					if(m_geomat[i,j]!=4)
+					if(m_geomat[i,j]!=NodeType.VOID)
 					{
 						for(int k=0;k<9;k++)
 						{
@@ -533,7 +533,7 @@ namespace FlowSim.LB
 			{
 				for(int j=0;j<m_ny;j++)
 				{
-					if(geoMatrix.Matrix[i,j,GMI.TYPE]!=4)
+					if(geoMatrix.Matrix[i,j,GMI.TYPE]!=NodeType.VOID)
 					{
 						mNumbNodes++;
 					}
@@ -594,7 +594,7 @@ namespace FlowSim.LB
 			{
 				for(int j=0;j<geoMatrix.SizeY;j++)
 				{
-					if(geoMatrix.Matrix[i,j,GMI.TYPE] != 4 )
+					if(geoMatrix.Matrix[i,j,GMI.TYPE] != NodeType.VOID )
 					{
 
 
@@ -634,7 +634,7 @@ namespace FlowSim.LB
 							for(int k=0;k<4;k++)
 							{
 
-								if(geoMatrixOld.Matrix[x[k],y[k],GMI.TYPE]==0)
+								if(geoMatrixOld.Matrix[x[k],y[k],GMI.TYPE]==NodeType.FLUID)
 								{
 									accept[k]=true;
 									numbAccepted++;
@@ -697,7 +697,7 @@ namespace FlowSim.LB
 						// Nodes with no usable old neighbour, and flag-1 nodes always, are reset
 						// to equilibrium; flag 3 takes its density and flag 2 its velocity from
 						// the new geometry.
-						if(numbAccepted==0 || geoMatrix.Matrix[i,j,GMI.TYPE]==1)
+						if(numbAccepted==0 || geoMatrix.Matrix[i,j,GMI.TYPE]==NodeType.SOLID)
 						{
 							double	flag		=geoMatrix.Matrix[i,j,GMI.TYPE];
 							double[]	feq			=new double[9];
@@ -705,11 +705,11 @@ namespace FlowSim.LB
 							double	ux			=0.0;
 							double	uy			=0.0;
 
-							if(flag==3)
+							if(flag==NodeType.PRESS)
 							{
 								density=geoMatrix.Matrix[i,j,GMI.PRESS];
 							}
-							else if(flag==2)
+							else if(flag==NodeType.VEL)
 							{
 								ux=geoMatrix.Matrix[i,j,GMI.UX];
 								uy=geoMatrix.Matrix[i,j,GMI.UY];

@@ -124,7 +124,7 @@ namespace FlowSim.LB.MC
 				{
 					double* f= *(*(m_f+x)+y);
 					for(int k= 0; k<9; k++)
-						*(f+k)= (*(*(m_geomat+x)+y) != 4.0) ? *(feq+k) : 0.0;
+						*(f+k)= (*(*(m_geomat+x)+y) != NodeType.VOID) ? *(feq+k) : 0.0;
 				}
 		}
 
@@ -291,34 +291,34 @@ namespace FlowSim.LB.MC
 			for(x= m_nx-1; x>0; x--)
 			{
 				for(y= 0; y<m_ny; y++)
-					if (*(*(m_geomat+x-1)+y) != 4.0)
+					if (*(*(m_geomat+x-1)+y) != NodeType.VOID)
 						*(*(*(m_f+x)+y)+1)= *(*(*(m_f+x-1)+y)+1);
 				for(y= m_ny-1; y>0; y--)
-					if (*(*(m_geomat+x-1)+y-1) != 4.0)
+					if (*(*(m_geomat+x-1)+y-1) != NodeType.VOID)
 						*(*(*(m_f+x)+y)+5)= *(*(*(m_f+x-1)+y-1)+5);
 				for(y= 0; y<m_ny-1; y++)
-					if (*(*(m_geomat+x-1)+y+1) != 4.0)
+					if (*(*(m_geomat+x-1)+y+1) != NodeType.VOID)
 						*(*(*(m_f+x)+y)+8)= *(*(*(m_f+x-1)+y+1)+8);
 			}
 			for(x= 0; x<m_nx-1; x++)
 			{
 				for(y= 0; y<m_ny; y++)
-					if (*(*(m_geomat+x+1)+y) != 4.0)
+					if (*(*(m_geomat+x+1)+y) != NodeType.VOID)
 						*(*(*(m_f+x)+y)+3)= *(*(*(m_f+x+1)+y)+3);
 				for(y= m_ny-1; y>0; y--)
-					if (*(*(m_geomat+x+1)+y-1) != 4.0)
+					if (*(*(m_geomat+x+1)+y-1) != NodeType.VOID)
 						*(*(*(m_f+x)+y)+6)= *(*(*(m_f+x+1)+y-1)+6);
 				for(y= 0; y<m_ny-1; y++)
-					if (*(*(m_geomat+x+1)+y+1) != 4.0)
+					if (*(*(m_geomat+x+1)+y+1) != NodeType.VOID)
 						*(*(*(m_f+x)+y)+7)= *(*(*(m_f+x+1)+y+1)+7);
 			}
 			for(x= 0; x<m_nx; x++)
 			{
 				for(y= m_ny-1; y>0; y--)
-					if (*(*(m_geomat+x)+y-1) != 4.0)
+					if (*(*(m_geomat+x)+y-1) != NodeType.VOID)
 						*(*(*(m_f+x)+y)+2)= *(*(*(m_f+x)+y-1)+2);
 				for(y= 0; y<m_ny-1; y++)
-					if (*(*(m_geomat+x)+y+1) != 4.0)
+					if (*(*(m_geomat+x)+y+1) != NodeType.VOID)
 						*(*(*(m_f+x)+y)+4)= *(*(*(m_f+x)+y+1)+4);
 			}
 		}
@@ -352,7 +352,7 @@ namespace FlowSim.LB.MC
 					{
 						double type= *(*(m_geomat+i)+j);
 						double* f= *(*(m_f+i)+j);
-						if (type == 4.0)
+						if (type == NodeType.VOID)
 						{
 							for(int k= 0; k<9; k++)
 								*(f+k)= 0.0;
@@ -360,7 +360,7 @@ namespace FlowSim.LB.MC
 						}
 						Geo2D p= new Geo2D(geoMatrix.Matrix[i, j, GMI.XW], geoMatrix.Matrix[i, j, GMI.YW]) * geoMatrixOld.WorldGeoMatrixTransformer.Matrix;
 						n= 0;
-						if (type != 1.0 && p.X >= 0 && p.Y >= 0 && p.X <= geoMatrixOld.SizeX-1 && p.Y <= geoMatrixOld.SizeY-1)
+						if (type != NodeType.SOLID && p.X >= 0 && p.Y >= 0 && p.X <= geoMatrixOld.SizeX-1 && p.Y <= geoMatrixOld.SizeY-1)
 						{
 							// Zelle des alten Gitters; am letzten Rand eine Zelle zurueck
 							int x0= Math.Min((int)p.X, geoMatrixOld.SizeX-2);
@@ -388,9 +388,9 @@ namespace FlowSim.LB.MC
 						}
 						if (n == 0)
 						{
-							double density= (type == 3.0) ? *(*(m_rho+i)+j) : 1.0;
-							double vx= (type == 2.0) ? *(*(m_ux+i)+j) : 0.0;
-							double vy= (type == 2.0) ? *(*(m_uy+i)+j) : 0.0;
+							double density= (type == NodeType.PRESS) ? *(*(m_rho+i)+j) : 1.0;
+							double vx= (type == NodeType.VEL) ? *(*(m_ux+i)+j) : 0.0;
+							double vy= (type == NodeType.VEL) ? *(*(m_uy+i)+j) : 0.0;
 							equi(&density, &vx, &vy, f);
 						}
 					}

@@ -87,7 +87,7 @@ namespace FlowSim.LB.MC
 			// smallest y, is reported.
 			for(int x= 0; x<m_nx; x++)
 				for(int y= 0; y<m_ny; y++){
-					if (geoMatrix.Matrix[x, y, GMI.TYPE] == 6.0) {
+					if (geoMatrix.Matrix[x, y, GMI.TYPE] == NodeType.MARKING) {
 						*outputX= x;
 						*outputY= y;
 						return true;
@@ -206,7 +206,7 @@ namespace FlowSim.LB.MC
 			mNumbNodes= 0;
 			for(int x= 0; x<m_nx; x++)
 				for(int y= 0; y<m_ny; y++)
-					if (geoMatrix.Matrix[x, y, GMI.TYPE] != 4.0)
+					if (geoMatrix.Matrix[x, y, GMI.TYPE] != NodeType.VOID)
 						mNumbNodes++;
 		}
 

@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using FlowSim.LB.Core;
+using FlowSim.Geometries;
 
 namespace FlowSim.LB.MC.Qt
 {
@@ -173,7 +174,7 @@ namespace FlowSim.LB.MC.Qt
                     for (int y = y0; y >= 0 && y < m_ny; y += dy)
                     {
                         int ys = y - cy[k];
-                        if (ys >= 0 && ys < m_ny && m_geomat[xs][ys] != 4.0)
+                        if (ys >= 0 && ys < m_ny && m_geomat[xs][ys] != NodeType.VOID)
                             m_f[x][y][k] = m_f[xs][ys][k];
                     }
                 }
