@@ -56,8 +56,8 @@ namespace FlowSim.LB
                     // the cell's world coordinates.
                     if(geoMatrix.Matrix[x,y,GMI.TYPE] != NodeType.VOID)
                     {
-                        Geo2D geoWorld = new Geo2D(geoMatrix.Matrix[x, y, 0],
-                            geoMatrix.Matrix[x, y, 1]);
+                        Geo2D geoWorld = new Geo2D(geoMatrix.Matrix[x, y, GMI.XW],
+                            geoMatrix.Matrix[x, y, GMI.YW]);
 
                         Geo2D geoPanel = geoWorld * worldToPanel;
 
@@ -200,8 +200,8 @@ namespace FlowSim.LB
                 {
                     if(geoMatrix.Matrix[x,y,GMI.TYPE] != NodeType.VOID)
                     {
-                        Geo2D geoWorld = new Geo2D(geoMatrix.Matrix[x, y, 0],
-                            geoMatrix.Matrix[x, y, 1]);
+                        Geo2D geoWorld = new Geo2D(geoMatrix.Matrix[x, y, GMI.XW],
+                            geoMatrix.Matrix[x, y, GMI.YW]);
 
                         Geo2D geoPanel = geoWorld * worldToPanel;
 
@@ -412,14 +412,14 @@ namespace FlowSim.LB
                 // lookup at minX + 1 is also skipped.
                 if(!(maxX - minX == 0))
                 {
-                    Geo2D geoWorld1 = new Geo2D(geoMatrix.Matrix[minX, minY, 0],
-                        geoMatrix.Matrix[minX, minY, 1]);
+                    Geo2D geoWorld1 = new Geo2D(geoMatrix.Matrix[minX, minY, GMI.XW],
+                        geoMatrix.Matrix[minX, minY, GMI.YW]);
                     Geo2D geoPanel1 = geoWorld1 * worldToPanel;
 
                     // Uses the spacing at the first visible cell for every square, so the grid
                     // spacing is taken as uniform in x.
-                    Geo2D geoWorld2 = new Geo2D(geoMatrix.Matrix[minX + 1, minY, 0],
-                        geoMatrix.Matrix[minX + 1, minY, 1]);
+                    Geo2D geoWorld2 = new Geo2D(geoMatrix.Matrix[minX + 1, minY, GMI.XW],
+                        geoMatrix.Matrix[minX + 1, minY, GMI.YW]);
                     Geo2D geoPanel2 = geoWorld2 * worldToPanel;
 
                     w = Math.Abs(geoPanel2.X - geoPanel1.X) + 1.0;
@@ -451,8 +451,8 @@ namespace FlowSim.LB
                         if(geoMatrix.Matrix[x,y,GMI.TYPE] != NodeType.VOID && geoMatrix.Matrix[x,y,GMI.TYPE] != NodeType.SOLID)
                         {
                             //Compute geometry of the polyonal element in Panel-Coordinates 
-                            Geo2D geoWorldLeft = new Geo2D(geoMatrix.Matrix[x,y,0],
-                                geoMatrix.Matrix[x,y,1]);
+                            Geo2D geoWorldLeft = new Geo2D(geoMatrix.Matrix[x,y,GMI.XW],
+                                geoMatrix.Matrix[x,y,GMI.YW]);
                             Geo2D geoPanelLeft = geoWorldLeft * worldToPanel;
 
                             (brush as SolidBrush).Color = calcColor(minVal, maxVal, factor * field[x][y]);
@@ -691,12 +691,12 @@ namespace FlowSim.LB
                             //draw isoline only for fluid elements!
                             if(geoMatrix.Matrix[p1x,p1y,GMI.TYPE] == NodeType.FLUID && geoMatrix.Matrix[p2x,p2y,GMI.TYPE] == NodeType.FLUID && geoMatrix.Matrix[p3x,p3y,GMI.TYPE] == NodeType.FLUID)
                             {
-                                double p1coordx = geoMatrix.Matrix[p1x,p1y,0];
-                                double p1coordy = geoMatrix.Matrix[p1x,p1y,1];
-                                double p2coordx = geoMatrix.Matrix[p2x,p2y,0];
-                                double p2coordy = geoMatrix.Matrix[p2x,p2y,1];
-                                double p3coordx = geoMatrix.Matrix[p3x,p3y,0];
-                                double p3coordy = geoMatrix.Matrix[p3x,p3y,1];
+                                double p1coordx = geoMatrix.Matrix[p1x,p1y,GMI.XW];
+                                double p1coordy = geoMatrix.Matrix[p1x,p1y,GMI.YW];
+                                double p2coordx = geoMatrix.Matrix[p2x,p2y,GMI.XW];
+                                double p2coordy = geoMatrix.Matrix[p2x,p2y,GMI.YW];
+                                double p3coordx = geoMatrix.Matrix[p3x,p3y,GMI.XW];
+                                double p3coordy = geoMatrix.Matrix[p3x,p3y,GMI.YW];
 
                                 double val1;
                                 double val2;

@@ -47,7 +47,7 @@ namespace FlowSim.LB {
 			for (int i=minX;i<maxX;i++) {
 				for (int j=minY;j<maxY;j++) {
 					if (geoMatrix.Matrix[i,j,GMI.TYPE]!=NodeType.VOID){
-						Geo2D p2=new Geo2D(geoMatrix.Matrix[i, j, 0],geoMatrix.Matrix[i, j, 1]);
+						Geo2D p2=new Geo2D(geoMatrix.Matrix[i, j, GMI.XW],geoMatrix.Matrix[i, j, GMI.YW]);
 						p2=p2 * worldToPanel;
                         
 						if (Ux[i,j]!=0 || Uy[i,j]!=0 ) {
@@ -144,7 +144,7 @@ namespace FlowSim.LB {
 			for (int i=minX;i<maxX;i++) {
 				for (int j=minY;j<maxY;j++) {
 					if (geoMatrix.Matrix[i,j,GMI.TYPE]!=NodeType.VOID){
-						Geo2D p2=new Geo2D(geoMatrix.Matrix[i, j, 0],geoMatrix.Matrix[i, j, 1]);
+						Geo2D p2=new Geo2D(geoMatrix.Matrix[i, j, GMI.XW],geoMatrix.Matrix[i, j, GMI.YW]);
 						p2=p2 * worldToPanel;
                         
 						if (Ux[i,j]!=0 || Uy[i,j]!=0 ) {
@@ -274,10 +274,10 @@ namespace FlowSim.LB {
 				// example, a spacing of 10.3 px gives w=11.3 and w2=5.65. This needs minX+1 inside
 				// the grid.
 				if (maxX-minX!=0) {
-					Geo2D p5=new Geo2D(geoMatrix.Matrix[minX, minY, 0],geoMatrix.Matrix[minX, minY, 1]);
+					Geo2D p5=new Geo2D(geoMatrix.Matrix[minX, minY, GMI.XW],geoMatrix.Matrix[minX, minY, GMI.YW]);
 					p5=p5 * worldToPanel;
 
-					Geo2D p6=new Geo2D(geoMatrix.Matrix[minX+1, minY, 0],geoMatrix.Matrix[minX+1, minY, 1]);
+					Geo2D p6=new Geo2D(geoMatrix.Matrix[minX+1, minY, GMI.XW],geoMatrix.Matrix[minX+1, minY, GMI.YW]);
 					p6=p6 * worldToPanel;
 
 					w=Math.Abs(p6.X-p5.X)+1;
@@ -307,7 +307,7 @@ namespace FlowSim.LB {
 						// Every node except VOID and SOLID is filled, including non-FLUID
 						// interior nodes whose values were left out of the range.
 						if (geoMatrix.Matrix[i,j,GMI.TYPE]!=NodeType.VOID && geoMatrix.Matrix[i, j, GMI.TYPE]!=NodeType.SOLID) {
-							Geo2D p2=new Geo2D(geoMatrix.Matrix[i, j, 0],geoMatrix.Matrix[i, j, 1]);
+							Geo2D p2=new Geo2D(geoMatrix.Matrix[i, j, GMI.XW],geoMatrix.Matrix[i, j, GMI.YW]);
 							p2=p2 * worldToPanel;
 							brush.Color=calcColor(min,max,factor*vals[i,j]);
 							g.FillRectangle(brush,(float)(p2.X-w2),(float)(p2.Y-w2),(float) w,(float) w);
@@ -460,12 +460,12 @@ namespace FlowSim.LB {
 							if      (geoMatrix.Matrix[i1, j1, GMI.TYPE]==NodeType.FLUID && 
 									geoMatrix.Matrix[i2, j2, GMI.TYPE]==NodeType.FLUID && 
 									geoMatrix.Matrix[i3, j3, GMI.TYPE]==NodeType.FLUID){
-								double x1=geoMatrix.Matrix[i1, j1, 0];
-								double y1=geoMatrix.Matrix[i1, j1, 1];
-								double x2=geoMatrix.Matrix[i2, j2, 0];
-								double y2=geoMatrix.Matrix[i2, j2, 1];
-								double x3=geoMatrix.Matrix[i3, j3, 0];
-								double y3=geoMatrix.Matrix[i3, j3, 1];
+								double x1=geoMatrix.Matrix[i1, j1, GMI.XW];
+								double y1=geoMatrix.Matrix[i1, j1, GMI.YW];
+								double x2=geoMatrix.Matrix[i2, j2, GMI.XW];
+								double y2=geoMatrix.Matrix[i2, j2, GMI.YW];
+								double x3=geoMatrix.Matrix[i3, j3, GMI.XW];
+								double y3=geoMatrix.Matrix[i3, j3, GMI.YW];
 								double c1;
 								double c2;
 								double c3;
